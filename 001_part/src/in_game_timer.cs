@@ -1,0 +1,344 @@
+using UnityEngine;
+using System.Collections;
+
+public class in_game_timer : MonoBehaviour {
+
+	public static int s1_min = 0;
+	public static int s1_sec;
+	public static int s1_mini_sec;
+	string s1_serv_t = "000000";
+
+	public  static int s2_min;
+	public static int s2_sec;
+	public static int s2_mini_sec;
+	string s2_serv_t = "000000";
+
+	public static int s3_min;
+	public static int s3_sec;
+	public static int s3_mini_sec;
+	string s3_serv_t = "000000";
+
+	string s3_men2 = "", s3_se2 = "", s3_m_sec2 = "";
+	void Start () {
+
+		DontDestroyOnLoad (gameObject);
+		s1_min = 0;
+		s1_sec = 0;
+		s1_mini_sec = 0;
+
+		s2_min = 0;
+		s2_sec = 0;
+		s2_mini_sec = 0;
+
+		s3_min = 0;
+		s3_sec = 0;
+		s3_mini_sec = 0;
+
+
+		if (!PlayerPrefs.HasKey ("ship1_service_req")) {
+			PlayerPrefs.SetInt ("ship1_service_req", 0);
+		}
+		if (!PlayerPrefs.HasKey ("ship2_service_req")) {
+			PlayerPrefs.SetInt ("ship2_service_req", 0);
+		}
+		if (!PlayerPrefs.HasKey ("ship3_service_req")) {
+			PlayerPrefs.SetInt ("ship3_service_req", 0);
+		}
+
+		if (!PlayerPrefs.HasKey ("ship1_service_timer")) {
+			PlayerPrefs.SetString ("ship1_service_timer", s1_serv_t);
+		}
+
+		if (!PlayerPrefs.HasKey ("ship2_service_timer")) {
+			PlayerPrefs.SetString ("ship2_service_timer", s2_serv_t);
+		}
+		if (!PlayerPrefs.HasKey ("ship3_service_timer")) {
+			PlayerPrefs.SetString ("ship3_service_timer", s3_serv_t);
+		}
+
+
+			if (PlayerPrefs.GetInt ("ship1_service_req") == 1) {
+				s1_serv_t = PlayerPrefs.GetString ("ship1_service_timer");
+				string s1_serv_t_m = s1_serv_t.Substring (0, 2);
+				string s1_serv_t_s = s1_serv_t.Substring (2, 2);
+				string s1_serv_t_s_ms = s1_serv_t.Substring (4, 2);
+				s1_min = int.Parse (s1_serv_t_m);
+				s1_sec = int.Parse (s1_serv_t_s);
+				s1_mini_sec = int.Parse (s1_serv_t_s_ms);
+
+				StartCoroutine ("s1_timer_ienum");
+			}
+			if (PlayerPrefs.GetInt ("ship2_service_req") == 1) {
+				s2_serv_t = PlayerPrefs.GetString ("ship2_service_timer");
+				string s1_serv_t_m = s2_serv_t.Substring (0, 2);
+				string s1_serv_t_s = s2_serv_t.Substring (2, 2);
+				string s1_serv_t_s_ms = s2_serv_t.Substring (4, 2);
+				s2_min = int.Parse (s1_serv_t_m);
+				s2_sec = int.Parse (s1_serv_t_s);
+				s2_mini_sec = int.Parse (s1_serv_t_s_ms);
+
+				StartCoroutine ("s2_timer_ienum");
+			}
+			if (PlayerPrefs.GetInt ("ship3_service_req") == 1) {
+				s3_serv_t = PlayerPrefs.GetString ("ship3_service_timer");
+				string s1_serv_t_m = s3_serv_t.Substring (0, 2);
+				string s1_serv_t_s = s3_serv_t.Substring (2, 2);
+				string s1_serv_t_s_ms = s3_serv_t.Substring (4, 2);
+				s3_min = int.Parse (s1_serv_t_m);
+				s3_sec = int.Parse (s1_serv_t_s);
+				s3_mini_sec = int.Parse (s1_serv_t_s_ms);
+
+
+				StartCoroutine ("s3_timer_ienum");
+			}
+
+
+	}
+
+	void Update () {
+	}
+
+	public void start_ship1_fn(){
+		StartCoroutine ("s1_timer_ienum");
+	}
+	public void start_ship2_fn(){
+		StartCoroutine ("s2_timer_ienum");
+	}	
+	public void start_ship3_fn(){
+		StartCoroutine ("s3_timer_ienum");
+	}
+
+	public void stop_ship1_fn(){
+		StopCoroutine ("s1_timer_ienum");
+		s1_min = 0;
+		s1_sec = 0;
+		s1_mini_sec = 0;
+	}
+	public void stop_ship2_fn(){
+		StopCoroutine ("s2_timer_ienum");
+		s2_min = 0;
+		s2_sec = 0;
+		s2_mini_sec = 0;
+	}	
+	public void stop_ship3_fn(){
+		StopCoroutine ("s3_timer_ienum");
+		s3_min = 0;
+		s3_sec = 0;
+		s3_mini_sec = 0;
+	}
+
+	IEnumerator s1_timer_ienum(){
+
+		yield return new WaitForSeconds (0.0167f);
+		s1_mini_sec--;
+		if (s1_mini_sec == 0) {
+			s1_mini_sec = 60;
+			// seconds= 00 and mini sec= 00
+			s1_sec--;
+			if (PlayerPrefs.GetFloat ("ship1_health") <1) {
+				float n2 =PlayerPrefs.GetFloat ("ship1_health");
+				n2=n2+PlayerPrefs.GetFloat ("ship1_st_inc");
+				PlayerPrefs.SetFloat ("ship1_health",n2);
+			}else if(PlayerPrefs.GetFloat ("ship1_health") >=1) {
+				PlayerPrefs.SetFloat ("ship1_health",1f);}
+			if (s1_sec == 59) {
+				s1_min--;
+			}
+			if (s1_sec == 0) {
+				s1_sec = 60;
+				// min=0 seconds= 00 and mini sec= 00
+				if (s1_min == 0) {
+
+					int intt8 = PlayerPrefs.GetInt ("challenge75");
+					if (intt8 < 10) {
+						intt8++;
+						PlayerPrefs.SetInt ("challenge75", intt8);
+					}
+					int intt9 = PlayerPrefs.GetInt ("challenge76");
+					if (intt9 < 20) {
+						intt9++;
+						PlayerPrefs.SetInt ("challenge76", intt9);
+					}
+
+					int intt10 = PlayerPrefs.GetInt ("challenge77");
+					if (intt10 < 50) {
+						intt10++;
+						PlayerPrefs.SetInt ("challenge77", intt10);
+					}
+
+
+					s1_min = 0;
+					s1_sec = 0;
+					s1_mini_sec = 0;
+					yield return new WaitForSeconds(0.2f);
+					PlayerPrefs.SetFloat ("ship1_health", 1f);
+					PlayerPrefs.SetInt ("ship1_service_req", 0);
+					StopCoroutine ("s1_timer_ienum");
+					yield break;
+				}
+			}
+		}
+		if (s1_min < 10) {
+			s3_men2 = "0" + s1_min.ToString ();
+		} else {
+			s3_men2 = s1_min.ToString ();
+		}
+		if (s1_sec < 10) {
+			s3_se2 = "0" + s1_sec.ToString ();
+		} else {
+			s3_se2 = s1_sec.ToString ();
+		}
+		if (s1_mini_sec < 10) {
+			s3_m_sec2 = "0" + s1_mini_sec.ToString ();
+		} else {
+			s3_m_sec2 = s1_mini_sec.ToString ();
+		}
+		string final2= s3_men2 + s3_se2 + s3_m_sec2;
+		PlayerPrefs.SetString ("ship1_service_timer", final2);
+		StartCoroutine ("s1_timer_ienum");
+	}
+	string s3_men1 = "", s3_se1 = "", s3_m_sec1 = "";
+
+	IEnumerator s2_timer_ienum(){
+		
+		yield return new WaitForSeconds (0.0167f);
+		s2_mini_sec--;
+		if (s2_mini_sec == 0) {
+			s2_mini_sec = 60;
+			// seconds= 00 and mini sec= 00
+			s2_sec--;
+			if (PlayerPrefs.GetFloat ("ship2_health") <1) {
+				float n2 =PlayerPrefs.GetFloat ("ship2_health");
+				n2=n2+PlayerPrefs.GetFloat ("ship2_st_inc");
+				PlayerPrefs.SetFloat ("ship2_health",n2);
+			}else if(PlayerPrefs.GetFloat ("ship2_health") >=1) {
+				PlayerPrefs.SetFloat ("ship2_health",1f);}
+			if (s2_sec == 59) {
+				s2_min--;
+			}
+			if (s2_sec == 0) {
+				s2_sec = 60;
+				// min=0 seconds= 00 and mini sec= 00
+				if (s2_min == 0) {
+
+					int intt8 = PlayerPrefs.GetInt ("challenge75");
+					if (intt8 < 10) {
+						intt8++;
+						PlayerPrefs.SetInt ("challenge75", intt8);
+					}
+					int intt9 = PlayerPrefs.GetInt ("challenge76");
+					if (intt9 < 20) {
+						intt9++;
+						PlayerPrefs.SetInt ("challenge76", intt9);
+					}
+
+					int intt10 = PlayerPrefs.GetInt ("challenge77");
+					if (intt10 < 50) {
+						intt10++;
+						PlayerPrefs.SetInt ("challenge77", intt10);
+					}
+
+					s2_min = 0;
+					s2_sec = 0;
+					s2_mini_sec = 0;
+					yield return new WaitForSeconds(0.2f);
+
+					PlayerPrefs.SetFloat ("ship2_health", 1f);
+					PlayerPrefs.SetInt ("ship2_service_req", 0);
+					StopCoroutine ("s2_timer_ienum");
+					yield break;
+				}
+			}
+		}
+		if (s2_min < 10) {
+			s3_men1 = "0" + s2_min.ToString ();
+		} else {
+			s3_men1 = s2_min.ToString ();
+		}
+		if (s2_sec < 10) {
+			s3_se1 = "0" + s2_sec.ToString ();
+		} else {
+			s3_se1 = s2_sec.ToString ();
+		}
+		if (s2_mini_sec < 10) {
+			s3_m_sec1 = "0" + s2_mini_sec.ToString ();
+		} else {
+			s3_m_sec1 = s2_mini_sec.ToString ();
+		}
+		string final1= s3_men1 + s3_se1 + s3_m_sec1;
+		PlayerPrefs.SetString ("ship2_service_timer", final1);
+		StartCoroutine ("s2_timer_ienum");
+	}
+	string s3_men = "", s3_se = "", s3_m_sec = "";
+
+	IEnumerator s3_timer_ienum(){
+		
+		yield return new WaitForSeconds (0.0167f);
+		s3_mini_sec--;
+		if (s3_mini_sec == 0) {
+			s3_mini_sec = 60;
+			// seconds= 00 and mini sec= 00
+			s3_sec--;
+
+			if (PlayerPrefs.GetFloat ("ship3_health") <1) {
+				float n2 =PlayerPrefs.GetFloat ("ship3_health");
+				n2=n2+PlayerPrefs.GetFloat ("ship3_st_inc");
+				PlayerPrefs.SetFloat ("ship3_health",n2);
+			}else if(PlayerPrefs.GetFloat ("ship3_health") >=1) {
+				PlayerPrefs.SetFloat ("ship3_health",1f);}
+			if (s3_sec == 59) {
+				s3_min--;
+			}
+			if (s3_sec == 0) {
+				s3_sec = 60;
+				// min=0 seconds= 00 and mini sec= 00
+				if (s3_min == 0) {
+
+					int intt8 = PlayerPrefs.GetInt ("challenge75");
+					if (intt8 < 10) {
+						intt8++;
+						PlayerPrefs.SetInt ("challenge75", intt8);
+					}
+					int intt9 = PlayerPrefs.GetInt ("challenge76");
+					if (intt9 < 20) {
+						intt9++;
+						PlayerPrefs.SetInt ("challenge76", intt9);
+					}
+
+					int intt10 = PlayerPrefs.GetInt ("challenge77");
+					if (intt10 < 50) {
+						intt10++;
+						PlayerPrefs.SetInt ("challenge77", intt10);
+					}
+
+					s3_min = 0;
+					s3_sec = 0;
+					s3_mini_sec = 0;
+					yield return new WaitForSeconds(0.2f);
+					PlayerPrefs.SetFloat ("ship3_health", 1f);
+					PlayerPrefs.SetInt ("ship3_service_req", 0);
+					StopCoroutine ("s3_timer_ienum");
+					yield break;
+				} 
+			}
+		}
+		if (s3_min < 10) {
+			s3_men = "0" + s3_min.ToString ();
+		} else {
+			s3_men = s3_min.ToString ();
+		}
+		if (s3_sec < 10) {
+			s3_se = "0" + s3_sec.ToString ();
+		} else {
+			s3_se = s3_sec.ToString ();
+		}
+		if (s3_mini_sec < 10) {
+			s3_m_sec = "0" + s3_mini_sec.ToString ();
+		} else {
+			s3_m_sec = s3_mini_sec.ToString ();
+		}
+		string final11= s3_men + s3_se + s3_m_sec;
+		PlayerPrefs.SetString ("ship3_service_timer", final11);
+		StartCoroutine ("s3_timer_ienum");
+	}
+}
