@@ -67,13 +67,14 @@ static class Program
 	}
 
 	/// <summary>Presses an NGUI button: its message goes to the first active script that has it.</summary>
-	internal static void Click(string method, string button)
+	internal static bool Click(string method, string button)
 	{
 		UIButtonMessage.BtnName = button;
 		MonoBehaviour target = Engine.Behaviours.FirstOrDefault(b => b.gameObject.activeInHierarchy && Engine.Method(b.GetType(), method) != null);
 		if (target == null) Console.WriteLine("no active script has " + method);
 		else Engine.Send(target, method);
 		Engine.Step();
+		return target != null;
 	}
 
 	/// <summary>An object's active state and what it shows, without making a placeholder.</summary>

@@ -46,7 +46,7 @@ public class home_page1 : MonoBehaviour {
 	/// XP needed to finish each level, indexed by level - 1. Level 1 needs 200. set_xp caps at
 	/// level 25, which is the array length.
 	/// </summary>
-	int[] xp_value_array = {200, 450, 850, 1400, 780, 2180, 3080, 4130, 5350, 6750, 
+	int[] xp_value_array = {200, 450, 850, 1400, 1780, 2180, 3080, 4130, 5350, 6750, 
 		8400, 10290, 12410, 14730, 17280, 20080, 23280, 27030,31390,37390,45430,
 		55430, 75430, 105430, 145430};
 	/// <summary>
@@ -1021,11 +1021,11 @@ public class home_page1 : MonoBehaviour {
 					}
 				}
 			}
-		}else if (Input.GetKeyDown (KeyCode.Escape) && (NGUITools.GetActive (Buy_gold_panel) && NGUITools.GetActive (Hanger_panel))) {
-			NGUITools.SetActive (Hanger_panel, true);
+		}else if (Input.GetKeyDown (KeyCode.Escape) && (NGUITools.GetActive (Buy_gold_panel) && NGUITools.GetActive (Equipment_panel))) {
+			NGUITools.SetActive (Equipment_panel, true);
 			NGUITools.SetActive (Buy_gold_panel, false);
-		}else if (Input.GetKeyDown (KeyCode.Escape) && (NGUITools.GetActive (Item_owned) && NGUITools.GetActive (Hanger_panel))) {
-			NGUITools.SetActive (Hanger_panel, true);
+		}else if (Input.GetKeyDown (KeyCode.Escape) && (NGUITools.GetActive (Item_owned) && NGUITools.GetActive (Equipment_panel))) {
+			NGUITools.SetActive (Equipment_panel, true);
 			NGUITools.SetActive (Item_owned, false);
 		}else if (Input.GetKeyDown (KeyCode.Escape) && NGUITools.GetActive (Equipment_panel)) {
 			NGUITools.SetActive (home_panel, true);
@@ -2097,6 +2097,10 @@ public class home_page1 : MonoBehaviour {
 				Time_panel1.SetActive(false);
 				Insufficient_fund_panel1.SetActive(true);
 			}
+		}
+		// A finished countdown stops ticking, so it cannot go on to change the next ship shown.
+		if(!Time_panel.activeSelf){
+			StopCoroutine("timer_ienum");
 		}
 	}
 	void service_timer_no(){

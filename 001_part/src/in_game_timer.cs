@@ -99,12 +99,15 @@ public class in_game_timer : MonoBehaviour {
 	}
 
 	public void start_ship1_fn(){
+		StopCoroutine ("s1_timer_ienum");
 		StartCoroutine ("s1_timer_ienum");
 	}
 	public void start_ship2_fn(){
+		StopCoroutine ("s2_timer_ienum");
 		StartCoroutine ("s2_timer_ienum");
 	}	
 	public void start_ship3_fn(){
+		StopCoroutine ("s3_timer_ienum");
 		StartCoroutine ("s3_timer_ienum");
 	}
 

@@ -212,9 +212,22 @@ namespace UnityEngine
 			for (int i = 1; i < parts.Length; i++)
 			{
 				Transform t = parent.transform.Child(parts[i]);
-				parent = t != null ? t.gameObject : Blank(parts[i], parent.transform);
+				parent = t != null ? t.gameObject : Adopt(parts[i], parent.transform) ?? Blank(parts[i], parent.transform);
 			}
-			return parent;
+			return parent.activeInHierarchy ? parent : null;
+		}
+
+		/// <summary>
+		/// A blank made at the root because it was looked up by name alone stands where a later
+		/// lookup by path finds it missing: it is moved there, so both lookups meet one object.
+		/// </summary>
+		static GameObject Adopt(string name, Transform parent)
+		{
+			GameObject loose = Roots.Find(g => g.loose && g.name == name);
+			if (loose == null || parent.gameObject.asset) return null;
+			loose.loose = false;
+			loose.transform.parent = parent;
+			return loose;
 		}
 
 		/// <summary>Looks among direct children, making a blank one where the scene never held it.</summary>
@@ -227,7 +240,7 @@ namespace UnityEngine
 				if (next == null)
 				{
 					if (Runtime(part) || (!t.gameObject.asset && heldPaths.Contains(found.gameObject.Path + "/" + part))) return null;
-					next = Blank(part, found).transform;
+					next = (Adopt(part, found) ?? Blank(part, found)).transform;
 				}
 				found = next;
 			}
@@ -239,6 +252,7 @@ namespace UnityEngine
 		{
 			GameObject g = new GameObject(name, parent == null ? false : parent.gameObject.asset, parent);
 			g.placeholder = true;
+			g.loose = parent == null;
 			return g;
 		}
 

@@ -9,7 +9,7 @@ namespace UnityEngine
 	{
 		internal readonly List<Component> components = new List<Component>();
 		internal readonly Transform transformComponent;
-		internal bool active = true, asset, placeholder, kept;
+		internal bool active = true, asset, placeholder, kept, loose;
 		internal int layer;
 		string objectName;
 

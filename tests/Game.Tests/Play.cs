@@ -2,6 +2,7 @@
 // host's scenes and prefabs registered and the game's static fields back at their first values.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using UnityEngine;
@@ -53,6 +54,45 @@ public abstract class Play
 		GameObject g = new GameObject(name);
 		World.Attach(g, scripts);
 		return g;
+	}
+
+	/// <summary>The host's boot: scene "engine", which loads the menu.</summary>
+	protected static void Boot()
+	{
+		Engine.Load("engine");
+		Frames(3);
+	}
+
+	protected static void Click(string method, string button = null)
+	{
+		Assert.True(Program.Click(method, button ?? method), "no active script has " + method);
+	}
+
+	protected static void Escape()
+	{
+		Input.escape = true;
+		Engine.Step();
+	}
+
+	protected static void Wait(float seconds)
+	{
+		Engine.Run(seconds);
+	}
+
+	/// <summary>The object of that name, active ones first, without making a placeholder.</summary>
+	protected static GameObject Named(string name)
+	{
+		return Engine.Objects.FirstOrDefault(o => o.name == name && o.activeInHierarchy) ?? Engine.Objects.First(o => o.name == name);
+	}
+
+	protected static string Text(string name)
+	{
+		return Named(name).GetComponent<UILabel>().text;
+	}
+
+	protected static bool Shown(string name)
+	{
+		return Engine.Objects.Any(o => o.name == name && o.activeInHierarchy);
 	}
 
 	protected static void Frames(int n)
