@@ -71,16 +71,18 @@ static class Program
 	{
 		UIButtonMessage.BtnName = button;
 		MonoBehaviour target = Engine.Behaviours.FirstOrDefault(b => b.gameObject.activeInHierarchy && Engine.Method(b.GetType(), method) != null);
-		if (target == null) Console.WriteLine("no active script has " + method);
-		else Engine.Send(target, method);
+		bool found = target != null;
+		if (found) Engine.Send(target, method);
+		else Console.WriteLine("no active script has " + method);
 		Engine.Step();
-		return target != null;
+		return found;
 	}
 
 	/// <summary>An object's active state and what it shows, without making a placeholder.</summary>
 	internal static string Show(string name)
 	{
-		GameObject g = Engine.Objects.FirstOrDefault(o => o.name == name && o.activeInHierarchy) ?? Engine.Objects.FirstOrDefault(o => o.name == name);
+		Func<GameObject, bool> named = o => o.name == name || ("/" + o.Path).EndsWith("/" + name.TrimStart('/'));
+		GameObject g = Engine.Objects.FirstOrDefault(o => named(o) && o.activeInHierarchy) ?? Engine.Objects.FirstOrDefault(named);
 		if (g == null) return name + ": none";
 		string state = name + ": " + (g.activeInHierarchy ? "active" : "inactive");
 		foreach (Component c in g.components)

@@ -72,11 +72,14 @@ static class World
 		Attach(edge, typeof(left_collider));
 	}
 
+	/// <summary>The player's ship, on a layer of its own, so that the special weapons aimed at layer 0 spare it.</summary>
 	static void Player(GameObject ship)
 	{
+		ship.layer = 8;
 		ship.AddComponent<LineRenderer>();
 		ship.AddComponent<BoxCollider>();
 		GameObject cube = new GameObject("Cube", true, ship.transform);
+		cube.layer = 8;
 		cube.tag = "ship_hit_point";
 		cube.AddComponent<BoxCollider>();
 		Attach(ship, typeof(ship_script), typeof(HealthScript));

@@ -380,6 +380,8 @@ void Update()
 				pause_panel.SetActive (true);
 				Time.timeScale=0;
 				AudioListener.volume = 0;
+				check_select_catg = ship_script.select_fire_category;
+				ship_script.select_fire_category = 0;
 			}
 		}
 		// Each touch flag advances one tutorial step. The matching *_ch counter moves from 1 to 2
@@ -673,6 +675,10 @@ void Update()
 		Time.timeScale=1;
 		pause_panel.SetActive (false);
 		ship_script.select_fire_category = check_select_catg;
+		if (PlayerPrefs.GetInt("muzic")==1)
+		{
+			AudioListener.volume=1;
+		}
 	}
 	/// <summary>
 	/// Saves the fire category and sets it to 0 so input is ignored while time is frozen.
@@ -690,6 +696,7 @@ void Update()
 		}
 		SoundHandler.isButtonClick=true;
 		Time.timeScale=0;
+		AudioListener.volume = 0;
 		pause_panel.SetActive (true);
 		check_select_catg = ship_script.select_fire_category;
 		ship_script.select_fire_category = 0;
@@ -707,6 +714,8 @@ void Update()
 			// Level 30 has its own block because the loop below tests i==currentLevel for i in
 			// 0..29 and never matches 30.
 			if (currentLevel==30){
+				levels.isCompleted[currentLevel-1]=true;
+				PlayerPrefsX.SetBoolArray ("isLevelCompleted",levels.isCompleted);
 				get_gold_bar_array = PlayerPrefsX.GetIntArray ("gold_bar_level");
 				get_gold_value=get_gold_bar_array[currentLevel-1];
 				

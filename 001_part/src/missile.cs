@@ -2382,7 +2382,7 @@ public class missile : MonoBehaviour {
 						
 									int r = PlayerPrefs.GetInt ("challenge71");
 						
-									if(r<10)
+									if(r<20)
 									{
 										r=r+1;
 										PlayerPrefs.SetInt("challenge71",r);
@@ -2511,7 +2511,7 @@ public class missile : MonoBehaviour {
 						
 									int r = PlayerPrefs.GetInt ("challenge71");
 						
-									if(r<10)
+									if(r<20)
 									{
 										r=r+1;
 										PlayerPrefs.SetInt("challenge71",r);
@@ -2637,7 +2637,7 @@ public class missile : MonoBehaviour {
 						
 									int r = PlayerPrefs.GetInt ("challenge71");
 						
-									if(r<10)
+									if(r<20)
 									{
 										r=r+1;
 										PlayerPrefs.SetInt("challenge71",r);
@@ -2763,7 +2763,7 @@ public class missile : MonoBehaviour {
 						
 									int r = PlayerPrefs.GetInt ("challenge71");
 						
-									if(r<10)
+									if(r<20)
 									{
 										r=r+1;
 										PlayerPrefs.SetInt("challenge71",r);
@@ -2889,7 +2889,7 @@ public class missile : MonoBehaviour {
 						
 									int r = PlayerPrefs.GetInt ("challenge71");
 						
-									if(r<10)
+									if(r<20)
 									{
 										r=r+1;
 										PlayerPrefs.SetInt("challenge71",r);
@@ -3015,7 +3015,7 @@ public class missile : MonoBehaviour {
 						
 									int r = PlayerPrefs.GetInt ("challenge71");
 						
-									if(r<10)
+									if(r<20)
 									{
 										r=r+1;
 										PlayerPrefs.SetInt("challenge71",r);

@@ -1618,7 +1618,7 @@ public partial class missile1 : MonoBehaviour
 								}
 
 								// Boss kills advance only challenge69 to challenge71, with caps of
-								// 5, 10 and 10.
+								// 5, 10 and 20.
 								if (temp_health <= 0) {
 									if (PlayerPrefs.GetInt ("challenge69") < 5) {
 										int temp1 = PlayerPrefs.GetInt ("challenge69");
@@ -1630,7 +1630,7 @@ public partial class missile1 : MonoBehaviour
 										temp1++;
 										PlayerPrefs.SetInt ("challenge70", temp1);
 									}
-									if (PlayerPrefs.GetInt ("challenge71") < 10) {
+									if (PlayerPrefs.GetInt ("challenge71") < 20) {
 										int temp1 = PlayerPrefs.GetInt ("challenge71");
 										temp1++;
 										PlayerPrefs.SetInt ("challenge71", temp1);
@@ -1731,7 +1731,7 @@ public partial class missile1 : MonoBehaviour
 											temp1++;
 											PlayerPrefs.SetInt ("challenge70", temp1);
 										}
-										if (PlayerPrefs.GetInt ("challenge71") < 10) {
+										if (PlayerPrefs.GetInt ("challenge71") < 20) {
 											int temp1 = PlayerPrefs.GetInt ("challenge71");
 											temp1++;
 											PlayerPrefs.SetInt ("challenge71", temp1);
@@ -1826,7 +1826,7 @@ public partial class missile1 : MonoBehaviour
 										temp1++;
 										PlayerPrefs.SetInt ("challenge70", temp1);
 									}
-									if (PlayerPrefs.GetInt ("challenge71") < 10) {
+									if (PlayerPrefs.GetInt ("challenge71") < 20) {
 										int temp1 = PlayerPrefs.GetInt ("challenge71");
 										temp1++;
 										PlayerPrefs.SetInt ("challenge71", temp1);
@@ -1917,7 +1917,7 @@ public partial class missile1 : MonoBehaviour
 										temp1++;
 										PlayerPrefs.SetInt ("challenge70", temp1);
 									}
-									if (PlayerPrefs.GetInt ("challenge71") < 10) {
+									if (PlayerPrefs.GetInt ("challenge71") < 20) {
 										int temp1 = PlayerPrefs.GetInt ("challenge71");
 										temp1++;
 										PlayerPrefs.SetInt ("challenge71", temp1);
@@ -2013,7 +2013,7 @@ public partial class missile1 : MonoBehaviour
 										temp1++;
 										PlayerPrefs.SetInt ("challenge70", temp1);
 									}
-									if (PlayerPrefs.GetInt ("challenge71") < 10) {
+									if (PlayerPrefs.GetInt ("challenge71") < 20) {
 										int temp1 = PlayerPrefs.GetInt ("challenge71");
 										temp1++;
 										PlayerPrefs.SetInt ("challenge71", temp1);
@@ -2103,7 +2103,7 @@ public partial class missile1 : MonoBehaviour
 										temp1++;
 										PlayerPrefs.SetInt ("challenge70", temp1);
 									}
-									if (PlayerPrefs.GetInt ("challenge71") < 10) {
+									if (PlayerPrefs.GetInt ("challenge71") < 20) {
 										int temp1 = PlayerPrefs.GetInt ("challenge71");
 										temp1++;
 										PlayerPrefs.SetInt ("challenge71", temp1);

@@ -1491,7 +1491,7 @@ public partial class missile1 : MonoBehaviour
 					Destroy (healthbar);
 
 					// Boss kills only feed challenges 69 to 71, with small caps: 69 stops at 5,
-					// and 70 and 71 stop at 10. They do not advance the general kill challenges 16
+					// 70 at 10 and 71 at 20. They do not advance the general kill challenges 16
 					// to 18.
 					int c72 = PlayerPrefs.GetInt ("challenge69");
 					if (c72 <= 4) {
@@ -1504,7 +1504,7 @@ public partial class missile1 : MonoBehaviour
 						PlayerPrefs.SetInt ("challenge70", c82);
 					}
 					int c92 = PlayerPrefs.GetInt ("challenge71");
-					if (c92 <= 9) {
+					if (c92 <= 19) {
 						c92 += 1;
 						PlayerPrefs.SetInt ("challenge71", c92);
 					}
@@ -1596,7 +1596,7 @@ public partial class missile1 : MonoBehaviour
 						PlayerPrefs.SetInt ("challenge70", c82);
 					}
 					int c92 = PlayerPrefs.GetInt ("challenge71");
-					if (c92 <= 9) {
+					if (c92 <= 19) {
 						c92 += 1;
 						PlayerPrefs.SetInt ("challenge71", c92);
 					}
@@ -1678,7 +1678,7 @@ public partial class missile1 : MonoBehaviour
 						PlayerPrefs.SetInt ("challenge70", c82);
 					}
 					int c92 = PlayerPrefs.GetInt ("challenge71");
-					if (c92 <= 9) {
+					if (c92 <= 19) {
 						c92 += 1;
 						PlayerPrefs.SetInt ("challenge71", c92);
 					}
@@ -1761,7 +1761,7 @@ public partial class missile1 : MonoBehaviour
 						PlayerPrefs.SetInt ("challenge70", c82);
 					}
 					int c92 = PlayerPrefs.GetInt ("challenge71");
-					if (c92 <= 9) {
+					if (c92 <= 19) {
 						c92 += 1;
 						PlayerPrefs.SetInt ("challenge71", c92);
 					}
@@ -1844,7 +1844,7 @@ public partial class missile1 : MonoBehaviour
 						PlayerPrefs.SetInt ("challenge70", c82);
 					}
 					int c92 = PlayerPrefs.GetInt ("challenge71");
-					if (c92 <= 9) {
+					if (c92 <= 19) {
 						c92 += 1;
 						PlayerPrefs.SetInt ("challenge71", c92);
 					}
@@ -1927,7 +1927,7 @@ public partial class missile1 : MonoBehaviour
 						PlayerPrefs.SetInt ("challenge70", c82);
 					}
 					int c92 = PlayerPrefs.GetInt ("challenge71");
-					if (c92 <= 9) {
+					if (c92 <= 19) {
 						c92 += 1;
 						PlayerPrefs.SetInt ("challenge71", c92);
 					}

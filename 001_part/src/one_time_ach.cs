@@ -207,26 +207,25 @@ public class one_time_ach : MonoBehaviour
 		while (i < num)
 		{
 			Collider collider = array[i];
-			// A target's companion object is named "<target>_0". Both are renamed with the same
-			// counter suffix, so names stay unique and the pair stays linked. For example, "Enemy"
-			// becomes "Enemy3" and "Enemy_0" becomes "Enemy3_0".
-			GameObject gameObject = GameObject.Find(collider.gameObject.name + "_0");
-			if (gameObject != null)
-			{
-				gameObject.name = string.Concat(new object[]
-				{
-					collider.name,
-					this.name_j,
-					"_0".ToString()
-				});
-			}
-			collider.name += this.name_j.ToString();
-			this.name_j++;
-			// This check runs after the rename. A collider named "Plane" or "left_collider" fails
-			// it once a suffix is added, so those names are only skipped when the collider had no
-			// suffix before.
+			// The sea "Plane" and "left_collider" are skipped first, before any rename, so they keep
+			// their names and draw no missile.
 			if (collider.gameObject.name != "Plane" && collider.gameObject.name != "left_collider")
 			{
+				// A target's companion object is named "<target>_0". Both are renamed with the same
+				// counter suffix, so names stay unique and the pair stays linked. For example, "Enemy"
+				// becomes "Enemy3" and "Enemy_0" becomes "Enemy3_0".
+				GameObject gameObject = GameObject.Find(collider.gameObject.name + "_0");
+				if (gameObject != null)
+				{
+					gameObject.name = string.Concat(new object[]
+					{
+						collider.name,
+						this.name_j,
+						"_0".ToString()
+					});
+				}
+				collider.name += this.name_j.ToString();
+				this.name_j++;
 				GameObject gameObject2 = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("missile_fire"));
 				gameObject2.transform.position = this.missile_plane.transform.position;
 				gameObject2.GetComponent<one_time_ship_fire>().enemy_name = collider.gameObject.name;
@@ -318,20 +317,20 @@ public class one_time_ach : MonoBehaviour
 		while (i < num)
 		{
 			Collider collider = array[i];
-			GameObject gameObject = GameObject.Find(collider.gameObject.name + "_0");
-			if (gameObject != null)
-			{
-				gameObject.name = string.Concat(new object[]
-				{
-					collider.name,
-					this.name_i,
-					"_0".ToString()
-				});
-			}
-			collider.name += this.name_i.ToString();
-			this.name_i++;
 			if (collider.gameObject.name != "Plane" && collider.gameObject.name != "left_collider")
 			{
+				GameObject gameObject = GameObject.Find(collider.gameObject.name + "_0");
+				if (gameObject != null)
+				{
+					gameObject.name = string.Concat(new object[]
+					{
+						collider.name,
+						this.name_i,
+						"_0".ToString()
+					});
+				}
+				collider.name += this.name_i.ToString();
+				this.name_i++;
 				GameObject gameObject2 = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("ship_fire"));
 				gameObject2.transform.position = this.parent_ship1.transform.position;
 				gameObject2.GetComponent<one_time_ship_fire>().enemy_name = collider.gameObject.name;

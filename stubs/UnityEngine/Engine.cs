@@ -23,7 +23,7 @@ namespace UnityEngine
 
 		internal static readonly Dictionary<string, Action> Scenes = new Dictionary<string, Action>();
 		internal static readonly Dictionary<string, Object> Prefabs = new Dictionary<string, Object>();
-		static readonly HashSet<string> heldNames = new HashSet<string>();
+		/// <summary>Every path the current scene held, "/" + the full path and each of its tails.</summary>
 		static readonly HashSet<string> heldPaths = new HashSet<string>();
 
 		/// <summary>Every printed line (android calls, sounds, scene loads, errors...), in order.</summary>
@@ -45,7 +45,7 @@ namespace UnityEngine
 		{
 			Roots.Clear(); Objects.Clear(); Named.Clear(); Behaviours.Clear(); Colliders.Clear();
 			Routines.Clear(); doomed.Clear(); touching.Clear(); Scenes.Clear(); Prefabs.Clear();
-			heldNames.Clear(); heldPaths.Clear(); Lines.Clear(); Errors.Clear();
+			heldPaths.Clear(); Lines.Clear(); Errors.Clear();
 			Frame = 0; Time = 0; TimeScale = 1f; LevelName = ""; pendingLevel = null;
 			Resources.Blank.Clear(); PlayerPrefs.Clear(); PlayerPrefs.FilePath = null;
 			Input.Clear(); AudioListener.volume = 1f; Screen.sleepTimeout = 0;
@@ -164,7 +164,8 @@ namespace UnityEngine
 		internal static void Hold(GameObject g)
 		{
 			if (g.asset || g.destroyed) return;
-			heldNames.Add(g.name);
+			string path = "/" + g.Path;
+			for (int i = 0; i >= 0; i = path.IndexOf('/', i + 1)) heldPaths.Add(path.Substring(i + (i == 0 ? 0 : 1)));
 			heldPaths.Add(g.Path);
 			foreach (Transform child in g.transform.children) Hold(child.gameObject);
 		}
@@ -176,38 +177,31 @@ namespace UnityEngine
 			return name.Contains("(Clone)");
 		}
 
+		/// <summary>
+		/// The first active object of that name, real ones before blanks. A path "a/b" names an
+		/// object b under a, wherever a stands; "/a/b" starts at a root.
+		/// </summary>
 		internal static GameObject Find(string name)
 		{
-			if (name.Contains("/")) return FindPath(name);
+			string[] parts = name.Trim('/').Split('/');
+			bool rooted = name.StartsWith("/");
 			List<GameObject> list;
 			GameObject blank = null;
-			if (Named.TryGetValue(name, out list))
+			if (Named.TryGetValue(parts[parts.Length - 1], out list))
 			{
 				foreach (GameObject g in list)
 				{
-					if (!g.activeInHierarchy) continue;
+					if (!g.activeInHierarchy || !Under(g, parts, rooted)) continue;
 					if (!g.placeholder) return g;
 					if (blank == null) blank = g;
 				}
 			}
-			if (blank != null || heldNames.Contains(name) || Runtime(name)) return blank;
-			return Blank(name, null);
-		}
-
-		static GameObject FindPath(string path)
-		{
-			string[] parts = path.Trim('/').Split('/');
-			foreach (GameObject root in Roots.ToArray())
-			{
-				if (root.name != parts[0]) continue;
-				Transform t = root.transform;
-				for (int i = 1; i < parts.Length && t != null; i++) t = t.Child(parts[i]);
-				if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
-			}
-			string full = string.Join("/", parts);
-			if (heldPaths.Contains(full) || Runtime(parts[parts.Length - 1])) return null;
+			string path = string.Join("/", parts);
+			if (blank != null || heldPaths.Contains(rooted ? "/" + path : path) || Runtime(parts[parts.Length - 1])) return blank;
+			if (parts.Length == 1) return Blank(name, null);
 			GameObject parent = null;
-			foreach (GameObject root in Roots) if (root.name == parts[0]) { parent = root; break; }
+			if (rooted) parent = Roots.Find(g => g.name == parts[0]);
+			else if (Named.TryGetValue(parts[0], out list)) parent = list.Find(g => g.activeInHierarchy) ?? (list.Count > 0 ? list[0] : null);
 			if (parent == null) parent = Blank(parts[0], null);
 			for (int i = 1; i < parts.Length; i++)
 			{
@@ -215,6 +209,16 @@ namespace UnityEngine
 				parent = t != null ? t.gameObject : Adopt(parts[i], parent.transform) ?? Blank(parts[i], parent.transform);
 			}
 			return parent.activeInHierarchy ? parent : null;
+		}
+
+		static bool Under(GameObject g, string[] parts, bool rooted)
+		{
+			Transform t = g.transform;
+			for (int i = parts.Length - 1; i >= 0; i--, t = t.parent)
+			{
+				if (t == null || t.gameObject.name != parts[i]) return false;
+			}
+			return !rooted || t == null;
 		}
 
 		/// <summary>
@@ -418,7 +422,6 @@ namespace UnityEngine
 			foreach (GameObject root in Roots.ToArray()) if (!root.kept) Destroy(root);
 			Routines.RemoveAll(c => c.done);
 			touching.Clear();
-			heldNames.Clear();
 			heldPaths.Clear();
 			foreach (GameObject root in Roots) Hold(root);
 			LevelName = name;

@@ -34,25 +34,31 @@ namespace UnityEngine
 
 		public static Object Instantiate(Object original)
 		{
-			GameObject g = original as GameObject;
-			if (g == null) throw new ArgumentException("The Object you want to instantiate is null or not a GameObject.");
-			return Clone(g, g.transform.position, g.transform.rotation);
+			GameObject g = Source(original);
+			return Clone(original, g.transform.position, g.transform.rotation);
 		}
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
-			GameObject g = original as GameObject;
-			if (g == null) throw new ArgumentException("The Object you want to instantiate is null or not a GameObject.");
-			return Clone(g, position, rotation);
+			return Clone(original, position, rotation);
 		}
 
-		static GameObject Clone(GameObject original, Vector3 position, Quaternion rotation)
+		static GameObject Source(Object original)
 		{
-			GameObject copy = Copy(original, null, original.name + "(Clone)");
+			GameObject g = original is Component ? ((Component)original).gameObject : original as GameObject;
+			if (!g) throw new ArgumentException("The Object you want to instantiate is null.");
+			return g;
+		}
+
+		/// <summary>Clones the object, or a component's object, returning the same kind it was given.</summary>
+		static Object Clone(Object original, Vector3 position, Quaternion rotation)
+		{
+			GameObject g = Source(original);
+			GameObject copy = Copy(g, null, g.name + "(Clone)");
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
 			Engine.Awake(copy);
-			return copy;
+			return original is Component ? copy.components[g.components.IndexOf((Component)original)] : copy;
 		}
 
 		static GameObject Copy(GameObject original, Transform parent, string name)
