@@ -60,6 +60,12 @@ static class World
 		Attach(new GameObject("loadLevels"), typeof(loadLevels));
 		Attach(new GameObject("one_time_ach"), typeof(one_time_ach));
 		Attach(new GameObject("game_controller"), typeof(game_controller));
+		Scenery();
+	}
+
+	/// <summary>The camera above the sea, the sea, and the edge that follows the ship.</summary>
+	internal static void Scenery()
+	{
 		GameObject eye = new GameObject("MainCamera");
 		eye.tag = "MainCamera";
 		eye.transform.position = new Vector3(0, 12.48015f, 0);
@@ -78,7 +84,10 @@ static class World
 		ship.layer = 8;
 		ship.AddComponent<LineRenderer>();
 		ship.AddComponent<BoxCollider>();
+		// The hit point stands above the sea, so that the rounds it fires meet the sea only where
+		// they come down.
 		GameObject cube = new GameObject("Cube", true, ship.transform);
+		cube.transform.localPosition = new Vector3(0, 2, 0);
 		cube.layer = 8;
 		cube.tag = "ship_hit_point";
 		cube.AddComponent<BoxCollider>();
@@ -94,7 +103,7 @@ static class World
 	static void Projectile(GameObject g, string tag, params Type[] scripts)
 	{
 		g.tag = tag;
-		g.AddComponent<BoxCollider>();
+		g.AddComponent<BoxCollider>().size = new Vector3(0.2f, 0.2f, 0.2f);
 		Attach(g, scripts);
 	}
 
@@ -130,15 +139,17 @@ static class World
 
 	/// <summary>
 	/// Object fields that a scene or prefab would set and nothing wired get a blank placeholder named
-	/// after the field: an object of the scene (or an asset, for a prefab), or a blank asset.
+	/// after the field: an object of the scene (or an asset, for a prefab), or a blank asset. A
+	/// string field holds "" as the engine loads it, never null.
 	/// </summary>
 	internal static void Blanks(Component c)
 	{
 		bool asset = c.gameObject.asset;
 		foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
 		{
-			if (f.GetValue(c) as Object != null) continue;
 			Type t = f.FieldType;
+			if (t == typeof(string) && f.GetValue(c) == null) f.SetValue(c, "");
+			if (f.GetValue(c) as Object != null) continue;
 			Object blank = null;
 			if (t == typeof(GameObject)) blank = BlankObject(f.Name, asset);
 			else if (t == typeof(Sprite)) blank = new Sprite(f.Name);

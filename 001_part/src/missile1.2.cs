@@ -1647,9 +1647,9 @@ public partial class missile1 : MonoBehaviour
 
 									Destroy (ins1, 5.0f);
 
-									// Only the hitpoint object is removed, after 0.1 s. Its
-									// parent, the boss body, is not destroyed here.
-									Destroy (hit.gameObject, .1f);
+									// The boss body, the hitpoint's parent, is removed after
+									// 0.1 s, with the hitpoint under it.
+									Destroy (hit.transform.parent.gameObject, .1f);
 									// A static flag on Mission7_control records this boss as
 									// destroyed.
 									Mission7_control.master1_destroy = true;
@@ -1744,7 +1744,7 @@ public partial class missile1 : MonoBehaviour
 										
 										Destroy (ins1, 5.0f);
 										
-										Destroy (hit.gameObject, .1f);
+										Destroy (hit.transform.parent.gameObject, .1f);
 										// This boss's kill is recorded on Mission10_control
 										// instead of Mission7_control.
 										Mission10_control.master2_destroy = true;
@@ -1839,7 +1839,7 @@ public partial class missile1 : MonoBehaviour
 										
 									Destroy (ins1, 5.0f);
 										
-									Destroy (hit.gameObject, .1f);
+									Destroy (hit.transform.parent.gameObject, .1f);
 									Mission17_control.master3_destroy = true;
 									SoundHandler.isexplosion2 = true;
 									Destroy (gameObject);
@@ -1933,7 +1933,7 @@ public partial class missile1 : MonoBehaviour
 
 									Destroy (get_health_obj);
 
-									Destroy (hit.gameObject, .1f);
+									Destroy (hit.transform.parent.gameObject, .1f);
 									// This boss's kill is recorded on Mission20_control.
 									Mission20_control.master4_destroy = true;
 									SoundHandler.isexplosion2 = true;
@@ -2026,7 +2026,7 @@ public partial class missile1 : MonoBehaviour
 
 									Destroy (ins1, 5.0f);
 
-									Destroy (hit.gameObject, .1f);
+									Destroy (hit.transform.parent.gameObject, .1f);
 									// This boss's kill is recorded on Mission27_control.
 									Mission27_control.master5_destroy = true;
 									SoundHandler.isexplosion2 = true;
@@ -2116,7 +2116,7 @@ public partial class missile1 : MonoBehaviour
 
 									Destroy (ins1, 5.0f);
 
-									Destroy (hit.gameObject, .1f);
+									Destroy (hit.transform.parent.gameObject, .1f);
 									// This boss's kill is recorded on Mission30_control.
 									Mission30_control.master6_destroy = true;
 									SoundHandler.isexplosion2 = true;

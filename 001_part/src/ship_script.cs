@@ -343,7 +343,7 @@ public class ship_script : MonoBehaviour {
 		}
 		else if(mgun_bar.GetComponent<UISlider>().value == 1.0f){
 			StartCoroutine("mg_slider_reload_ienum");
-			StopCoroutine("bullet_slider_ienum");
+			StopCoroutine("mg_slider_ienum");
 			
 			disable_mgun = true;
 			MGun.GetComponent<BoxCollider>().enabled = false;

@@ -183,6 +183,7 @@ namespace UnityEngine
 		/// </summary>
 		internal static GameObject Find(string name)
 		{
+			if (name.Trim('/') == "") return null;
 			string[] parts = name.Trim('/').Split('/');
 			bool rooted = name.StartsWith("/");
 			List<GameObject> list;
