@@ -139,8 +139,8 @@ static class World
 
 	/// <summary>
 	/// Object fields that a scene or prefab would set and nothing wired get a blank placeholder named
-	/// after the field: an object of the scene (or an asset, for a prefab), or a blank asset. A
-	/// string field holds "" as the engine loads it, never null.
+	/// after the field (and its index, in an array): an object of the scene (or an asset, for a
+	/// prefab), or a blank asset. A string field holds "" as the engine loads it, never null.
 	/// </summary>
 	internal static void Blanks(Component c)
 	{
@@ -149,16 +149,31 @@ static class World
 		{
 			Type t = f.FieldType;
 			if (t == typeof(string) && f.GetValue(c) == null) f.SetValue(c, "");
-			if (f.GetValue(c) as Object != null) continue;
-			Object blank = null;
-			if (t == typeof(GameObject)) blank = BlankObject(f.Name, asset);
-			else if (t == typeof(Sprite)) blank = new Sprite(f.Name);
-			else if (t == typeof(AudioClip)) blank = new AudioClip(f.Name);
-			else if (t == typeof(Material)) blank = new Material(f.Name);
-			else if (t == typeof(RuntimeAnimatorController)) blank = new RuntimeAnimatorController(f.Name);
-			else if (Engine.StandIn(t)) blank = BlankObject(f.Name, asset).GetComponent(t);
-			if (blank != null) f.SetValue(c, blank);
+			Array list = f.GetValue(c) as Array;
+			if (list != null)
+			{
+				for (int i = 0; i < list.Length; i++)
+				{
+					if (list.GetValue(i) as Object == null) list.SetValue(Blank(t.GetElementType(), f.Name + i, asset), i);
+				}
+			}
+			else if (f.GetValue(c) as Object == null)
+			{
+				Object blank = Blank(t, f.Name, asset);
+				if (blank != null) f.SetValue(c, blank);
+			}
 		}
+	}
+
+	static Object Blank(Type t, string name, bool asset)
+	{
+		if (t == typeof(GameObject)) return BlankObject(name, asset);
+		if (t == typeof(Sprite)) return new Sprite(name);
+		if (t == typeof(AudioClip)) return new AudioClip(name);
+		if (t == typeof(Material)) return new Material(name);
+		if (t == typeof(RuntimeAnimatorController)) return new RuntimeAnimatorController(name);
+		if (Engine.StandIn(t)) return BlankObject(name, asset).GetComponent(t);
+		return null;
 	}
 
 	static GameObject BlankObject(string name, bool asset)

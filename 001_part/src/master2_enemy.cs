@@ -140,7 +140,7 @@ public class master2_enemy : MonoBehaviour
             GameObject enemy_obj1 = (GameObject)Instantiate(Resources.Load("master_mis_test"));
             enemy_obj1.GetComponent<WaypointMover>().waypointsHolder = master_fire_missile3_path.GetComponent<WaypointsHolder>();
             enemy_obj1.transform.position = fn_point2.transform.position;
-            // Unlike set_fire, the second missile keeps its prefab rotation here.
+            enemy_obj1.transform.localRotation = Quaternion.Euler(0, 180f, 0);
             master_fireship ms_obj1 = (master_fireship)enemy_obj1.GetComponent(typeof(master_fireship));
             ms_obj1.enemy_fire_hp = set_enemy_fire_hp;
             SoundHandler.ismissile_fire = true;

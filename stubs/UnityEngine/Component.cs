@@ -35,6 +35,7 @@ namespace UnityEngine
 
 		internal virtual void Reborn()
 		{
+			id = Engine.NewId();
 			destroyed = false;
 			go = null;
 		}

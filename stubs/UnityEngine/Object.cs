@@ -8,7 +8,7 @@ namespace UnityEngine
 	public class Object
 	{
 		internal bool destroyed;
-		internal readonly int id = Engine.NewId();
+		internal int id = Engine.NewId();
 		string objectName = "";
 
 		public string name

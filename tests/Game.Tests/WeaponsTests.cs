@@ -2,65 +2,8 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-public class WeaponsTests : Play
+public class WeaponsTests : Battle
 {
-	GameObject ship;
-
-	/// <summary>The sea, the camera, the edge and ship 1 at tier 1 from the host's prefab.</summary>
-	void Layout(float shipX = 0)
-	{
-		PlayerPrefs.SetInt("selected_ship", 1);
-		PlayerPrefs.SetInt("ship1_u_key", 1);
-		PlayerPrefs.SetFloat("ship1_health", 1f);
-		PlayerPrefs.SetInt("tutorial", 1);
-		Make("game_controller", typeof(game_controller));
-		World.Scenery();
-		ship = (GameObject)Object.Instantiate(Resources.Load("Player/Player1"), new Vector3(shipX, 0, 0), Quaternion.identity);
-		Frames(1);
-	}
-
-	static GameObject Enemy(string name, string tag, Vector3 at)
-	{
-		GameObject enemy = new GameObject(name);
-		enemy.tag = tag;
-		enemy.transform.position = at;
-		enemy.AddComponent<BoxCollider>();
-		enemy.AddComponent<MeshRenderer>();
-		enemy.AddComponent<WaypointMover>();
-		World.Attach(enemy, typeof(HealthScript));
-		return enemy;
-	}
-
-	/// <summary>A round or missile already at its mark, as the ship's aim leaves it there.</summary>
-	static void Shoot(string prefab, Vector3 at)
-	{
-		ship_script.mis_init = at;
-		((GameObject)Object.Instantiate(Resources.Load(prefab))).transform.position = at;
-	}
-
-	static void Press(float x, float y)
-	{
-		Input.mouse = new Vector3(x, y, 0);
-		Input.down = true;
-		Engine.Step();
-	}
-
-	static void Release()
-	{
-		Input.up = true;
-		Engine.Step();
-	}
-
-	static float Bar(string name)
-	{
-		return Named(name).GetComponent<UISlider>().value;
-	}
-
-	static HealthScript Health(GameObject g)
-	{
-		return g.GetComponent<HealthScript>();
-	}
-
 	[Fact]
 	public void Machine_gun_fires_from_the_ship_while_held_heats_locks_and_cools()
 	{
