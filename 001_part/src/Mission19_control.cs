@@ -173,9 +173,7 @@ public class Mission19_control : MonoBehaviour {
 			af1_7.SetActive(true);
 			af1_8.SetActive(true);
 			as1.SetActive(true);
-			// Unlike the other reveals, this hides as2_1 when the fifth checkpoint is reached;
-			// as2_1 is already hidden in Start.
-			as2_1.SetActive(false);
+			as2_1.SetActive(true);
 			Infantory9.SetActive(true);
 			Infantory10.SetActive(true);
 			Infantory11.SetActive(true);

@@ -169,9 +169,7 @@ public class Mission23_control : MonoBehaviour {
 			as2_5.SetActive(true);
 			as2_6.SetActive(true);
 			as2_7.SetActive(true);
-			// af2_5 was already switched on at checkpoint 3. Calling SetActive(true) again on an
-			// active object changes nothing.
-			af2_5.SetActive(true);
+			af2_3.SetActive(true);
 			af3_2.SetActive(true);
 			af3_3.SetActive(true);
 		}
