@@ -93,20 +93,18 @@ namespace UnityEngine
 		}
 
 		/// <summary>Calls a message on one script as the engine does; an exception is logged.</summary>
-		internal static object Send(MonoBehaviour b, string name, object arg = null)
+		internal static void Send(MonoBehaviour b, string name, object arg = null)
 		{
 			MethodInfo m = Method(b.GetType(), name);
-			if (m == null) return null;
+			if (m == null) return;
 			try
 			{
-				object result = m.Invoke(b, m.GetParameters().Length == 1 ? new[] { arg } : null);
-				if (result is IEnumerator && b.gameObject.activeInHierarchy) b.StartCoroutine((IEnumerator)result);
-				return result;
+				IEnumerator routine = m.Invoke(b, m.GetParameters().Length == 1 ? new[] { arg } : null) as IEnumerator;
+				if (routine != null && b.gameObject.activeInHierarchy) b.StartCoroutine(routine);
 			}
 			catch (Exception e)
 			{
 				LogException(b, name, e);
-				return null;
 			}
 		}
 
@@ -199,7 +197,7 @@ namespace UnityEngine
 			}
 			string path = string.Join("/", parts);
 			if (blank != null || heldPaths.Contains(rooted ? "/" + path : path) || Runtime(parts[parts.Length - 1])) return blank;
-			if (parts.Length == 1) return Blank(name, null);
+			if (parts.Length == 1) return Blank(parts[0], null);
 			GameObject parent = null;
 			if (rooted) parent = Roots.Find(g => g.name == parts[0]);
 			else if (Named.TryGetValue(parts[0], out list)) parent = list.Find(g => g.activeInHierarchy) ?? (list.Count > 0 ? list[0] : null);

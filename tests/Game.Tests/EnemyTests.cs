@@ -116,10 +116,10 @@ public class EnemyTests : Battle
 	}
 
 	/// <summary>A boss as its mission prefab holds it: fire points and missile paths that end at the ship.</summary>
-	GameObject Boss<T>(string name) where T : MonoBehaviour
+	GameObject Boss<T>(string name, float x = 9) where T : MonoBehaviour
 	{
 		GameObject boss = new GameObject(name);
-		boss.transform.position = new Vector3(9, 0, 0);
+		boss.transform.position = new Vector3(x, 0, 0);
 		GameObject point = new GameObject("hit_point", false, boss.transform);
 		point.tag = name + "_hitpoint";
 		point.AddComponent<BoxCollider>();
@@ -129,7 +129,7 @@ public class EnemyTests : Battle
 			{
 				if (f.Name == "hit_point") f.SetValue(b, point);
 				else if (f.Name.StartsWith("fn_point")) f.SetValue(b, new GameObject(f.Name, false, boss.transform));
-				else if (f.Name.EndsWith("path") || f.Name.StartsWith("master_fire_missile_path"))
+				else if (f.Name.Contains("path"))
 				{
 					GameObject path = new GameObject(f.Name);
 					path.AddComponent<WaypointsHolder>();
@@ -174,8 +174,7 @@ public class EnemyTests : Battle
 	public void A_boss_falls_to_the_players_missiles_and_marks_its_mission()
 	{
 		Layout();
-		GameObject boss = Boss<master1_enemy>("master1");
-		boss.transform.position = new Vector3(7.5f, 0, 0);
+		GameObject boss = Boss<master1_enemy>("master1", 7.5f);
 		Frames(1);
 		GameObject point = Named("hit_point");
 		point.SetActive(true);
@@ -196,8 +195,7 @@ public class EnemyTests : Battle
 	{
 		Layout();
 		NoEscorts();
-		GameObject boss = Boss<master3_enemy>("master3");
-		boss.transform.position = new Vector3(7.5f, 0, 0);
+		GameObject boss = Boss<master3_enemy>("master3", 7.5f);
 		Frames(1);
 		Mission17_control.master3_bool = true;
 		Wait(6.2f);
@@ -217,8 +215,7 @@ public class EnemyTests : Battle
 	{
 		Layout();
 		NoEscorts();
-		GameObject boss = Boss<master2_enemy>("master2");
-		boss.transform.position = new Vector3(7.5f, 0, 0);
+		GameObject boss = Boss<master2_enemy>("master2", 7.5f);
 		Frames(1);
 		Mission10_control.master2_bool = true;
 		bool secondPaths = false;
