@@ -619,6 +619,10 @@ void Update()
 		bar_filling.ResetToBegin=true;
 		Time.timeScale=1;
 		ship_script.select_fire_category = 1;
+		if (PlayerPrefs.GetInt("muzic")==1)
+		{
+			AudioListener.volume=1;
+		}
 		Application.LoadLevel("gameplay_edit 1");
 	}
 	/// <summary>

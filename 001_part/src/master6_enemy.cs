@@ -508,8 +508,8 @@ public class master6_enemy : MonoBehaviour {
 		// whether one more 0.1s step runs.
 		if(x_scale <= 0.5f)
 		{
-			f1_anim.transform.localScale = new Vector3(x_scale + 0.1f, 1.2f, 1f);
-			f2_anim.transform.localScale = new Vector3(x_scale + 0.1f, 1.2f, 1f);
+			f1_anim.transform.localScale = new Vector3(x_scale - 0.1f, 1.2f, 1f);
+			f2_anim.transform.localScale = new Vector3(x_scale - 0.1f, 1.2f, 1f);
 			x_scale += 0.1f;
 			StartCoroutine("f1_close_ienum");
 		}
@@ -534,7 +534,7 @@ public class master6_enemy : MonoBehaviour {
 		yield return new WaitForSeconds(0.1f);
 		if(x_scale <= 0.5f)
 		{
-			f3_anim.transform.localScale = new Vector3(x_scale + 0.1f, 1.2f, 1f);
+			f3_anim.transform.localScale = new Vector3(x_scale - 0.1f, 1.2f, 1f);
 			x_scale += 0.1f;
 			StartCoroutine("f2_close_ienum");
 		}
@@ -559,8 +559,8 @@ public class master6_enemy : MonoBehaviour {
 		yield return new WaitForSeconds(0.1f);
 		if(x_scale <= 0.5f)
 		{
-			f4_anim.transform.localScale = new Vector3(x_scale + 0.1f, 1.2f, 1f);
-			f5_anim.transform.localScale = new Vector3(x_scale + 0.1f, 1.2f, 1f);
+			f4_anim.transform.localScale = new Vector3(x_scale - 0.1f, 1.2f, 1f);
+			f5_anim.transform.localScale = new Vector3(x_scale - 0.1f, 1.2f, 1f);
 			x_scale += 0.1f;
 			StartCoroutine("f3_close_ienum");
 		}

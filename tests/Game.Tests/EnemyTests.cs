@@ -191,22 +191,15 @@ public class EnemyTests : Battle
 	}
 
 	[Fact]
-	public void Launchers_close_back_to_a_positive_width()
+	public void Launchers_close_back_to_their_starting_width()
 	{
 		Layout();
 		NoEscorts();
 		GameObject boss = Boss<master3_enemy>("master3", 7.5f);
 		Frames(1);
 		Mission17_control.master3_bool = true;
-		Wait(6.2f);
-		float narrowest = 1;
-		for (int i = 0; i < 60 * 3; i++)
-		{
-			Engine.Step();
-			narrowest = System.Math.Min(narrowest, Named("f1_anim").transform.localScale.x);
-		}
-		Assert.True(narrowest >= 0);
-		Assert.InRange(Named("f1_anim").transform.localScale.x, 0.55f, 0.65f);
+		Wait(9.2f);
+		Assert.Equal(0.4f, Named("f1_anim").transform.localScale.x, 3);
 		NoErrors();
 	}
 

@@ -164,6 +164,7 @@ public class GameplayTests : Play
 		Frames(2);
 		Assert.Equal("gameplay_edit 1", Application.loadedLevelName);
 		Assert.Equal(1f, Time.timeScale);
+		Assert.Equal(1f, AudioListener.volume);
 		Assert.Single(Engine.Objects, o => o.name == "Mission1(Clone)");
 		Click("menu");
 		Frames(2);
