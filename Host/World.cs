@@ -40,7 +40,7 @@ static class World
 		Attach(engine, typeof(in_game_timer), typeof(StoreManagerScript), typeof(GoogleIABEventListener), typeof(SoundHandler), typeof(gamelogic_engine));
 		GameObject loading = new GameObject("loading");
 		GameObject screen = new GameObject("loading_screen444", false, loading.transform);
-		Attach<bar_filling>(loading, b => b.LoadingScreen = screen);
+		Attach<bar_filling>(loading, b => { b.LoadingScreen = screen; b.slider_gm = Engine.Blank("loading_bar", screen.transform); });
 	}
 
 	static void Home()
@@ -48,7 +48,16 @@ static class World
 		GameObject root = new GameObject("UI Root");
 		GameObject map = new GameObject("map");
 		Attach(map, typeof(levels));
-		Attach(root, typeof(in_app_s));
+		// The store writes its totals to the wallet labels that the menu shows.
+		Attach<in_app_s>(root, s =>
+		{
+			s.g_label = Engine.Blank("goldbar_label1", null);
+			s.g_label1 = Engine.Blank("goldbar_label2", null);
+			s.g_label2 = Engine.Blank("goldbar_label3", null);
+			s.m_label = Engine.Blank("money_label1", null);
+			s.m_label1 = Engine.Blank("money_label2", null);
+			s.m_label2 = Engine.Blank("money_label3", null);
+		});
 		Attach<home_page1>(root, h => h.map_move_gm = map);
 		Attach(new GameObject("challenges"), typeof(challenges));
 		// The title animation is the one Animator that the menu finds in its scene, not adds.

@@ -7,19 +7,18 @@ public class EngineTests : Play
 	[Fact]
 	public void Loading_overlay_fills_hides_after_the_load_and_shows_again_on_reset()
 	{
-		Engine.Scenes["next"] = () => { };
-		GameObject loading = new GameObject("loading");
-		GameObject screen = new GameObject("loading_screen444", false, loading.transform);
-		bar_filling bar = World.Attach<bar_filling>(loading, b => b.LoadingScreen = screen);
+		Engine.Load("engine");
+		bar_filling bar = GameObject.Find("loading").GetComponent<bar_filling>();
+		GameObject screen = bar.LoadingScreen;
 		UISlider slider = bar.slider_gm.GetComponent<UISlider>();
 		Frames(30);
+		Assert.Equal("home 4", Application.loadedLevelName);
 		Assert.InRange(slider.value, 0.2f, 0.4f);
-		Application.LoadLevel("next");
-		Frames(30);
 		Assert.True(screen.activeSelf);
-		Frames(60);
+		Frames(90);
 		Assert.False(screen.activeSelf);
 		Assert.Equal(0f, slider.value);
+		Assert.False(bar.slider_gm == null);
 		bar_filling.ResetToBegin = true;
 		Frames(10);
 		Assert.True(screen.activeSelf);

@@ -280,8 +280,8 @@ public class MenuTests : Play
 		Click("cash2");
 		Assert.Equal(60000, PlayerPrefs.GetInt("Total_money"));
 		Assert.Equal(50, PlayerPrefs.GetInt("Gold_bar"));
-		Assert.Equal("60000", Text("m_label"));
-		Assert.Equal("50", Text("g_label2"));
+		Assert.Equal("60000", Text("money_label1"));
+		Assert.Equal("50", Text("goldbar_label1"));
 
 		Click("gold2");
 		Wait(1);
@@ -298,7 +298,7 @@ public class MenuTests : Play
 		Click("gold2");
 		Wait(1);
 		Assert.Equal(60, PlayerPrefs.GetInt("Gold_bar"));
-		Assert.Equal("60", Text("g_label"));
+		Assert.Equal("60", Text("goldbar_label1"));
 		Assert.False(PlayerPrefs.HasKey("ProductID"));
 
 		Click("gold1");
