@@ -24,6 +24,7 @@ static class Program
 			if (words[0] == "quit") break;
 			if (!Command(words)) Console.WriteLine("? " + line.Trim() + "   (click METHOD [BUTTON], tap X Y, key escape, wait SECONDS, show NAME, prefs, quit)");
 			PlayerPrefs.Save();
+			if (Engine.Quitting) break;
 		}
 		PlayerPrefs.Save();
 		return 0;

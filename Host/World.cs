@@ -37,7 +37,10 @@ static class World
 	{
 		GameObject engine = new GameObject("Engine");
 		engine.AddComponent<AudioSource>();
-		Attach(engine, typeof(in_game_timer), typeof(StoreManagerScript), typeof(GoogleIABEventListener), typeof(SoundHandler), typeof(gamelogic_engine));
+		GameObject prompt = new GameObject("exit_prompt", false, engine.transform);
+		prompt.SetActive(false);
+		Attach(engine, typeof(in_game_timer), typeof(StoreManagerScript), typeof(GoogleIABEventListener), typeof(SoundHandler));
+		Attach<gamelogic_engine>(engine, g => g.exit_prompt = prompt);
 		GameObject loading = new GameObject("loading");
 		GameObject screen = new GameObject("loading_screen444", false, loading.transform);
 		Attach<bar_filling>(loading, b => { b.LoadingScreen = screen; b.slider_gm = Engine.Blank("loading_bar", screen.transform); });

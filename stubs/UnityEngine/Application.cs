@@ -52,6 +52,12 @@ namespace UnityEngine
 
 		public static void OpenURL(string url) { Engine.Print("open url: " + url); }
 
+		public static void Quit()
+		{
+			Engine.Quitting = true;
+			Engine.Print("application: quit");
+		}
+
 		[Obsolete("Use SceneManager to determine what scenes have been loaded")]
 		public static string loadedLevelName { get { return Engine.LevelName; } }
 	}

@@ -35,6 +35,8 @@ namespace UnityEngine
 		internal static double Time;
 		internal static float TimeScale = 1f;
 		internal static string LevelName = "";
+		/// <summary>Set by Application.Quit; the host stops after the command that quit.</summary>
+		internal static bool Quitting;
 		static string pendingLevel;
 		static int nextId;
 
@@ -46,7 +48,7 @@ namespace UnityEngine
 			Roots.Clear(); Objects.Clear(); Named.Clear(); Behaviours.Clear(); Colliders.Clear();
 			Routines.Clear(); doomed.Clear(); touching.Clear(); Scenes.Clear(); Prefabs.Clear();
 			heldPaths.Clear(); Lines.Clear(); Errors.Clear();
-			Frame = 0; Time = 0; TimeScale = 1f; LevelName = ""; pendingLevel = null;
+			Frame = 0; Time = 0; TimeScale = 1f; LevelName = ""; pendingLevel = null; Quitting = false;
 			Resources.Blank.Clear(); PlayerPrefs.Clear(); PlayerPrefs.FilePath = null;
 			Input.Clear(); AudioListener.volume = 1f; Screen.sleepTimeout = 0;
 			Random.Rng = new System.Random(1);
@@ -268,7 +270,7 @@ namespace UnityEngine
 
 		// ---- time and frames ----
 
-		/// <summary>Runs one frame: Start, Update, coroutines, triggers, then destruction and loading.</summary>
+		/// <summary>Runs one frame: Start, Update, coroutines, LateUpdate, triggers, then destruction and loading.</summary>
 		internal static void Step()
 		{
 			Frame++;
@@ -279,6 +281,10 @@ namespace UnityEngine
 				if (b.started && !b.destroyed && b.enabled && b.gameObject.activeInHierarchy) Send(b, "Update");
 			}
 			Resume();
+			foreach (MonoBehaviour b in Behaviours.ToArray())
+			{
+				if (b.started && !b.destroyed && b.enabled && b.gameObject.activeInHierarchy) Send(b, "LateUpdate");
+			}
 			Triggers();
 			Bury(false);
 			Input.Clear();
