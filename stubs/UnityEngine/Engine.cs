@@ -276,19 +276,22 @@ namespace UnityEngine
 			Frame++;
 			Time += FrameTime * TimeScale;
 			StartPending();
-			foreach (MonoBehaviour b in Behaviours.ToArray())
-			{
-				if (b.started && !b.destroyed && b.enabled && b.gameObject.activeInHierarchy) Send(b, "Update");
-			}
+			SendAll("Update");
 			Resume();
-			foreach (MonoBehaviour b in Behaviours.ToArray())
-			{
-				if (b.started && !b.destroyed && b.enabled && b.gameObject.activeInHierarchy) Send(b, "LateUpdate");
-			}
+			SendAll("LateUpdate");
 			Triggers();
 			Bury(false);
 			Input.Clear();
 			if (pendingLevel != null) Load();
+		}
+
+		/// <summary>A per-frame message to every started, enabled script on an active object.</summary>
+		static void SendAll(string message)
+		{
+			foreach (MonoBehaviour b in Behaviours.ToArray())
+			{
+				if (b.started && !b.destroyed && b.enabled && b.gameObject.activeInHierarchy) Send(b, message);
+			}
 		}
 
 		internal static void Run(float seconds)
