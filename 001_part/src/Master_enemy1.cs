@@ -14,12 +14,14 @@ public class Master_enemy1 : MonoBehaviour
 	GameObject hit_point;
 	int hit_count;
 	/// <summary>
-	/// Static, so every instance shares one volley index.
+	/// Static, so every instance shares one volley index. Start sets it back to 0, so a fight that
+	/// is loaded again fires its volleys again.
 	/// </summary>
 	static int fire_mis=0;
 	void Start () 
 	{
 		flag=true;
+		fire_mis=0;
 		ship=GameObject.Find("ship");
 		hit_point=GameObject.Find("hit_point");
 		hit_point.SetActive(false);

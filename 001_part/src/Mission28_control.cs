@@ -179,6 +179,10 @@ public class Mission28_control : MonoBehaviour {
 			af2_1.SetActive(true);
 			f2.SetActive(true);
 			f1.SetActive(true);
+			f3.SetActive(true);
+			af1.SetActive(true);
+			af2.SetActive(true);
+			af3.SetActive(true);
 		}
 		if (ship_script.check_bool3) {
 			ship_script.check_bool3=false;

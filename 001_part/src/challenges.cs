@@ -465,7 +465,7 @@ public class challenges : MonoBehaviour {
 					case 35:
 						using(AndroidJavaClass javaClass34 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
 							using(AndroidJavaObject activityObject35 = javaClass34.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject35.Call("CallUnlockAchievements","achievement_destroy_1000_fighter_planes.");
+								activityObject35.Call("CallUnlockAchievements","achievement_destroy_1000_fighter_planes");
 							}
 						}
 						break;

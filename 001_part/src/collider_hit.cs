@@ -13,10 +13,10 @@ public class collider_hit : MonoBehaviour
 
 	private void OnTriggerEnter(Collider other)
 	{
-		if (other.gameObject.tag == "af1" || other.gameObject.tag == "af2" || other.gameObject.tag == "af3")
+		if ((other.gameObject.tag == "af1" || other.gameObject.tag == "af2" || other.gameObject.tag == "af3") && other.gameObject.GetComponent<enemy_firehp>() != null)
 		{
-			// The count is capped at 2, so later hits leave it at 2 and the removal is not
-			// repeated.
+			// The count is capped at 2. Once the second hit has removed the component, later hits
+			// find none and are not counted.
 			if (other.gameObject.GetComponent<enemy_firehp>().enemy_hit_collider < 2)
 			{
 				other.gameObject.GetComponent<enemy_firehp>().enemy_hit_collider++;

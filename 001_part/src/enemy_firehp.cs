@@ -156,7 +156,7 @@ public class enemy_firehp : MonoBehaviour
 
 	/// <summary>
 	/// Random.Range with ints excludes the upper bound, so infantry waits 8 to 19 seconds, ships 5
-	/// to 7 and aircraft 4 to 6. Other tags fire with no wait.
+	/// to 7 and armed aircraft 4 to 6. Other tags (the unarmed f1 to f3) do not fire.
 	/// </summary>
 	public IEnumerator start_infan_fire()
 	{
@@ -171,6 +171,10 @@ public class enemy_firehp : MonoBehaviour
 		else if (base.gameObject.tag == "af1" || base.gameObject.tag == "af2" || base.gameObject.tag == "af3")
 		{
 			yield return new WaitForSeconds((float)UnityEngine.Random.Range(4, 7));
+		}
+		else
+		{
+			yield break;
 		}
 		this.infan_fire();
 		// Each run starts a new copy of itself instead of looping; this repeats until the

@@ -271,9 +271,9 @@ public class enemy_fireship : MonoBehaviour
 				num6 -= this.enemy_fire_hp;
 				healthScript2.health = num6;
 				GameObject gameObject6 = GameObject.Find(other.transform.parent.name + "_0");
-				// These 70 and 30 thresholds compare raw hp, not a percentage, unlike those for
-				// the player ship.
-				if (healthScript2.health >= 70f)
+				// Health is raw hp here, so the bands are 70% and 30% of maxHealth; the player
+				// ship's health is already a percentage.
+				if (healthScript2.health >= healthScript2.maxHealth * 0.7f)
 				{
 					if (GameObject.Find(string.Empty + other.gameObject.transform.parent.name + "/player_hit_effect1(Clone)") == null)
 					{
@@ -283,7 +283,7 @@ public class enemy_fireship : MonoBehaviour
 						gameObject7.transform.localPosition = new Vector3(-0.07338476f, 2f, 0.1565279f);
 					}
 				}
-				else if (healthScript2.health < 70f && healthScript2.health >= 30f)
+				else if (healthScript2.health < healthScript2.maxHealth * 0.7f && healthScript2.health >= healthScript2.maxHealth * 0.3f)
 				{
 					if (GameObject.Find(string.Empty + other.gameObject.transform.parent.name + "/player_hit_effect2(Clone)") == null)
 					{
@@ -294,7 +294,7 @@ public class enemy_fireship : MonoBehaviour
 					}
 					gameObject6.transform.FindChild("FrontBar").gameObject.GetComponent<SpriteRenderer>().color = new Color(251f, 255f, 0f, 255f);
 				}
-				else if (healthScript2.health < 30f)
+				else if (healthScript2.health < healthScript2.maxHealth * 0.3f)
 				{
 					if (GameObject.Find(string.Empty + other.gameObject.transform.parent.name + "/player_hit_effect3(Clone)") == null)
 					{
@@ -340,7 +340,7 @@ public class enemy_fireship : MonoBehaviour
 				num8 -= this.enemy_fire_hp;
 				healthScript3.health = num8;
 				GameObject gameObject11 = GameObject.Find(other.transform.parent.name + "_0");
-				if (healthScript3.health >= 70f)
+				if (healthScript3.health >= healthScript3.maxHealth * 0.7f)
 				{
 					if (GameObject.Find(string.Empty + other.gameObject.transform.parent.name + "/player_hit_effect1(Clone)") == null)
 					{
@@ -350,7 +350,7 @@ public class enemy_fireship : MonoBehaviour
 						gameObject12.transform.localPosition = new Vector3(-0.07338476f, 2f, 0.1565279f);
 					}
 				}
-				else if (healthScript3.health < 70f && healthScript3.health >= 30f)
+				else if (healthScript3.health < healthScript3.maxHealth * 0.7f && healthScript3.health >= healthScript3.maxHealth * 0.3f)
 				{
 					if (GameObject.Find(string.Empty + other.gameObject.transform.parent.name + "/player_hit_effect2(Clone)") == null)
 					{
@@ -361,7 +361,7 @@ public class enemy_fireship : MonoBehaviour
 					}
 					gameObject11.transform.FindChild("FrontBar").gameObject.GetComponent<SpriteRenderer>().color = new Color(251f, 255f, 0f, 255f);
 				}
-				else if (healthScript3.health < 30f)
+				else if (healthScript3.health < healthScript3.maxHealth * 0.3f)
 				{
 					if (GameObject.Find(string.Empty + other.gameObject.transform.parent.name + "/player_hit_effect3(Clone)") == null)
 					{
@@ -406,7 +406,7 @@ public class enemy_fireship : MonoBehaviour
 				num10 -= this.enemy_fire_hp;
 				healthScript4.health = num10;
 				GameObject gameObject16 = GameObject.Find(other.transform.parent.name + "_0");
-				if (healthScript4.health >= 70f)
+				if (healthScript4.health >= healthScript4.maxHealth * 0.7f)
 				{
 					if (GameObject.Find(string.Empty + other.gameObject.transform.parent.name + "/player_hit_effect1(Clone)") == null)
 					{
@@ -416,7 +416,7 @@ public class enemy_fireship : MonoBehaviour
 						gameObject17.transform.localPosition = new Vector3(-0.07338476f, 2f, 0.1565279f);
 					}
 				}
-				else if (healthScript4.health < 70f && healthScript4.health >= 30f)
+				else if (healthScript4.health < healthScript4.maxHealth * 0.7f && healthScript4.health >= healthScript4.maxHealth * 0.3f)
 				{
 					if (GameObject.Find(string.Empty + other.gameObject.transform.parent.name + "/player_hit_effect2(Clone)") == null)
 					{
@@ -427,7 +427,7 @@ public class enemy_fireship : MonoBehaviour
 					}
 					gameObject16.transform.FindChild("FrontBar").gameObject.GetComponent<SpriteRenderer>().color = new Color(251f, 255f, 0f, 255f);
 				}
-				else if (healthScript4.health < 30f)
+				else if (healthScript4.health < healthScript4.maxHealth * 0.3f)
 				{
 					if (GameObject.Find(string.Empty + other.gameObject.transform.parent.name + "/player_hit_effect3(Clone)") == null)
 					{

@@ -84,6 +84,11 @@ public class home_page1 : MonoBehaviour {
 	/// runs.
 	/// </summary>
 	private int min_time,milli_time;
+	/// <summary>
+	/// How far the shown countdown trails the clock; timer_ienum runs its next ticks without
+	/// waiting until it has caught up.
+	/// </summary>
+	private float timer_lag;
 	private GameObject time_minute,time_second,time_millisecond;
 	public Sprite hg_sp;
 	public RuntimeAnimatorController contr;
@@ -2586,11 +2591,16 @@ public class home_page1 : MonoBehaviour {
 	/// second_time and frames in milli_time, at 60 frames per second. Seconds run 60..1, and 60
 	/// stands for ":00" of the next lower minute. The method does not loop. It ends by starting a
 	/// fresh copy of itself, so only one tick is handled per call. A WaitForSeconds wait cannot
-	/// finish before the next frame, so below 60 fps the countdown runs slower than wall time.
+	/// finish before the next frame, so when frames are longer than a tick the copies skip the wait
+	/// until the countdown has caught up with the clock.
 	/// </summary>
 	IEnumerator timer_ienum() {
 		
-		yield return new WaitForSeconds (0.0167f);
+		float from = Time.time;
+		if (timer_lag < 0.0167f) {
+			yield return new WaitForSeconds (0.0167f);
+		}
+		timer_lag += Time.time - from - 0.0167f;
 		milli_time--;
 		if(milli_time < 10){
 			time_millisecond.GetComponent<UILabel>().text ="0"+milli_time.ToString();

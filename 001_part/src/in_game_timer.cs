@@ -19,8 +19,23 @@ public class in_game_timer : MonoBehaviour {
 	string s3_serv_t = "000000";
 
 	string s3_men2 = "", s3_se2 = "", s3_m_sec2 = "";
+	/// <summary>
+	/// Set by the first timer, which is kept across loads. A copy that a new load of its scene
+	/// brings is removed at once, so the shared counters and their countdowns are not started twice.
+	/// </summary>
+	static bool is_kept;
+	/// <summary>
+	/// How far each countdown trails the clock. A tick waits for a frame, so when frames are longer
+	/// than a tick the next ticks run without waiting until the countdown has caught up.
+	/// </summary>
+	float s1_lag, s2_lag, s3_lag;
 	void Start () {
 
+		if (is_kept) {
+			Destroy (gameObject);
+			return;
+		}
+		is_kept = true;
 		DontDestroyOnLoad (gameObject);
 		s1_min = 0;
 		s1_sec = 0;
@@ -132,7 +147,11 @@ public class in_game_timer : MonoBehaviour {
 
 	IEnumerator s1_timer_ienum(){
 
-		yield return new WaitForSeconds (0.0167f);
+		float from = Time.time;
+		if (s1_lag < 0.0167f) {
+			yield return new WaitForSeconds (0.0167f);
+		}
+		s1_lag += Time.time - from - 0.0167f;
 		s1_mini_sec--;
 		if (s1_mini_sec == 0) {
 			s1_mini_sec = 60;
@@ -204,7 +223,11 @@ public class in_game_timer : MonoBehaviour {
 
 	IEnumerator s2_timer_ienum(){
 		
-		yield return new WaitForSeconds (0.0167f);
+		float from = Time.time;
+		if (s2_lag < 0.0167f) {
+			yield return new WaitForSeconds (0.0167f);
+		}
+		s2_lag += Time.time - from - 0.0167f;
 		s2_mini_sec--;
 		if (s2_mini_sec == 0) {
 			s2_mini_sec = 60;
@@ -276,7 +299,11 @@ public class in_game_timer : MonoBehaviour {
 
 	IEnumerator s3_timer_ienum(){
 		
-		yield return new WaitForSeconds (0.0167f);
+		float from = Time.time;
+		if (s3_lag < 0.0167f) {
+			yield return new WaitForSeconds (0.0167f);
+		}
+		s3_lag += Time.time - from - 0.0167f;
 		s3_mini_sec--;
 		if (s3_mini_sec == 0) {
 			s3_mini_sec = 60;

@@ -194,12 +194,11 @@ public class master3_enemy : MonoBehaviour
     IEnumerator f1_close_ienum()
     {
         yield return new WaitForSeconds(.1f);
-        // Raises x_scale by 0.1 steps while at or under 0.5; the scale written uses x_scale - 0.1,
-        // a step behind the stored value.
-        if(x_scale <= .5f)
+        // Raises x_scale by 0.1 steps back to its starting 0.4, writing the raised width.
+        if(x_scale < .4f)
         {
-            f1_anim.transform.localScale = new Vector3(x_scale - 0.1f, 1.2f, 1f);
-            f2_anim.transform.localScale = new Vector3(x_scale - 0.1f, 1.2f, 1f);
+            f1_anim.transform.localScale = new Vector3(x_scale + 0.1f, 1.2f, 1f);
+            f2_anim.transform.localScale = new Vector3(x_scale + 0.1f, 1.2f, 1f);
             x_scale = x_scale + 0.1f;
             StartCoroutine("f1_close_ienum");
         }
@@ -220,10 +219,10 @@ public class master3_enemy : MonoBehaviour
     {
         yield return new WaitForSeconds(.1f);
         // Same growth as f1_close_ienum for launchers 3 and 4.
-        if(x_scale <= .5f)
+        if(x_scale < .4f)
         {
-            f3_anim.transform.localScale = new Vector3(x_scale - 0.1f, 1.2f, 1f);
-            f4_anim.transform.localScale = new Vector3(x_scale - 0.1f, 1.2f, 1f);
+            f3_anim.transform.localScale = new Vector3(x_scale + 0.1f, 1.2f, 1f);
+            f4_anim.transform.localScale = new Vector3(x_scale + 0.1f, 1.2f, 1f);
             x_scale = x_scale + 0.1f;
             StartCoroutine("f2_close_ienum");
         }

@@ -257,10 +257,10 @@ public class master4_enemy : MonoBehaviour {
 	}
 	IEnumerator f1_close_ienum(){
 		yield return new WaitForSeconds(0.1f);
-		// Widens back in 0.1 steps until x_scale passes 0.5.
-		if (x_scale <= 0.5f) {
-						f1_anim.transform.localScale = new Vector3 (x_scale - (0.1f), 1.2f, 1f);
-						f2_anim.transform.localScale = new Vector3 (x_scale - (0.1f), 1.2f, 1f);
+		// Widens back in 0.1 steps until x_scale is back at its starting 0.4.
+		if (x_scale < 0.4f) {
+						f1_anim.transform.localScale = new Vector3 (x_scale + (0.1f), 1.2f, 1f);
+						f2_anim.transform.localScale = new Vector3 (x_scale + (0.1f), 1.2f, 1f);
 						x_scale = x_scale + (0.1f);
 			StartCoroutine("f1_close_ienum");
 				}
@@ -276,9 +276,9 @@ public class master4_enemy : MonoBehaviour {
 	}
 	IEnumerator f2_close_ienum(){
 		yield return new WaitForSeconds(0.1f);
-		if (x_scale <= 0.5f) {
-						f3_anim.transform.localScale = new Vector3 (x_scale - (0.1f), 1.2f, 1f);
-						f4_anim.transform.localScale = new Vector3 (x_scale - (0.1f), 1.2f, 1f);
+		if (x_scale < 0.4f) {
+						f3_anim.transform.localScale = new Vector3 (x_scale + (0.1f), 1.2f, 1f);
+						f4_anim.transform.localScale = new Vector3 (x_scale + (0.1f), 1.2f, 1f);
 						x_scale = x_scale + (0.1f);
 			StartCoroutine("f2_close_ienum");
 				}

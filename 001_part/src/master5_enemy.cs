@@ -200,9 +200,9 @@ public class master5_enemy : MonoBehaviour {
 	}
 	IEnumerator f1_close_ienum(){
 		yield return new WaitForSeconds(0.1f);
-		if (x_scale <= 0.5f) {
-						f1_anim.transform.localScale = new Vector3 (x_scale - (0.1f), 1.2f, 1f);
-						f2_anim.transform.localScale = new Vector3 (x_scale - (0.1f), 1.2f, 1f);
+		if (x_scale < 0.4f) {
+						f1_anim.transform.localScale = new Vector3 (x_scale + (0.1f), 1.2f, 1f);
+						f2_anim.transform.localScale = new Vector3 (x_scale + (0.1f), 1.2f, 1f);
 						x_scale = x_scale + (0.1f);
 			StartCoroutine("f1_close_ienum");
 				}
@@ -220,8 +220,8 @@ public class master5_enemy : MonoBehaviour {
 	}
 	IEnumerator f2_close_ienum(){
 		yield return new WaitForSeconds(0.1f);
-		if (x_scale <= 0.5f) {
-						f3_anim.transform.localScale = new Vector3 (x_scale - (0.1f), 1.2f, 1f);
+		if (x_scale < 0.4f) {
+						f3_anim.transform.localScale = new Vector3 (x_scale + (0.1f), 1.2f, 1f);
 						x_scale = x_scale + (0.1f);
 			StartCoroutine("f2_close_ienum");
 				}
@@ -237,9 +237,9 @@ public class master5_enemy : MonoBehaviour {
 	}
 	IEnumerator f3_close_ienum(){
 		yield return new WaitForSeconds(0.1f);
-		if (x_scale <= 0.5f) {
-						f4_anim.transform.localScale = new Vector3 (x_scale - (0.1f), 1.2f, 1f);
-						f5_anim.transform.localScale = new Vector3 (x_scale - (0.1f), 1.2f, 1f);
+		if (x_scale < 0.4f) {
+						f4_anim.transform.localScale = new Vector3 (x_scale + (0.1f), 1.2f, 1f);
+						f5_anim.transform.localScale = new Vector3 (x_scale + (0.1f), 1.2f, 1f);
 						x_scale = x_scale + (0.1f);
 			StartCoroutine("f3_close_ienum");
 				}

@@ -453,7 +453,7 @@ public class master6_enemy : MonoBehaviour {
 	
 	IEnumerator wait_for_ienum1()
 	{
-		yield return new WaitForSeconds(0);
+		yield return new WaitForSeconds(1);
 			
 		stop_fire = true;		
 		
@@ -475,8 +475,8 @@ public class master6_enemy : MonoBehaviour {
 	
 	/// <summary>
 	/// x_scale is shared by all hatch animations. Opening steps it down by 0.1 per 0.1s from 0.4,
-	/// and closing steps it back up while it is at most 0.5. Two hatches animating at once would
-	/// change the same value.
+	/// and closing steps it back up to 0.4. Two hatches animating at once would change the same
+	/// value, so the next pattern waits for the close to finish.
 	/// </summary>
 	private float x_scale = (float) 0.4;
 	
@@ -504,12 +504,11 @@ public class master6_enemy : MonoBehaviour {
 	IEnumerator f1_close_ienum()
 	{
 		yield return new WaitForSeconds(0.1f);
-		// Because of float drift, the last step may land just above or below 0.5. That decides
-		// whether one more 0.1s step runs.
-		if(x_scale <= 0.5f)
+		// Widens back in 0.1 steps, writing the raised width, until x_scale is back at 0.4.
+		if(x_scale < 0.4f)
 		{
-			f1_anim.transform.localScale = new Vector3(x_scale - 0.1f, 1.2f, 1f);
-			f2_anim.transform.localScale = new Vector3(x_scale - 0.1f, 1.2f, 1f);
+			f1_anim.transform.localScale = new Vector3(x_scale + 0.1f, 1.2f, 1f);
+			f2_anim.transform.localScale = new Vector3(x_scale + 0.1f, 1.2f, 1f);
 			x_scale += 0.1f;
 			StartCoroutine("f1_close_ienum");
 		}
@@ -532,9 +531,9 @@ public class master6_enemy : MonoBehaviour {
 	IEnumerator f2_close_ienum()
 	{
 		yield return new WaitForSeconds(0.1f);
-		if(x_scale <= 0.5f)
+		if(x_scale < 0.4f)
 		{
-			f3_anim.transform.localScale = new Vector3(x_scale - 0.1f, 1.2f, 1f);
+			f3_anim.transform.localScale = new Vector3(x_scale + 0.1f, 1.2f, 1f);
 			x_scale += 0.1f;
 			StartCoroutine("f2_close_ienum");
 		}
@@ -557,10 +556,10 @@ public class master6_enemy : MonoBehaviour {
 	IEnumerator f3_close_ienum()
 	{
 		yield return new WaitForSeconds(0.1f);
-		if(x_scale <= 0.5f)
+		if(x_scale < 0.4f)
 		{
-			f4_anim.transform.localScale = new Vector3(x_scale - 0.1f, 1.2f, 1f);
-			f5_anim.transform.localScale = new Vector3(x_scale - 0.1f, 1.2f, 1f);
+			f4_anim.transform.localScale = new Vector3(x_scale + 0.1f, 1.2f, 1f);
+			f5_anim.transform.localScale = new Vector3(x_scale + 0.1f, 1.2f, 1f);
 			x_scale += 0.1f;
 			StartCoroutine("f3_close_ienum");
 		}

@@ -40,6 +40,7 @@ public class master_enemy_2_edit : MonoBehaviour
 				flag = true;
 				flag1 = true;
 				hit_point.SetActive (false);
+				StartCoroutine ("set_fire_ienum");
 		}
 	
 	// Update is called once per frame

@@ -168,7 +168,7 @@ public class master_fireship : MonoBehaviour {
 			float curr_sship_health = sship.health; 
 			// On the first hit the escort's 100 placeholder health is replaced by its real maximum
 			// from game_controller. From then on, health is in absolute hit points rather than a
-			// percentage, so the 70 and 30 bands below compare against raw hit points.
+			// percentage, so the bands below are 70% and 30% of that maximum.
 			if(curr_sship_health==100 && sship.first_hit_bool)
 			{
 				sship.load_healthbar();
@@ -183,7 +183,7 @@ public class master_fireship : MonoBehaviour {
 			curr_sship_health -= enemy_fire_hp;
 			sship.health = curr_sship_health;
 				GameObject healthhud2 = GameObject.Find(other.transform.parent.name+"_0");
-				if(sship.health>=70)
+				if(sship.health>=sship.maxHealth*0.7f)
 				{
 				if(GameObject.Find("" +other.gameObject.transform.parent.name +"/player_hit_effect1(Clone)")==null){
 					GameObject extr =  Instantiate(Resources.Load("player_hit_effect1"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
@@ -192,7 +192,7 @@ public class master_fireship : MonoBehaviour {
 					extr.transform.localPosition = new Vector3(-0.07338476f,2f,0.1565279f);
 					}
 				}
-				else if(sship.health<70 && sship.health>=30)
+				else if(sship.health<sship.maxHealth*0.7f && sship.health>=sship.maxHealth*0.3f)
 				{
 				if(GameObject.Find("" +other.gameObject.transform.parent.name +"/player_hit_effect2(Clone)")==null){
 					GameObject extr =  Instantiate(Resources.Load("player_hit_effect2"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
@@ -202,7 +202,7 @@ public class master_fireship : MonoBehaviour {
 					}
 						healthhud2.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (251, 255, 0, 255);
 				}
-				else if(sship.health<30)
+				else if(sship.health<sship.maxHealth*0.3f)
 				{
 				if(GameObject.Find("" +other.gameObject.transform.parent.name +"/player_hit_effect3(Clone)")==null){
 					GameObject extr =  Instantiate(Resources.Load("player_hit_effect3"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
@@ -253,7 +253,7 @@ public class master_fireship : MonoBehaviour {
 			curr_sship_health -= enemy_fire_hp;
 			sship.health = curr_sship_health;
 				GameObject healthhud2 = GameObject.Find(other.transform.parent.name+"_0");
-				if(sship.health>=70)
+				if(sship.health>=sship.maxHealth*0.7f)
 				{
 				if(GameObject.Find("" +other.gameObject.transform.parent.name +"/player_hit_effect1(Clone)")==null){
 					GameObject extr =  Instantiate(Resources.Load("player_hit_effect1"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
@@ -262,7 +262,7 @@ public class master_fireship : MonoBehaviour {
 					extr.transform.localPosition = new Vector3(-0.07338476f,2f,0.1565279f);
 					}
 				}
-				else if(sship.health<70 && sship.health>=30)
+				else if(sship.health<sship.maxHealth*0.7f && sship.health>=sship.maxHealth*0.3f)
 				{
 				if(GameObject.Find("" +other.gameObject.transform.parent.name +"/player_hit_effect2(Clone)")==null){
 					GameObject extr =  Instantiate(Resources.Load("player_hit_effect2"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
@@ -272,7 +272,7 @@ public class master_fireship : MonoBehaviour {
 					}
 						healthhud2.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (251, 255, 0, 255);
 				}
-				else if(sship.health<30)
+				else if(sship.health<sship.maxHealth*0.3f)
 				{
 				if(GameObject.Find("" +other.gameObject.transform.parent.name +"/player_hit_effect3(Clone)")==null){
 					GameObject extr =  Instantiate(Resources.Load("player_hit_effect3"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
@@ -321,7 +321,7 @@ public class master_fireship : MonoBehaviour {
 			curr_sship_health -= enemy_fire_hp;
 			sship.health = curr_sship_health;
 				GameObject healthhud2 = GameObject.Find(other.transform.parent.name+"_0");
-				if(sship.health>=70)
+				if(sship.health>=sship.maxHealth*0.7f)
 				{
 				if(GameObject.Find("" +other.gameObject.transform.parent.name +"/player_hit_effect1(Clone)")==null){
 					GameObject extr =  Instantiate(Resources.Load("player_hit_effect1"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
@@ -330,7 +330,7 @@ public class master_fireship : MonoBehaviour {
 					extr.transform.localPosition = new Vector3(-0.07338476f,2f,0.1565279f);
 					}
 				}
-				else if(sship.health<70 && sship.health>=30)
+				else if(sship.health<sship.maxHealth*0.7f && sship.health>=sship.maxHealth*0.3f)
 				{
 				if(GameObject.Find("" +other.gameObject.transform.parent.name +"/player_hit_effect2(Clone)")==null){
 					GameObject extr =  Instantiate(Resources.Load("player_hit_effect2"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
@@ -340,7 +340,7 @@ public class master_fireship : MonoBehaviour {
 					}
 						healthhud2.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (251, 255, 0, 255);
 				}
-				else if(sship.health<30)
+				else if(sship.health<sship.maxHealth*0.3f)
 				{
 				if(GameObject.Find("" +other.gameObject.transform.parent.name +"/player_hit_effect3(Clone)")==null){
 					GameObject extr =  Instantiate(Resources.Load("player_hit_effect3"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;

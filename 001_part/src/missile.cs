@@ -330,6 +330,7 @@ public class missile : MonoBehaviour {
 
 									Destroy (other.gameObject, 1f);
 					SoundHandler.isexplosion2=true;
+					Destroy (this.gameObject);
 
 
 								} else {
@@ -522,6 +523,7 @@ public class missile : MonoBehaviour {
 
 					Destroy (other.gameObject, 1f);
 					SoundHandler.isexplosion2=true;
+					Destroy (this.gameObject);
 				} else {
 					SoundHandler.isexplosion1=true;
 					Destroy (this.gameObject);
@@ -705,6 +707,7 @@ public class missile : MonoBehaviour {
 
 					Destroy (other.gameObject, 1f);
 					SoundHandler.isexplosion2=true;
+					Destroy (this.gameObject);
 				} else {
 					SoundHandler.isexplosion1=true;
 					Destroy (this.gameObject);
@@ -863,6 +866,7 @@ public class missile : MonoBehaviour {
 
 					Destroy (other.gameObject, 1f);
 					SoundHandler.isexplosion2=true;
+					Destroy (this.gameObject);
 				} else {
 					SoundHandler.isexplosion1=true;
 					Destroy (this.gameObject);
@@ -1021,6 +1025,7 @@ public class missile : MonoBehaviour {
 
 					Destroy (other.gameObject, 1f);
 					SoundHandler.isexplosion2=true;
+					Destroy (this.gameObject);
 				} else {
 					SoundHandler.isexplosion1=true;
 					Destroy (this.gameObject);
@@ -1175,6 +1180,7 @@ public class missile : MonoBehaviour {
 
 					Destroy (other.gameObject, 1f);
 					SoundHandler.isexplosion2=true;
+					Destroy (this.gameObject);
 				} else {
 					SoundHandler.isexplosion1=true;
 					Destroy (this.gameObject);
@@ -1362,6 +1368,7 @@ public class missile : MonoBehaviour {
 					// Short delay so this frame's work on the ship finishes before removal.
 					Destroy (other.gameObject, 0.1f);
 					SoundHandler.isexplosion2=true;
+					Destroy (this.gameObject);
 				} else {
 					SoundHandler.isexplosion1=true;
 					// Every non-lethal ship hit also leaves a two-second hit effect at the ship's
@@ -1549,6 +1556,7 @@ public class missile : MonoBehaviour {
 
 					Destroy (other.gameObject, 0.1f);
 					SoundHandler.isexplosion2=true;
+					Destroy (this.gameObject);
 				} else {
 					SoundHandler.isexplosion1=true;
 					GameObject hit_destroy2 =Instantiate(Resources.Load("shiphit_destroy_effect2"), other.transform.position, Quaternion.Euler(-90,90,0)) as GameObject;
@@ -1734,6 +1742,7 @@ public class missile : MonoBehaviour {
 
 					Destroy (other.gameObject, 0.1f);
 					SoundHandler.isexplosion2=true;
+					Destroy (this.gameObject);
 				} else {
 					SoundHandler.isexplosion1=true;
 					GameObject hit_destroy2 =Instantiate(Resources.Load("shiphit_destroy_effect2"), other.transform.position, Quaternion.Euler(-90,90,0)) as GameObject;
@@ -1912,6 +1921,7 @@ public class missile : MonoBehaviour {
 
 					Destroy (other.gameObject, 0.1f);
 					SoundHandler.isexplosion2=true;
+					Destroy (this.gameObject);
 				} else {
 					SoundHandler.isexplosion1=true;
 					GameObject hit_destroy2 =Instantiate(Resources.Load("shiphit_destroy_effect2"), other.transform.position, Quaternion.Euler(-90,90,0)) as GameObject;
@@ -2090,6 +2100,7 @@ public class missile : MonoBehaviour {
 
 					Destroy (other.gameObject, 0.1f);
 					SoundHandler.isexplosion2=true;
+					Destroy (this.gameObject);
 				} else {
 					SoundHandler.isexplosion1=true;
 					GameObject hit_destroy2 =Instantiate(Resources.Load("shiphit_destroy_effect2"), other.transform.position, Quaternion.Euler(-90,90,0)) as GameObject;
@@ -2266,6 +2277,7 @@ public class missile : MonoBehaviour {
 
 					Destroy (other.gameObject, 0.1f);
 					SoundHandler.isexplosion2=true;
+					Destroy (this.gameObject);
 				} else {
 					SoundHandler.isexplosion1=true;
 					GameObject hit_destroy2 =Instantiate(Resources.Load("shiphit_destroy_effect2"), other.transform.position, Quaternion.Euler(-90,90,0)) as GameObject;

@@ -222,6 +222,7 @@ public partial class missile1 : MonoBehaviour
 									// isexplosion2 is set on a kill. A non-lethal hit sets
 									// isexplosion1 below.
 									SoundHandler.isexplosion2 = true;
+									Destroy (gameObject);
 
 								} else {
 									// Non-lethal hit: the missile removes itself here.
@@ -347,6 +348,7 @@ public partial class missile1 : MonoBehaviour
 
 									Destroy (hit.gameObject, .1f);
 									SoundHandler.isexplosion2 = true;
+									Destroy (gameObject);
 
 								} else {
 									SoundHandler.isexplosion1 = true;
@@ -468,6 +470,7 @@ public partial class missile1 : MonoBehaviour
 
 									Destroy (hit.gameObject, .1f);
 									SoundHandler.isexplosion2 = true;
+									Destroy (gameObject);
 
 								} else {
 									SoundHandler.isexplosion1 = true;
@@ -610,6 +613,7 @@ public partial class missile1 : MonoBehaviour
 									// s used for ships, while the destruction effect plays on it.
 									Destroy (hit.gameObject, 1.0f);
 									SoundHandler.isexplosion2 = true;
+									Destroy (gameObject);
 
 								} else {
 									SoundHandler.isexplosion1 = true;
@@ -733,6 +737,7 @@ public partial class missile1 : MonoBehaviour
 
 									Destroy (hit.gameObject, 1.0f);
 									SoundHandler.isexplosion2 = true;
+									Destroy (gameObject);
 
 								} else {
 									SoundHandler.isexplosion1 = true;
@@ -856,6 +861,7 @@ public partial class missile1 : MonoBehaviour
 
 									Destroy (hit.gameObject, 1.0f);
 									SoundHandler.isexplosion2 = true;
+									Destroy (gameObject);
 
 								} else {
 									SoundHandler.isexplosion1 = true;
@@ -969,6 +975,7 @@ public partial class missile1 : MonoBehaviour
 
 									Destroy (hit.gameObject, 1.0f);
 									SoundHandler.isexplosion2 = true;
+									Destroy (gameObject);
 
 								} else {
 									SoundHandler.isexplosion1 = true;
@@ -1078,6 +1085,7 @@ public partial class missile1 : MonoBehaviour
 
 									Destroy (hit.gameObject, 1.0f);
 									SoundHandler.isexplosion2 = true;
+									Destroy (gameObject);
 
 								} else {
 									SoundHandler.isexplosion1 = true;
@@ -1186,6 +1194,7 @@ public partial class missile1 : MonoBehaviour
 
 									Destroy (hit.gameObject, 1.0f);
 									SoundHandler.isexplosion2 = true;
+									Destroy (gameObject);
 
 								} else {
 									SoundHandler.isexplosion1 = true;
@@ -1309,6 +1318,7 @@ public partial class missile1 : MonoBehaviour
 
 									Destroy (hit.gameObject, .1f);
 									SoundHandler.isexplosion2 = true;
+									Destroy (gameObject);
 
 								} else {
 									SoundHandler.isexplosion1 = true;
@@ -1426,6 +1436,7 @@ public partial class missile1 : MonoBehaviour
 
 									Destroy (hit.gameObject, .1f);
 									SoundHandler.isexplosion2 = true;
+									Destroy (gameObject);
 
 								} else {
 									SoundHandler.isexplosion1 = true;
@@ -1543,6 +1554,7 @@ public partial class missile1 : MonoBehaviour
 
 									Destroy (hit.gameObject, .1f);
 									SoundHandler.isexplosion2 = true;
+									Destroy (gameObject);
 
 								} else {
 									SoundHandler.isexplosion1 = true;

@@ -700,6 +700,9 @@ private	GameObject find_enemy;
 					Destroy (muzzleP, 1f);
 					
 					Destroy(find_enemy,0.1f);
+					// Untagged, so a second missile that arrives before the removal finds no
+					// branch and counts no second kill.
+					find_enemy.tag="Untagged";
 				
 				
 				// Only plain planes (f*) advance challenge10 to challenge15, on top of the shared
@@ -801,6 +804,7 @@ private	GameObject find_enemy;
 					Destroy (muzzleP, 1f);
 					
 					Destroy(find_enemy,0.1f);
+					find_enemy.tag="Untagged";
 					
 					
 					int challenge10_d_value=PlayerPrefs.GetInt("challenge10");
@@ -899,6 +903,7 @@ private	GameObject find_enemy;
 					Destroy (muzzleP, 1f);
 					
 					Destroy(find_enemy,0.1f);
+					find_enemy.tag="Untagged";
 					
 					
 					int challenge10_d_value=PlayerPrefs.GetInt("challenge10");
@@ -1004,6 +1009,7 @@ else
 					Destroy (muzzleP, 1f);
 					
 					Destroy(find_enemy,0.1f);
+					find_enemy.tag="Untagged";
 				
 				
 				int challenge16_d_value=PlayerPrefs.GetInt("challenge16");
@@ -1085,6 +1091,7 @@ else
 					Destroy (muzzleP, 1f);
 					
 					Destroy(find_enemy,0.1f);
+					find_enemy.tag="Untagged";
 					
 					
 					int challenge16_d_value=PlayerPrefs.GetInt("challenge16");
@@ -1162,6 +1169,7 @@ else
 					Destroy (muzzleP, 1f);
 					
 					Destroy(find_enemy,0.1f);
+					find_enemy.tag="Untagged";
 					
 					
 					int challenge16_d_value=PlayerPrefs.GetInt("challenge16");

@@ -166,6 +166,8 @@ public class ship_script : MonoBehaviour {
 				// Taps in the left 10% of the screen are ignored for firing, so that strip can
 				// hold the on-screen buttons.
 				if (mouseX > (Screen.width * 0.1f) && !disable_mgun){
+					// Cooling stops while the gun fires; the release starts it again.
+					StopCoroutine("mg_slider_reload_ienum");
 					StartCoroutine("mg_slider_ienum");
 				}
 			}
@@ -208,8 +210,12 @@ public class ship_script : MonoBehaviour {
 			machineFireEnabled = false;
 			
 			StopCoroutine("mg_slider_ienum");
-			// On release the heat bar stops rising and starts cooling.
-			StartCoroutine("mg_slider_reload_ienum");
+			// On release the heat bar stops rising and starts cooling, as one cooling chain. An
+			// overheated gun is cooling already.
+			if(!disable_mgun){
+				StopCoroutine("mg_slider_reload_ienum");
+				StartCoroutine("mg_slider_reload_ienum");
+			}
 		}
 	}
 	
@@ -233,6 +239,7 @@ public class ship_script : MonoBehaviour {
 					attack_element.transform.position = parent_ship.transform.position;
 
 					// Every round restarts the heat coroutine, so each shot adds heat.
+					StopCoroutine("mg_slider_ienum");
 					StartCoroutine("mg_slider_ienum");
 					
 					GameObject ship_flash = Instantiate(Resources.Load("ship_flash"), parent_ship.transform.position, Quaternion.Euler(-90, 0, 0)) as GameObject;

@@ -40,12 +40,12 @@ public class smoke_effect : MonoBehaviour {
 		yield return new WaitForSeconds(0.1f);
 
 		Color c = smoke.transform.renderer.material.color;
-		// Alpha is 0–1, so subtracting 5 drops it below 5 in one step; the loop then restarts
-		// effect right away.
-		c.a -= 5;
+		// Alpha is 0–1, so each step takes off 5/255 of it, and the fade runs until no more than
+		// one step is left; then effect starts the cycle again.
+		c.a -= 5f / 255f;
 		smoke.transform.renderer.material.color = c;
 
-		if(c.a > 5){
+		if(c.a > 5f / 255f){
 			StartCoroutine("change_effect");
 		}
 		else{

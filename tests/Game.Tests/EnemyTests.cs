@@ -59,6 +59,7 @@ public class EnemyTests : Battle
 		GameObject plane = Enemy("af2_1", "af2", new Vector3(5, 0, 3));
 		World.Attach(plane, typeof(enemy_firehp));
 		World.Attach(Enemy("Infantory_1", "Infantory", new Vector3(-4, 0, 3)), typeof(enemy_firehp));
+		World.Attach(Enemy("f1_1", "f1", new Vector3(2, 0, 5)), typeof(enemy_firehp));
 		Wait(6.05f);
 		Assert.Equal(60f, Named("e_plane_missile(Clone)").GetComponent<enemy_fireship>().enemy_fire_hp);
 		Assert.Equal(1.3f, plane.GetComponent<WaypointMover>().movementSpeed);
@@ -197,9 +198,65 @@ public class EnemyTests : Battle
 		NoEscorts();
 		GameObject boss = Boss<master3_enemy>("master3", 7.5f);
 		Frames(1);
+		string[] launchers = { "f1_anim", "f2_anim", "f3_anim", "f4_anim" };
+		foreach (string name in launchers) Named(name).transform.localScale = new Vector3(0.4f, 1.2f, 1);
 		Mission17_control.master3_bool = true;
-		Wait(9.2f);
+		for (int i = 0; i < 60 * 13; i++)
+		{
+			Engine.Step();
+			Assert.All(launchers, name => Assert.True(Named(name).transform.localScale.x <= 0.4001f, name + " opens wider than it began"));
+		}
 		Assert.Equal(0.4f, Named("f1_anim").transform.localScale.x, 3);
+		Assert.True(Named("f3_anim").transform.localScale.x < 0.1f);
+		NoErrors();
+	}
+
+	[Fact]
+	public void Older_bosses_fire_their_waves_and_fire_again_when_their_fight_is_loaded_again()
+	{
+		Layout();
+		NoEscorts();
+		Vector3 post = new Vector3(7.7f, -2f, 0.46f);
+		GameObject boss = Make("master_old", typeof(Master_enemy1));
+		boss.transform.position = post;
+		Mission5_1control.gen_master_enemy = true;
+		Wait(52);
+		Assert.True(Named("master_fire19").activeSelf);
+		Object.Destroy(boss);
+		Frames(1);
+		boss = Make("master_old", typeof(Master_enemy1));
+		boss.transform.position = post;
+		Mission5_1control.gen_master_enemy = true;
+		Wait(2);
+		Assert.True(Named("master_fire0").activeSelf);
+
+		Object.Destroy(boss);
+		Boss<master_enemy_2_edit>("master_edit", 7.5f);
+		Wait(1.1f);
+		Assert.Equal(2, Engine.Objects.Count(o => o.name == "master_fire(Clone)"));
+		NoErrors();
+	}
+
+	[Fact]
+	public void The_last_boss_closes_a_hatch_before_its_next_pattern_opens_one()
+	{
+		Layout();
+		NoEscorts();
+		Boss<master6_enemy>("master6", 7.5f);
+		Frames(1);
+		string[] hatches = { "f1_anim", "f3_anim", "f4_anim" };
+		foreach (string name in hatches) Named(name).transform.localScale = new Vector3(0.4f, 1.2f, 1);
+		float[] open = new float[hatches.Length];
+		Mission30_control.master6_bool = true;
+		for (int i = 0; i < 60 * 45; i++)
+		{
+			Engine.Step();
+			for (int h = 0; h < hatches.Length; h++)
+			{
+				open[h] = Named(hatches[h]).transform.localScale.x < 0.35f ? open[h] + Time.deltaTime : 0;
+				Assert.True(open[h] < 7.5f, hatches[h] + " stays open into the next pattern");
+			}
+		}
 		NoErrors();
 	}
 

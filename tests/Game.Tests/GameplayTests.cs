@@ -229,4 +229,17 @@ public class GameplayTests : Play
 		Assert.False(PlayerPrefsX.GetBoolArray("isLevelCompleted")[0]);
 		NoErrors();
 	}
+
+	[Fact]
+	public void Smoke_cycles_its_materials_then_fades_out_step_by_step()
+	{
+		GameObject smoke = new GameObject("smoke");
+		smoke.AddComponent<MeshRenderer>();
+		Make("smoke_effect", typeof(smoke_effect));
+		Wait(1.15f);
+		Material shown = smoke.GetComponent<Renderer>().material;
+		Assert.Equal("s3", shown.name);
+		Assert.InRange(shown.color.a, 0.85f, 0.95f);
+		NoErrors();
+	}
 }

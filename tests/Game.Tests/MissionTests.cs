@@ -16,12 +16,6 @@ public class MissionTests : Battle
 		{ 7, "master1" }, { 10, "master2" }, { 17, "master3" }, { 20, "master4" }, { 27, "master5" }, { 30, "master6" },
 	};
 
-	/// <summary>Units that a mission hides at start and, as written, never shows.</summary>
-	static readonly Dictionary<int, string[]> unused = new Dictionary<int, string[]>
-	{
-		{ 28, new[] { "af1", "af2", "af3", "f3" } },
-	};
-
 	[Theory]
 	[MemberData(nameof(Missions))]
 	public void Each_wave_shows_at_its_checkpoint_and_the_mission_completes(int n)
@@ -31,7 +25,6 @@ public class MissionTests : Battle
 		Object.Instantiate(Resources.Load("prefabs/Mission" + n));
 		Frames(2);
 		List<GameObject> hidden = Engine.Objects.Where(o => !o.activeSelf && !before.Contains(o)).ToList();
-		if (unused.ContainsKey(n)) hidden.RemoveAll(g => unused[n].Contains(g.name));
 		Assert.NotEmpty(hidden);
 		Wait(2);
 		Assert.All(hidden, g => Assert.False(g.activeSelf));

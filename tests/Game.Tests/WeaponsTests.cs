@@ -12,9 +12,19 @@ public class WeaponsTests : Battle
 		Wait(0.35f);
 		Assert.Equal(new Vector3(4, 0, 0), ship_script.mis_init);
 		Assert.Equal(3, Engine.Objects.Count(o => o.name == "ship_flash(Clone)"));
+		Assert.Single(Engine.Routines, c => c.name == "mg_slider_ienum" && !c.done);
 		float warm = Bar("mgun_bar");
-		Assert.InRange(warm, 0.1f, 0.99f);
-		Wait(1);
+		Assert.InRange(warm, 0.1f, 0.3f);
+		Release();
+		for (int i = 0; i < 3; i++)
+		{
+			Press(600, 240);
+			Assert.DoesNotContain(Engine.Routines, c => c.name == "mg_slider_reload_ienum" && !c.done);
+			Release();
+		}
+		Assert.Single(Engine.Routines, c => c.name == "mg_slider_reload_ienum" && !c.done);
+		Press(600, 240);
+		Wait(2);
 		Assert.InRange(Bar("mgun_bar"), 0.99f, 1f);
 		Assert.False(Named("MGun_button").GetComponent<BoxCollider>().enabled);
 		Assert.DoesNotContain(Engine.Routines, c => c.name == "mg_slider_ienum" && !c.done);
@@ -24,7 +34,7 @@ public class WeaponsTests : Battle
 		float hot = Bar("mgun_bar");
 		Release();
 		Wait(3);
-		Assert.True(Bar("mgun_bar") < hot - 0.01f);
+		Assert.InRange(hot - Bar("mgun_bar"), 0.015f, 0.025f);
 		NoErrors();
 	}
 
@@ -122,6 +132,20 @@ public class WeaponsTests : Battle
 		Assert.True(bar == null);
 		Wait(1.5f);
 		Assert.True(f2 == null);
+
+		// A killing round or missile is spent as well, also where no sea is in its reach.
+		foreach (string weapon in new[] { "bullet_green", "misile_f" })
+		{
+			GameObject f3 = Enemy("f3_" + weapon, "f3", new Vector3(-3, 3, 3));
+			Frames(1);
+			Health(f3).first_hit_bool = false;
+			Health(f3).health = 1;
+			Shoot(weapon, f3.transform.position);
+			Frames(3);
+			Assert.False(Shown(weapon + "(Clone)"), weapon + " outlives its kill");
+			Wait(1.5f);
+		}
+		Assert.Equal(2, loadLevels.f3_d_value);
 		NoErrors();
 	}
 
@@ -218,7 +242,7 @@ public class WeaponsTests : Battle
 	}
 
 	[Fact]
-	public void An_armed_unit_leaving_the_left_edge_stops_firing()
+	public void An_armed_unit_stops_firing_past_the_left_edge_or_after_two_hits()
 	{
 		Layout(2);
 		Assert.Equal(-3.5f, Named("left_collider").transform.position.x);
@@ -228,6 +252,19 @@ public class WeaponsTests : Battle
 		unit.transform.position = new Vector3(-8, 0, 0);
 		Frames(2);
 		Assert.Null(unit.GetComponent<enemy_firehp>());
+
+		GameObject plane = Enemy("af1_1", "af1", new Vector3(5, 3, 3));
+		World.Attach(plane, typeof(enemy_firehp));
+		GameObject hitter = Make("hitter", typeof(collider_hit));
+		hitter.AddComponent<BoxCollider>();
+		for (int hit = 1; hit <= 3; hit++)
+		{
+			hitter.transform.position = plane.transform.position;
+			Frames(1);
+			Assert.Equal(hit == 1, plane.GetComponent<enemy_firehp>() != null);
+			hitter.transform.position = new Vector3(50, 3, 3);
+			Frames(1);
+		}
 		NoErrors();
 	}
 
