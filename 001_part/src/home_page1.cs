@@ -2258,6 +2258,7 @@ public class home_page1 : MonoBehaviour {
 			select_button.SetActive(false);
 			Equipped.SetActive (true);
 
+			ship1_up_value = PlayerPrefs.GetInt ("ship1_u_key");
 			if(ship1_up_value == 1){
 				mg_slider.GetComponent<UISlider> ().value = 0.2f;
 				mg_slider.transform.FindChild ("Overlay1").gameObject.GetComponent<UI2DSprite> ().sprite2D = yellow_bar;
@@ -2289,6 +2290,7 @@ public class home_page1 : MonoBehaviour {
 			Equipped.SetActive (true);
 			arrowL.SetActive(true);
 			arrowR.SetActive(true);
+			ship2_up_value = PlayerPrefs.GetInt ("ship2_u_key");
 			if(ship2_up_value == 1){
 				mg_slider.GetComponent<UISlider> ().value = 0.3f;
 				mg_slider.transform.FindChild ("Overlay1").gameObject.GetComponent<UI2DSprite> ().sprite2D = yellow_bar;
@@ -2318,6 +2320,7 @@ public class home_page1 : MonoBehaviour {
 			service_button.SetActive(true);
 			select_button.SetActive(false);
 			Equipped.SetActive (true);
+			ship3_up_value = PlayerPrefs.GetInt ("ship3_u_key");
 			if(ship3_up_value == 1){
 				mg_slider.GetComponent<UISlider> ().value = 0.4f;
 				mg_slider.transform.FindChild ("Overlay1").gameObject.GetComponent<UI2DSprite> ().sprite2D = yellow_bar;

@@ -9,13 +9,17 @@ private	GameObject find_enemy;
 	void Start ()
 	{
 		// The target is found by name just once. If two objects share the name, GameObject.Find
-		// returns only one of them, and if none matches, the next line throws because find_enemy
-		// is null.
+		// returns only one of them. If none matches, the aim point is where the projectile is, and
+		// Update ends it there.
 		find_enemy = GameObject.Find (enemy_name);
 		// The aim point is copied at launch and never refreshed, so a target that moves afterwards
 		// is missed. The hit still counts, because arrival tests the stored point rather than
 		// contact with the target.
-		final_reach_position = find_enemy.transform.position;
+		if (find_enemy != null) {
+			final_reach_position = find_enemy.transform.position;
+		} else {
+			final_reach_position = transform.position;
+		}
 	}
 
 	void Update ()
@@ -683,7 +687,7 @@ private	GameObject find_enemy;
 				
 				SoundHandler.isexplosion2=true;
 				// The plane is hidden and its waypoint movement stopped at once, but it is
-				// destroyed only after 0.1 seconds. The effect is parented to it, so the effect
+				// destroyed only after 1 second. The effect is parented to it, so the effect
 				// goes with the plane when it is destroyed.
 				find_enemy.GetComponent<MeshRenderer>().enabled=false;
 				find_enemy.GetComponent<WaypointMover>().enabled=false;
@@ -695,11 +699,10 @@ private	GameObject find_enemy;
 					muzzleP.transform.parent=find_enemy.gameObject.transform;
 					muzzleP.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
 					muzzleP.transform.localPosition = new Vector3(0f,0f,0.3f);
-					// The 1 second lifetime is longer than the parent's 0.1 seconds, so the effect
-					// disappears with the plane after about 0.1 seconds.
+					// The effect's 1 second lifetime matches the plane's, so both end together.
 					Destroy (muzzleP, 1f);
 					
-					Destroy(find_enemy,0.1f);
+					Destroy(find_enemy,1f);
 					// Untagged, so a second missile that arrives before the removal finds no
 					// branch and counts no second kill.
 					find_enemy.tag="Untagged";
@@ -803,7 +806,7 @@ private	GameObject find_enemy;
 					muzzleP.transform.localPosition = new Vector3(0f,0f,0.3f);
 					Destroy (muzzleP, 1f);
 					
-					Destroy(find_enemy,0.1f);
+					Destroy(find_enemy,1f);
 					find_enemy.tag="Untagged";
 					
 					
@@ -902,7 +905,7 @@ private	GameObject find_enemy;
 					muzzleP.transform.localPosition = new Vector3(0f,0f,0.3f);
 					Destroy (muzzleP, 1f);
 					
-					Destroy(find_enemy,0.1f);
+					Destroy(find_enemy,1f);
 					find_enemy.tag="Untagged";
 					
 					
@@ -1008,7 +1011,7 @@ else
 					muzzleP.transform.localPosition = new Vector3(0f,0f,0.3f);
 					Destroy (muzzleP, 1f);
 					
-					Destroy(find_enemy,0.1f);
+					Destroy(find_enemy,1f);
 					find_enemy.tag="Untagged";
 				
 				
@@ -1090,7 +1093,7 @@ else
 					muzzleP.transform.localPosition = new Vector3(0f,0f,0.3f);
 					Destroy (muzzleP, 1f);
 					
-					Destroy(find_enemy,0.1f);
+					Destroy(find_enemy,1f);
 					find_enemy.tag="Untagged";
 					
 					
@@ -1168,7 +1171,7 @@ else
 					muzzleP.transform.localPosition = new Vector3(0f,0f,0.3f);
 					Destroy (muzzleP, 1f);
 					
-					Destroy(find_enemy,0.1f);
+					Destroy(find_enemy,1f);
 					find_enemy.tag="Untagged";
 					
 					
