@@ -18,7 +18,7 @@ public class in_game_timer : MonoBehaviour {
 	public static int s3_mini_sec;
 	string s3_serv_t = "000000";
 
-	string s3_men2 = "", s3_se2 = "", s3_m_sec2 = "";
+	string s1_men = "", s1_se = "", s1_m_sec = "";
 	/// <summary>
 	/// Set by the first timer, which is kept across loads. A copy that a new load of its scene
 	/// brings is removed at once, so the shared counters and their countdowns are not started twice.
@@ -85,23 +85,23 @@ public class in_game_timer : MonoBehaviour {
 			}
 			if (PlayerPrefs.GetInt ("ship2_service_req") == 1) {
 				s2_serv_t = PlayerPrefs.GetString ("ship2_service_timer");
-				string s1_serv_t_m = s2_serv_t.Substring (0, 2);
-				string s1_serv_t_s = s2_serv_t.Substring (2, 2);
-				string s1_serv_t_s_ms = s2_serv_t.Substring (4, 2);
-				s2_min = int.Parse (s1_serv_t_m);
-				s2_sec = int.Parse (s1_serv_t_s);
-				s2_mini_sec = int.Parse (s1_serv_t_s_ms);
+				string s2_serv_t_m = s2_serv_t.Substring (0, 2);
+				string s2_serv_t_s = s2_serv_t.Substring (2, 2);
+				string s2_serv_t_s_ms = s2_serv_t.Substring (4, 2);
+				s2_min = int.Parse (s2_serv_t_m);
+				s2_sec = int.Parse (s2_serv_t_s);
+				s2_mini_sec = int.Parse (s2_serv_t_s_ms);
 
 				StartCoroutine ("s2_timer_ienum");
 			}
 			if (PlayerPrefs.GetInt ("ship3_service_req") == 1) {
 				s3_serv_t = PlayerPrefs.GetString ("ship3_service_timer");
-				string s1_serv_t_m = s3_serv_t.Substring (0, 2);
-				string s1_serv_t_s = s3_serv_t.Substring (2, 2);
-				string s1_serv_t_s_ms = s3_serv_t.Substring (4, 2);
-				s3_min = int.Parse (s1_serv_t_m);
-				s3_sec = int.Parse (s1_serv_t_s);
-				s3_mini_sec = int.Parse (s1_serv_t_s_ms);
+				string s3_serv_t_m = s3_serv_t.Substring (0, 2);
+				string s3_serv_t_s = s3_serv_t.Substring (2, 2);
+				string s3_serv_t_s_ms = s3_serv_t.Substring (4, 2);
+				s3_min = int.Parse (s3_serv_t_m);
+				s3_sec = int.Parse (s3_serv_t_s);
+				s3_mini_sec = int.Parse (s3_serv_t_s_ms);
 
 
 				StartCoroutine ("s3_timer_ienum");
@@ -158,9 +158,9 @@ public class in_game_timer : MonoBehaviour {
 			// seconds= 00 and mini sec= 00
 			s1_sec--;
 			if (PlayerPrefs.GetFloat ("ship1_health") <1) {
-				float n2 =PlayerPrefs.GetFloat ("ship1_health");
-				n2=n2+PlayerPrefs.GetFloat ("ship1_st_inc");
-				PlayerPrefs.SetFloat ("ship1_health",n2);
+				float health =PlayerPrefs.GetFloat ("ship1_health");
+				health=health+PlayerPrefs.GetFloat ("ship1_st_inc");
+				PlayerPrefs.SetFloat ("ship1_health",health);
 			}else if(PlayerPrefs.GetFloat ("ship1_health") >=1) {
 				PlayerPrefs.SetFloat ("ship1_health",1f);}
 			if (s1_sec == 59) {
@@ -171,21 +171,21 @@ public class in_game_timer : MonoBehaviour {
 				// min=0 seconds= 00 and mini sec= 00
 				if (s1_min == 0) {
 
-					int intt8 = PlayerPrefs.GetInt ("challenge75");
-					if (intt8 < 10) {
-						intt8++;
-						PlayerPrefs.SetInt ("challenge75", intt8);
+					int ch_75 = PlayerPrefs.GetInt ("challenge75");
+					if (ch_75 < 10) {
+						ch_75++;
+						PlayerPrefs.SetInt ("challenge75", ch_75);
 					}
-					int intt9 = PlayerPrefs.GetInt ("challenge76");
-					if (intt9 < 20) {
-						intt9++;
-						PlayerPrefs.SetInt ("challenge76", intt9);
+					int ch_76 = PlayerPrefs.GetInt ("challenge76");
+					if (ch_76 < 20) {
+						ch_76++;
+						PlayerPrefs.SetInt ("challenge76", ch_76);
 					}
 
-					int intt10 = PlayerPrefs.GetInt ("challenge77");
-					if (intt10 < 50) {
-						intt10++;
-						PlayerPrefs.SetInt ("challenge77", intt10);
+					int ch_77 = PlayerPrefs.GetInt ("challenge77");
+					if (ch_77 < 50) {
+						ch_77++;
+						PlayerPrefs.SetInt ("challenge77", ch_77);
 					}
 
 
@@ -201,25 +201,25 @@ public class in_game_timer : MonoBehaviour {
 			}
 		}
 		if (s1_min < 10) {
-			s3_men2 = "0" + s1_min.ToString ();
+			s1_men = "0" + s1_min.ToString ();
 		} else {
-			s3_men2 = s1_min.ToString ();
+			s1_men = s1_min.ToString ();
 		}
 		if (s1_sec < 10) {
-			s3_se2 = "0" + s1_sec.ToString ();
+			s1_se = "0" + s1_sec.ToString ();
 		} else {
-			s3_se2 = s1_sec.ToString ();
+			s1_se = s1_sec.ToString ();
 		}
 		if (s1_mini_sec < 10) {
-			s3_m_sec2 = "0" + s1_mini_sec.ToString ();
+			s1_m_sec = "0" + s1_mini_sec.ToString ();
 		} else {
-			s3_m_sec2 = s1_mini_sec.ToString ();
+			s1_m_sec = s1_mini_sec.ToString ();
 		}
-		string final2= s3_men2 + s3_se2 + s3_m_sec2;
-		PlayerPrefs.SetString ("ship1_service_timer", final2);
+		string timer= s1_men + s1_se + s1_m_sec;
+		PlayerPrefs.SetString ("ship1_service_timer", timer);
 		StartCoroutine ("s1_timer_ienum");
 	}
-	string s3_men1 = "", s3_se1 = "", s3_m_sec1 = "";
+	string s2_men = "", s2_se = "", s2_m_sec = "";
 
 	IEnumerator s2_timer_ienum(){
 		
@@ -234,9 +234,9 @@ public class in_game_timer : MonoBehaviour {
 			// seconds= 00 and mini sec= 00
 			s2_sec--;
 			if (PlayerPrefs.GetFloat ("ship2_health") <1) {
-				float n2 =PlayerPrefs.GetFloat ("ship2_health");
-				n2=n2+PlayerPrefs.GetFloat ("ship2_st_inc");
-				PlayerPrefs.SetFloat ("ship2_health",n2);
+				float health =PlayerPrefs.GetFloat ("ship2_health");
+				health=health+PlayerPrefs.GetFloat ("ship2_st_inc");
+				PlayerPrefs.SetFloat ("ship2_health",health);
 			}else if(PlayerPrefs.GetFloat ("ship2_health") >=1) {
 				PlayerPrefs.SetFloat ("ship2_health",1f);}
 			if (s2_sec == 59) {
@@ -247,21 +247,21 @@ public class in_game_timer : MonoBehaviour {
 				// min=0 seconds= 00 and mini sec= 00
 				if (s2_min == 0) {
 
-					int intt8 = PlayerPrefs.GetInt ("challenge75");
-					if (intt8 < 10) {
-						intt8++;
-						PlayerPrefs.SetInt ("challenge75", intt8);
+					int ch_75 = PlayerPrefs.GetInt ("challenge75");
+					if (ch_75 < 10) {
+						ch_75++;
+						PlayerPrefs.SetInt ("challenge75", ch_75);
 					}
-					int intt9 = PlayerPrefs.GetInt ("challenge76");
-					if (intt9 < 20) {
-						intt9++;
-						PlayerPrefs.SetInt ("challenge76", intt9);
+					int ch_76 = PlayerPrefs.GetInt ("challenge76");
+					if (ch_76 < 20) {
+						ch_76++;
+						PlayerPrefs.SetInt ("challenge76", ch_76);
 					}
 
-					int intt10 = PlayerPrefs.GetInt ("challenge77");
-					if (intt10 < 50) {
-						intt10++;
-						PlayerPrefs.SetInt ("challenge77", intt10);
+					int ch_77 = PlayerPrefs.GetInt ("challenge77");
+					if (ch_77 < 50) {
+						ch_77++;
+						PlayerPrefs.SetInt ("challenge77", ch_77);
 					}
 
 					s2_min = 0;
@@ -277,22 +277,22 @@ public class in_game_timer : MonoBehaviour {
 			}
 		}
 		if (s2_min < 10) {
-			s3_men1 = "0" + s2_min.ToString ();
+			s2_men = "0" + s2_min.ToString ();
 		} else {
-			s3_men1 = s2_min.ToString ();
+			s2_men = s2_min.ToString ();
 		}
 		if (s2_sec < 10) {
-			s3_se1 = "0" + s2_sec.ToString ();
+			s2_se = "0" + s2_sec.ToString ();
 		} else {
-			s3_se1 = s2_sec.ToString ();
+			s2_se = s2_sec.ToString ();
 		}
 		if (s2_mini_sec < 10) {
-			s3_m_sec1 = "0" + s2_mini_sec.ToString ();
+			s2_m_sec = "0" + s2_mini_sec.ToString ();
 		} else {
-			s3_m_sec1 = s2_mini_sec.ToString ();
+			s2_m_sec = s2_mini_sec.ToString ();
 		}
-		string final1= s3_men1 + s3_se1 + s3_m_sec1;
-		PlayerPrefs.SetString ("ship2_service_timer", final1);
+		string timer= s2_men + s2_se + s2_m_sec;
+		PlayerPrefs.SetString ("ship2_service_timer", timer);
 		StartCoroutine ("s2_timer_ienum");
 	}
 	string s3_men = "", s3_se = "", s3_m_sec = "";
@@ -311,9 +311,9 @@ public class in_game_timer : MonoBehaviour {
 			s3_sec--;
 
 			if (PlayerPrefs.GetFloat ("ship3_health") <1) {
-				float n2 =PlayerPrefs.GetFloat ("ship3_health");
-				n2=n2+PlayerPrefs.GetFloat ("ship3_st_inc");
-				PlayerPrefs.SetFloat ("ship3_health",n2);
+				float health =PlayerPrefs.GetFloat ("ship3_health");
+				health=health+PlayerPrefs.GetFloat ("ship3_st_inc");
+				PlayerPrefs.SetFloat ("ship3_health",health);
 			}else if(PlayerPrefs.GetFloat ("ship3_health") >=1) {
 				PlayerPrefs.SetFloat ("ship3_health",1f);}
 			if (s3_sec == 59) {
@@ -324,21 +324,21 @@ public class in_game_timer : MonoBehaviour {
 				// min=0 seconds= 00 and mini sec= 00
 				if (s3_min == 0) {
 
-					int intt8 = PlayerPrefs.GetInt ("challenge75");
-					if (intt8 < 10) {
-						intt8++;
-						PlayerPrefs.SetInt ("challenge75", intt8);
+					int ch_75 = PlayerPrefs.GetInt ("challenge75");
+					if (ch_75 < 10) {
+						ch_75++;
+						PlayerPrefs.SetInt ("challenge75", ch_75);
 					}
-					int intt9 = PlayerPrefs.GetInt ("challenge76");
-					if (intt9 < 20) {
-						intt9++;
-						PlayerPrefs.SetInt ("challenge76", intt9);
+					int ch_76 = PlayerPrefs.GetInt ("challenge76");
+					if (ch_76 < 20) {
+						ch_76++;
+						PlayerPrefs.SetInt ("challenge76", ch_76);
 					}
 
-					int intt10 = PlayerPrefs.GetInt ("challenge77");
-					if (intt10 < 50) {
-						intt10++;
-						PlayerPrefs.SetInt ("challenge77", intt10);
+					int ch_77 = PlayerPrefs.GetInt ("challenge77");
+					if (ch_77 < 50) {
+						ch_77++;
+						PlayerPrefs.SetInt ("challenge77", ch_77);
 					}
 
 					s3_min = 0;
@@ -367,8 +367,8 @@ public class in_game_timer : MonoBehaviour {
 		} else {
 			s3_m_sec = s3_mini_sec.ToString ();
 		}
-		string final11= s3_men + s3_se + s3_m_sec;
-		PlayerPrefs.SetString ("ship3_service_timer", final11);
+		string timer= s3_men + s3_se + s3_m_sec;
+		PlayerPrefs.SetString ("ship3_service_timer", timer);
 		StartCoroutine ("s3_timer_ienum");
 	}
 }
