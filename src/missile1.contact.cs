@@ -106,54 +106,54 @@ public partial class missile1 : MonoBehaviour
 				// the same as an exact zero, so a 30-health target hit for 50 dies just like one
 				// at 50.
 				if (curValue <= 0) {
-					int c = PlayerPrefs.GetInt ("challenge10");
+					int ch_10 = PlayerPrefs.GetInt ("challenge10");
 					// Each challenge counter only moves while it is under its cap. With "<= 19", a
 					// stored 19 becomes 20 and a stored 20 stays 20, so the saved value never goes
 					// past 20. A key that was never saved reads as 0 and starts counting from
 					// there.
-					if (c <= 19) {
-						c += 1;
-						PlayerPrefs.SetInt ("challenge10", c);
+					if (ch_10 <= 19) {
+						ch_10 += 1;
+						PlayerPrefs.SetInt ("challenge10", ch_10);
 					}
-					int c22 = PlayerPrefs.GetInt ("challenge11");
-					if (c22 <= 49) {
-						c22 += 1;
-						PlayerPrefs.SetInt ("challenge11", c22);
+					int ch_11 = PlayerPrefs.GetInt ("challenge11");
+					if (ch_11 <= 49) {
+						ch_11 += 1;
+						PlayerPrefs.SetInt ("challenge11", ch_11);
 					}
-					int c32 = PlayerPrefs.GetInt ("challenge12");
-					if (c32 <= 99) {
-						c32 += 1;
-						PlayerPrefs.SetInt ("challenge12", c32);
+					int ch_12 = PlayerPrefs.GetInt ("challenge12");
+					if (ch_12 <= 99) {
+						ch_12 += 1;
+						PlayerPrefs.SetInt ("challenge12", ch_12);
 					}
-					int c42 = PlayerPrefs.GetInt ("challenge13");
-					if (c42 <= 199) {
-						c42 += 1;
-						PlayerPrefs.SetInt ("challenge13", c42);
+					int ch_13 = PlayerPrefs.GetInt ("challenge13");
+					if (ch_13 <= 199) {
+						ch_13 += 1;
+						PlayerPrefs.SetInt ("challenge13", ch_13);
 					}
-					int c52 = PlayerPrefs.GetInt ("challenge14");
-					if (c52 <= 199) {
-						c52 += 1;
-						PlayerPrefs.SetInt ("challenge14", c52);
+					int ch_14 = PlayerPrefs.GetInt ("challenge14");
+					if (ch_14 <= 199) {
+						ch_14 += 1;
+						PlayerPrefs.SetInt ("challenge14", ch_14);
 					}
-					int c62 = PlayerPrefs.GetInt ("challenge15");
-					if (c62 <= 999) {
-						c62 += 1;
-						PlayerPrefs.SetInt ("challenge15", c62);
+					int ch_15 = PlayerPrefs.GetInt ("challenge15");
+					if (ch_15 <= 999) {
+						ch_15 += 1;
+						PlayerPrefs.SetInt ("challenge15", ch_15);
 					}
-					int c72 = PlayerPrefs.GetInt ("challenge16");
-					if (c72 <= 499) {
-						c72 += 1;
-						PlayerPrefs.SetInt ("challenge16", c72);
+					int ch_16 = PlayerPrefs.GetInt ("challenge16");
+					if (ch_16 <= 499) {
+						ch_16 += 1;
+						PlayerPrefs.SetInt ("challenge16", ch_16);
 					}
-					int c82 = PlayerPrefs.GetInt ("challenge17");
-					if (c82 <= 999) {
-						c82 += 1;
-						PlayerPrefs.SetInt ("challenge17", c82);
+					int ch_17 = PlayerPrefs.GetInt ("challenge17");
+					if (ch_17 <= 999) {
+						ch_17 += 1;
+						PlayerPrefs.SetInt ("challenge17", ch_17);
 					}
-					int c92 = PlayerPrefs.GetInt ("challenge18");
-					if (c92 <= 1999) {
-						c92 += 1;
-						PlayerPrefs.SetInt ("challenge18", c92);
+					int ch_18 = PlayerPrefs.GetInt ("challenge18");
+					if (ch_18 <= 1999) {
+						ch_18 += 1;
+						PlayerPrefs.SetInt ("challenge18", ch_18);
 					}
 					// The health bar is a separate scene object found by name rather than a child
 					// of the plane. It has to be destroyed explicitly, or it would outlive the
@@ -242,50 +242,50 @@ public partial class missile1 : MonoBehaviour
 					healthbar.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (255, 0, 0, 255);
 				}
 				if (curValue <= 0) {
-					int c = PlayerPrefs.GetInt ("challenge10");
-					if (c <= 19) {
-						c += 1;
-						PlayerPrefs.SetInt ("challenge10", c);
+					int ch_10 = PlayerPrefs.GetInt ("challenge10");
+					if (ch_10 <= 19) {
+						ch_10 += 1;
+						PlayerPrefs.SetInt ("challenge10", ch_10);
 					}
-					int c22 = PlayerPrefs.GetInt ("challenge11");
-					if (c22 <= 49) {
-						c22 += 1;
-						PlayerPrefs.SetInt ("challenge11", c22);
+					int ch_11 = PlayerPrefs.GetInt ("challenge11");
+					if (ch_11 <= 49) {
+						ch_11 += 1;
+						PlayerPrefs.SetInt ("challenge11", ch_11);
 					}
-					int c32 = PlayerPrefs.GetInt ("challenge12");
-					if (c32 <= 99) {
-						c32 += 1;
-						PlayerPrefs.SetInt ("challenge12", c32);
+					int ch_12 = PlayerPrefs.GetInt ("challenge12");
+					if (ch_12 <= 99) {
+						ch_12 += 1;
+						PlayerPrefs.SetInt ("challenge12", ch_12);
 					}
-					int c42 = PlayerPrefs.GetInt ("challenge13");
-					if (c42 <= 199) {
-						c42 += 1;
-						PlayerPrefs.SetInt ("challenge13", c42);
+					int ch_13 = PlayerPrefs.GetInt ("challenge13");
+					if (ch_13 <= 199) {
+						ch_13 += 1;
+						PlayerPrefs.SetInt ("challenge13", ch_13);
 					}
-					int c52 = PlayerPrefs.GetInt ("challenge14");
-					if (c52 <= 199) {
-						c52 += 1;
-						PlayerPrefs.SetInt ("challenge14", c52);
+					int ch_14 = PlayerPrefs.GetInt ("challenge14");
+					if (ch_14 <= 199) {
+						ch_14 += 1;
+						PlayerPrefs.SetInt ("challenge14", ch_14);
 					}
-					int c62 = PlayerPrefs.GetInt ("challenge15");
-					if (c62 <= 999) {
-						c62 += 1;
-						PlayerPrefs.SetInt ("challenge15", c62);
+					int ch_15 = PlayerPrefs.GetInt ("challenge15");
+					if (ch_15 <= 999) {
+						ch_15 += 1;
+						PlayerPrefs.SetInt ("challenge15", ch_15);
 					}
-					int c72 = PlayerPrefs.GetInt ("challenge16");
-					if (c72 <= 499) {
-						c72 += 1;
-						PlayerPrefs.SetInt ("challenge16", c72);
+					int ch_16 = PlayerPrefs.GetInt ("challenge16");
+					if (ch_16 <= 499) {
+						ch_16 += 1;
+						PlayerPrefs.SetInt ("challenge16", ch_16);
 					}
-					int c82 = PlayerPrefs.GetInt ("challenge17");
-					if (c82 <= 999) {
-						c82 += 1;
-						PlayerPrefs.SetInt ("challenge17", c82);
+					int ch_17 = PlayerPrefs.GetInt ("challenge17");
+					if (ch_17 <= 999) {
+						ch_17 += 1;
+						PlayerPrefs.SetInt ("challenge17", ch_17);
 					}
-					int c92 = PlayerPrefs.GetInt ("challenge18");
-					if (c92 <= 1999) {
-						c92 += 1;
-						PlayerPrefs.SetInt ("challenge18", c92);
+					int ch_18 = PlayerPrefs.GetInt ("challenge18");
+					if (ch_18 <= 1999) {
+						ch_18 += 1;
+						PlayerPrefs.SetInt ("challenge18", ch_18);
 					}
 					Destroy (healthbar);
 					loadLevels.f2_d_value++;
@@ -355,50 +355,50 @@ public partial class missile1 : MonoBehaviour
 					healthbar.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (255, 0, 0, 255);
 				}
 				if (curValue <= 0) {
-					int c = PlayerPrefs.GetInt ("challenge10");
-					if (c <= 19) {
-						c += 1;
-						PlayerPrefs.SetInt ("challenge10", c);
+					int ch_10 = PlayerPrefs.GetInt ("challenge10");
+					if (ch_10 <= 19) {
+						ch_10 += 1;
+						PlayerPrefs.SetInt ("challenge10", ch_10);
 					}
-					int c22 = PlayerPrefs.GetInt ("challenge11");
-					if (c22 <= 49) {
-						c22 += 1;
-						PlayerPrefs.SetInt ("challenge11", c22);
+					int ch_11 = PlayerPrefs.GetInt ("challenge11");
+					if (ch_11 <= 49) {
+						ch_11 += 1;
+						PlayerPrefs.SetInt ("challenge11", ch_11);
 					}
-					int c32 = PlayerPrefs.GetInt ("challenge12");
-					if (c32 <= 99) {
-						c32 += 1;
-						PlayerPrefs.SetInt ("challenge12", c32);
+					int ch_12 = PlayerPrefs.GetInt ("challenge12");
+					if (ch_12 <= 99) {
+						ch_12 += 1;
+						PlayerPrefs.SetInt ("challenge12", ch_12);
 					}
-					int c42 = PlayerPrefs.GetInt ("challenge13");
-					if (c42 <= 199) {
-						c42 += 1;
-						PlayerPrefs.SetInt ("challenge13", c42);
+					int ch_13 = PlayerPrefs.GetInt ("challenge13");
+					if (ch_13 <= 199) {
+						ch_13 += 1;
+						PlayerPrefs.SetInt ("challenge13", ch_13);
 					}
-					int c52 = PlayerPrefs.GetInt ("challenge14");
-					if (c52 <= 199) {
-						c52 += 1;
-						PlayerPrefs.SetInt ("challenge14", c52);
+					int ch_14 = PlayerPrefs.GetInt ("challenge14");
+					if (ch_14 <= 199) {
+						ch_14 += 1;
+						PlayerPrefs.SetInt ("challenge14", ch_14);
 					}
-					int c62 = PlayerPrefs.GetInt ("challenge15");
-					if (c62 <= 999) {
-						c62 += 1;
-						PlayerPrefs.SetInt ("challenge15", c62);
+					int ch_15 = PlayerPrefs.GetInt ("challenge15");
+					if (ch_15 <= 999) {
+						ch_15 += 1;
+						PlayerPrefs.SetInt ("challenge15", ch_15);
 					}
-					int c72 = PlayerPrefs.GetInt ("challenge16");
-					if (c72 <= 499) {
-						c72 += 1;
-						PlayerPrefs.SetInt ("challenge16", c72);
+					int ch_16 = PlayerPrefs.GetInt ("challenge16");
+					if (ch_16 <= 499) {
+						ch_16 += 1;
+						PlayerPrefs.SetInt ("challenge16", ch_16);
 					}
-					int c82 = PlayerPrefs.GetInt ("challenge17");
-					if (c82 <= 999) {
-						c82 += 1;
-						PlayerPrefs.SetInt ("challenge17", c82);
+					int ch_17 = PlayerPrefs.GetInt ("challenge17");
+					if (ch_17 <= 999) {
+						ch_17 += 1;
+						PlayerPrefs.SetInt ("challenge17", ch_17);
 					}
-					int c92 = PlayerPrefs.GetInt ("challenge18");
-					if (c92 <= 1999) {
-						c92 += 1;
-						PlayerPrefs.SetInt ("challenge18", c92);
+					int ch_18 = PlayerPrefs.GetInt ("challenge18");
+					if (ch_18 <= 1999) {
+						ch_18 += 1;
+						PlayerPrefs.SetInt ("challenge18", ch_18);
 					}
 					Destroy (healthbar);
 					loadLevels.f3_d_value++;
@@ -472,35 +472,35 @@ public partial class missile1 : MonoBehaviour
 				// own 32 to 34. They skip the 10 to 15 set that the f planes feed.
 				if (curValue <= 0) {
 					
-					int c72 = PlayerPrefs.GetInt ("challenge16");
-					if (c72 <= 499) {
-						c72 += 1;
-						PlayerPrefs.SetInt ("challenge16", c72);
+					int ch_16 = PlayerPrefs.GetInt ("challenge16");
+					if (ch_16 <= 499) {
+						ch_16 += 1;
+						PlayerPrefs.SetInt ("challenge16", ch_16);
 					}
-					int c82 = PlayerPrefs.GetInt ("challenge17");
-					if (c82 <= 999) {
-						c82 += 1;
-						PlayerPrefs.SetInt ("challenge17", c82);
+					int ch_17 = PlayerPrefs.GetInt ("challenge17");
+					if (ch_17 <= 999) {
+						ch_17 += 1;
+						PlayerPrefs.SetInt ("challenge17", ch_17);
 					}
-					int c92 = PlayerPrefs.GetInt ("challenge18");
-					if (c92 <= 1999) {
-						c92 += 1;
-						PlayerPrefs.SetInt ("challenge18", c92);
+					int ch_18 = PlayerPrefs.GetInt ("challenge18");
+					if (ch_18 <= 1999) {
+						ch_18 += 1;
+						PlayerPrefs.SetInt ("challenge18", ch_18);
 					}
-					int c42 = PlayerPrefs.GetInt ("challenge32");
-					if (c42 <= 99) {
-						c42 += 1;
-						PlayerPrefs.SetInt ("challenge32", c42);
+					int ch_32 = PlayerPrefs.GetInt ("challenge32");
+					if (ch_32 <= 99) {
+						ch_32 += 1;
+						PlayerPrefs.SetInt ("challenge32", ch_32);
 					}
-					int c522 = PlayerPrefs.GetInt ("challenge33");
-					if (c522 <= 499) {
-						c522 += 1;
-						PlayerPrefs.SetInt ("challenge33", c522);
+					int ch_33 = PlayerPrefs.GetInt ("challenge33");
+					if (ch_33 <= 499) {
+						ch_33 += 1;
+						PlayerPrefs.SetInt ("challenge33", ch_33);
 					}
-					int c62 = PlayerPrefs.GetInt ("challenge34");
-					if (c62 <= 999) {
-						c62 += 1;
-						PlayerPrefs.SetInt ("challenge34", c62);
+					int ch_34 = PlayerPrefs.GetInt ("challenge34");
+					if (ch_34 <= 999) {
+						ch_34 += 1;
+						PlayerPrefs.SetInt ("challenge34", ch_34);
 					}
 
 					// enemy_firehp is stripped from the wreck first. Component removal takes
@@ -577,35 +577,35 @@ public partial class missile1 : MonoBehaviour
 				}
 				if (curValue <= 0) {
 
-					int c72 = PlayerPrefs.GetInt ("challenge16");
-					if (c72 <= 499) {
-						c72 += 1;
-						PlayerPrefs.SetInt ("challenge16", c72);
+					int ch_16 = PlayerPrefs.GetInt ("challenge16");
+					if (ch_16 <= 499) {
+						ch_16 += 1;
+						PlayerPrefs.SetInt ("challenge16", ch_16);
 					}
-					int c82 = PlayerPrefs.GetInt ("challenge17");
-					if (c82 <= 999) {
-						c82 += 1;
-						PlayerPrefs.SetInt ("challenge17", c82);
+					int ch_17 = PlayerPrefs.GetInt ("challenge17");
+					if (ch_17 <= 999) {
+						ch_17 += 1;
+						PlayerPrefs.SetInt ("challenge17", ch_17);
 					}
-					int c92 = PlayerPrefs.GetInt ("challenge18");
-					if (c92 <= 1999) {
-						c92 += 1;
-						PlayerPrefs.SetInt ("challenge18", c92);
+					int ch_18 = PlayerPrefs.GetInt ("challenge18");
+					if (ch_18 <= 1999) {
+						ch_18 += 1;
+						PlayerPrefs.SetInt ("challenge18", ch_18);
 					}
-					int c42 = PlayerPrefs.GetInt ("challenge32");
-					if (c42 <= 99) {
-						c42 += 1;
-						PlayerPrefs.SetInt ("challenge32", c42);
+					int ch_32 = PlayerPrefs.GetInt ("challenge32");
+					if (ch_32 <= 99) {
+						ch_32 += 1;
+						PlayerPrefs.SetInt ("challenge32", ch_32);
 					}
-					int c522 = PlayerPrefs.GetInt ("challenge33");
-					if (c522 <= 499) {
-						c522 += 1;
-						PlayerPrefs.SetInt ("challenge33", c522);
+					int ch_33 = PlayerPrefs.GetInt ("challenge33");
+					if (ch_33 <= 499) {
+						ch_33 += 1;
+						PlayerPrefs.SetInt ("challenge33", ch_33);
 					}
-					int c62 = PlayerPrefs.GetInt ("challenge34");
-					if (c62 <= 999) {
-						c62 += 1;
-						PlayerPrefs.SetInt ("challenge34", c62);
+					int ch_34 = PlayerPrefs.GetInt ("challenge34");
+					if (ch_34 <= 999) {
+						ch_34 += 1;
+						PlayerPrefs.SetInt ("challenge34", ch_34);
 					}
 
 					Destroy (other.gameObject.GetComponent<enemy_firehp> ());	
@@ -677,35 +677,35 @@ public partial class missile1 : MonoBehaviour
 				}
 				if (curValue <= 0) {
 
-					int c72 = PlayerPrefs.GetInt ("challenge16");
-					if (c72 <= 499) {
-						c72 += 1;
-						PlayerPrefs.SetInt ("challenge16", c72);
+					int ch_16 = PlayerPrefs.GetInt ("challenge16");
+					if (ch_16 <= 499) {
+						ch_16 += 1;
+						PlayerPrefs.SetInt ("challenge16", ch_16);
 					}
-					int c82 = PlayerPrefs.GetInt ("challenge17");
-					if (c82 <= 999) {
-						c82 += 1;
-						PlayerPrefs.SetInt ("challenge17", c82);
+					int ch_17 = PlayerPrefs.GetInt ("challenge17");
+					if (ch_17 <= 999) {
+						ch_17 += 1;
+						PlayerPrefs.SetInt ("challenge17", ch_17);
 					}
-					int c92 = PlayerPrefs.GetInt ("challenge18");
-					if (c92 <= 1999) {
-						c92 += 1;
-						PlayerPrefs.SetInt ("challenge18", c92);
+					int ch_18 = PlayerPrefs.GetInt ("challenge18");
+					if (ch_18 <= 1999) {
+						ch_18 += 1;
+						PlayerPrefs.SetInt ("challenge18", ch_18);
 					}
-					int c42 = PlayerPrefs.GetInt ("challenge32");
-					if (c42 <= 99) {
-						c42 += 1;
-						PlayerPrefs.SetInt ("challenge32", c42);
+					int ch_32 = PlayerPrefs.GetInt ("challenge32");
+					if (ch_32 <= 99) {
+						ch_32 += 1;
+						PlayerPrefs.SetInt ("challenge32", ch_32);
 					}
-					int c522 = PlayerPrefs.GetInt ("challenge33");
-					if (c522 <= 499) {
-						c522 += 1;
-						PlayerPrefs.SetInt ("challenge33", c522);
+					int ch_33 = PlayerPrefs.GetInt ("challenge33");
+					if (ch_33 <= 499) {
+						ch_33 += 1;
+						PlayerPrefs.SetInt ("challenge33", ch_33);
 					}
-					int c62 = PlayerPrefs.GetInt ("challenge34");
-					if (c62 <= 999) {
-						c62 += 1;
-						PlayerPrefs.SetInt ("challenge34", c62);
+					int ch_34 = PlayerPrefs.GetInt ("challenge34");
+					if (ch_34 <= 999) {
+						ch_34 += 1;
+						PlayerPrefs.SetInt ("challenge34", ch_34);
 					}
 
 					Destroy (other.gameObject.GetComponent<enemy_firehp> ());
@@ -778,55 +778,55 @@ public partial class missile1 : MonoBehaviour
 				// Ship kills feed the general challenges 16 to 18 plus 19 to 25. Challenge 23
 				// stops at 100 while 22 stops at 200, so the caps do not rise in key order.
 				if (curValue <= 0) {
-					int c72 = PlayerPrefs.GetInt ("challenge16");
-					if (c72 <= 499) {
-						c72 += 1;
-						PlayerPrefs.SetInt ("challenge16", c72);
+					int ch_16 = PlayerPrefs.GetInt ("challenge16");
+					if (ch_16 <= 499) {
+						ch_16 += 1;
+						PlayerPrefs.SetInt ("challenge16", ch_16);
 					}
-					int c82 = PlayerPrefs.GetInt ("challenge17");
-					if (c82 <= 999) {
-						c82 += 1;
-						PlayerPrefs.SetInt ("challenge17", c82);
+					int ch_17 = PlayerPrefs.GetInt ("challenge17");
+					if (ch_17 <= 999) {
+						ch_17 += 1;
+						PlayerPrefs.SetInt ("challenge17", ch_17);
 					}
-					int c92 = PlayerPrefs.GetInt ("challenge18");
-					if (c92 <= 1999) {
-						c92 += 1;
-						PlayerPrefs.SetInt ("challenge18", c92);
+					int ch_18 = PlayerPrefs.GetInt ("challenge18");
+					if (ch_18 <= 1999) {
+						ch_18 += 1;
+						PlayerPrefs.SetInt ("challenge18", ch_18);
 					}
-					int c22 = PlayerPrefs.GetInt ("challenge19");
-					if (c22 <= 19) {
-						c22 += 1;
-						PlayerPrefs.SetInt ("challenge19", c22);
+					int ch_19 = PlayerPrefs.GetInt ("challenge19");
+					if (ch_19 <= 19) {
+						ch_19 += 1;
+						PlayerPrefs.SetInt ("challenge19", ch_19);
 					}
-					int c32 = PlayerPrefs.GetInt ("challenge20");
-					if (c32 <= 49) {
-						c32 += 1;
-						PlayerPrefs.SetInt ("challenge20", c32);
+					int ch_20 = PlayerPrefs.GetInt ("challenge20");
+					if (ch_20 <= 49) {
+						ch_20 += 1;
+						PlayerPrefs.SetInt ("challenge20", ch_20);
 					}
-					int c42 = PlayerPrefs.GetInt ("challenge21");
-					if (c42 <= 99) {
-						c42 += 1;
-						PlayerPrefs.SetInt ("challenge21", c42);
+					int ch_21 = PlayerPrefs.GetInt ("challenge21");
+					if (ch_21 <= 99) {
+						ch_21 += 1;
+						PlayerPrefs.SetInt ("challenge21", ch_21);
 					}
-					int c52 = PlayerPrefs.GetInt ("challenge22");
-					if (c52 <= 199) {
-						c52 += 1;
-						PlayerPrefs.SetInt ("challenge22", c52);
+					int ch_22 = PlayerPrefs.GetInt ("challenge22");
+					if (ch_22 <= 199) {
+						ch_22 += 1;
+						PlayerPrefs.SetInt ("challenge22", ch_22);
 					}
-					int c62 = PlayerPrefs.GetInt ("challenge23");
-					if (c62 <= 99) {
-						c62 += 1;
-						PlayerPrefs.SetInt ("challenge23", c62);
+					int ch_23 = PlayerPrefs.GetInt ("challenge23");
+					if (ch_23 <= 99) {
+						ch_23 += 1;
+						PlayerPrefs.SetInt ("challenge23", ch_23);
 					}
-					int c102 = PlayerPrefs.GetInt ("challenge24");
-					if (c102 <= 499) {
-						c102 += 1;
-						PlayerPrefs.SetInt ("challenge24", c102);
+					int ch_24 = PlayerPrefs.GetInt ("challenge24");
+					if (ch_24 <= 499) {
+						ch_24 += 1;
+						PlayerPrefs.SetInt ("challenge24", ch_24);
 					}
-					int c112 = PlayerPrefs.GetInt ("challenge25");
-					if (c112 <= 999) {
-						c112 += 1;
-						PlayerPrefs.SetInt ("challenge25", c112);
+					int ch_25 = PlayerPrefs.GetInt ("challenge25");
+					if (ch_25 <= 999) {
+						ch_25 += 1;
+						PlayerPrefs.SetInt ("challenge25", ch_25);
 					}
 
 					Destroy (healthbar);
@@ -901,55 +901,55 @@ public partial class missile1 : MonoBehaviour
 					healthbar.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (255, 0, 0, 255);
 				}
 				if (curValue <= 0) {
-					int c72 = PlayerPrefs.GetInt ("challenge16");
-					if (c72 <= 499) {
-						c72 += 1;
-						PlayerPrefs.SetInt ("challenge16", c72);
+					int ch_16 = PlayerPrefs.GetInt ("challenge16");
+					if (ch_16 <= 499) {
+						ch_16 += 1;
+						PlayerPrefs.SetInt ("challenge16", ch_16);
 					}
-					int c82 = PlayerPrefs.GetInt ("challenge17");
-					if (c82 <= 999) {
-						c82 += 1;
-						PlayerPrefs.SetInt ("challenge17", c82);
+					int ch_17 = PlayerPrefs.GetInt ("challenge17");
+					if (ch_17 <= 999) {
+						ch_17 += 1;
+						PlayerPrefs.SetInt ("challenge17", ch_17);
 					}
-					int c92 = PlayerPrefs.GetInt ("challenge18");
-					if (c92 <= 1999) {
-						c92 += 1;
-						PlayerPrefs.SetInt ("challenge18", c92);
+					int ch_18 = PlayerPrefs.GetInt ("challenge18");
+					if (ch_18 <= 1999) {
+						ch_18 += 1;
+						PlayerPrefs.SetInt ("challenge18", ch_18);
 					}
-					int c22 = PlayerPrefs.GetInt ("challenge19");
-					if (c22 <= 19) {
-						c22 += 1;
-						PlayerPrefs.SetInt ("challenge19", c22);
+					int ch_19 = PlayerPrefs.GetInt ("challenge19");
+					if (ch_19 <= 19) {
+						ch_19 += 1;
+						PlayerPrefs.SetInt ("challenge19", ch_19);
 					}
-					int c32 = PlayerPrefs.GetInt ("challenge20");
-					if (c32 <= 49) {
-						c32 += 1;
-						PlayerPrefs.SetInt ("challenge20", c32);
+					int ch_20 = PlayerPrefs.GetInt ("challenge20");
+					if (ch_20 <= 49) {
+						ch_20 += 1;
+						PlayerPrefs.SetInt ("challenge20", ch_20);
 					}
-					int c42 = PlayerPrefs.GetInt ("challenge21");
-					if (c42 <= 99) {
-						c42 += 1;
-						PlayerPrefs.SetInt ("challenge21", c42);
+					int ch_21 = PlayerPrefs.GetInt ("challenge21");
+					if (ch_21 <= 99) {
+						ch_21 += 1;
+						PlayerPrefs.SetInt ("challenge21", ch_21);
 					}
-					int c52 = PlayerPrefs.GetInt ("challenge22");
-					if (c52 <= 199) {
-						c52 += 1;
-						PlayerPrefs.SetInt ("challenge22", c52);
+					int ch_22 = PlayerPrefs.GetInt ("challenge22");
+					if (ch_22 <= 199) {
+						ch_22 += 1;
+						PlayerPrefs.SetInt ("challenge22", ch_22);
 					}
-					int c62 = PlayerPrefs.GetInt ("challenge23");
-					if (c62 <= 99) {
-						c62 += 1;
-						PlayerPrefs.SetInt ("challenge23", c62);
+					int ch_23 = PlayerPrefs.GetInt ("challenge23");
+					if (ch_23 <= 99) {
+						ch_23 += 1;
+						PlayerPrefs.SetInt ("challenge23", ch_23);
 					}
-					int c102 = PlayerPrefs.GetInt ("challenge24");
-					if (c102 <= 499) {
-						c102 += 1;
-						PlayerPrefs.SetInt ("challenge24", c102);
+					int ch_24 = PlayerPrefs.GetInt ("challenge24");
+					if (ch_24 <= 499) {
+						ch_24 += 1;
+						PlayerPrefs.SetInt ("challenge24", ch_24);
 					}
-					int c112 = PlayerPrefs.GetInt ("challenge25");
-					if (c112 <= 999) {
-						c112 += 1;
-						PlayerPrefs.SetInt ("challenge25", c112);
+					int ch_25 = PlayerPrefs.GetInt ("challenge25");
+					if (ch_25 <= 999) {
+						ch_25 += 1;
+						PlayerPrefs.SetInt ("challenge25", ch_25);
 					}
 
 					Destroy (healthbar);
@@ -1018,55 +1018,55 @@ public partial class missile1 : MonoBehaviour
 					healthbar.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (255, 0, 0, 255);
 				}
 				if (curValue <= 0) {
-					int c72 = PlayerPrefs.GetInt ("challenge16");
-					if (c72 <= 499) {
-						c72 += 1;
-						PlayerPrefs.SetInt ("challenge16", c72);
+					int ch_16 = PlayerPrefs.GetInt ("challenge16");
+					if (ch_16 <= 499) {
+						ch_16 += 1;
+						PlayerPrefs.SetInt ("challenge16", ch_16);
 					}
-					int c82 = PlayerPrefs.GetInt ("challenge17");
-					if (c82 <= 999) {
-						c82 += 1;
-						PlayerPrefs.SetInt ("challenge17", c82);
+					int ch_17 = PlayerPrefs.GetInt ("challenge17");
+					if (ch_17 <= 999) {
+						ch_17 += 1;
+						PlayerPrefs.SetInt ("challenge17", ch_17);
 					}
-					int c92 = PlayerPrefs.GetInt ("challenge18");
-					if (c92 <= 1999) {
-						c92 += 1;
-						PlayerPrefs.SetInt ("challenge18", c92);
+					int ch_18 = PlayerPrefs.GetInt ("challenge18");
+					if (ch_18 <= 1999) {
+						ch_18 += 1;
+						PlayerPrefs.SetInt ("challenge18", ch_18);
 					}
-					int c22 = PlayerPrefs.GetInt ("challenge19");
-					if (c22 <= 19) {
-						c22 += 1;
-						PlayerPrefs.SetInt ("challenge19", c22);
+					int ch_19 = PlayerPrefs.GetInt ("challenge19");
+					if (ch_19 <= 19) {
+						ch_19 += 1;
+						PlayerPrefs.SetInt ("challenge19", ch_19);
 					}
-					int c32 = PlayerPrefs.GetInt ("challenge20");
-					if (c32 <= 49) {
-						c32 += 1;
-						PlayerPrefs.SetInt ("challenge20", c32);
+					int ch_20 = PlayerPrefs.GetInt ("challenge20");
+					if (ch_20 <= 49) {
+						ch_20 += 1;
+						PlayerPrefs.SetInt ("challenge20", ch_20);
 					}
-					int c42 = PlayerPrefs.GetInt ("challenge21");
-					if (c42 <= 99) {
-						c42 += 1;
-						PlayerPrefs.SetInt ("challenge21", c42);
+					int ch_21 = PlayerPrefs.GetInt ("challenge21");
+					if (ch_21 <= 99) {
+						ch_21 += 1;
+						PlayerPrefs.SetInt ("challenge21", ch_21);
 					}
-					int c52 = PlayerPrefs.GetInt ("challenge22");
-					if (c52 <= 199) {
-						c52 += 1;
-						PlayerPrefs.SetInt ("challenge22", c52);
+					int ch_22 = PlayerPrefs.GetInt ("challenge22");
+					if (ch_22 <= 199) {
+						ch_22 += 1;
+						PlayerPrefs.SetInt ("challenge22", ch_22);
 					}
-					int c62 = PlayerPrefs.GetInt ("challenge23");
-					if (c62 <= 99) {
-						c62 += 1;
-						PlayerPrefs.SetInt ("challenge23", c62);
+					int ch_23 = PlayerPrefs.GetInt ("challenge23");
+					if (ch_23 <= 99) {
+						ch_23 += 1;
+						PlayerPrefs.SetInt ("challenge23", ch_23);
 					}
-					int c102 = PlayerPrefs.GetInt ("challenge24");
-					if (c102 <= 499) {
-						c102 += 1;
-						PlayerPrefs.SetInt ("challenge24", c102);
+					int ch_24 = PlayerPrefs.GetInt ("challenge24");
+					if (ch_24 <= 499) {
+						ch_24 += 1;
+						PlayerPrefs.SetInt ("challenge24", ch_24);
 					}
-					int c112 = PlayerPrefs.GetInt ("challenge25");
-					if (c112 <= 999) {
-						c112 += 1;
-						PlayerPrefs.SetInt ("challenge25", c112);
+					int ch_25 = PlayerPrefs.GetInt ("challenge25");
+					if (ch_25 <= 999) {
+						ch_25 += 1;
+						PlayerPrefs.SetInt ("challenge25", ch_25);
 					}
 
 					Destroy (healthbar);
@@ -1138,50 +1138,50 @@ public partial class missile1 : MonoBehaviour
 				// as kills share 16 to 18 with other kills, plus their own 26 to 31. Challenges 28
 				// and 29 both stop at 100.
 				if (curValue <= 0) {
-					int c72 = PlayerPrefs.GetInt ("challenge16");
-					if (c72 <= 499) {
-						c72 += 1;
-						PlayerPrefs.SetInt ("challenge16", c72);
+					int ch_16 = PlayerPrefs.GetInt ("challenge16");
+					if (ch_16 <= 499) {
+						ch_16 += 1;
+						PlayerPrefs.SetInt ("challenge16", ch_16);
 					}
-					int c82 = PlayerPrefs.GetInt ("challenge17");
-					if (c82 <= 999) {
-						c82 += 1;
-						PlayerPrefs.SetInt ("challenge17", c82);
+					int ch_17 = PlayerPrefs.GetInt ("challenge17");
+					if (ch_17 <= 999) {
+						ch_17 += 1;
+						PlayerPrefs.SetInt ("challenge17", ch_17);
 					}
-					int c92 = PlayerPrefs.GetInt ("challenge18");
-					if (c92 <= 1999) {
-						c92 += 1;
-						PlayerPrefs.SetInt ("challenge18", c92);
+					int ch_18 = PlayerPrefs.GetInt ("challenge18");
+					if (ch_18 <= 1999) {
+						ch_18 += 1;
+						PlayerPrefs.SetInt ("challenge18", ch_18);
 					}
-					int c22 = PlayerPrefs.GetInt ("challenge26");
-					if (c22 <= 29) {
-						c22 += 1;
-						PlayerPrefs.SetInt ("challenge26", c22);
+					int ch_26 = PlayerPrefs.GetInt ("challenge26");
+					if (ch_26 <= 29) {
+						ch_26 += 1;
+						PlayerPrefs.SetInt ("challenge26", ch_26);
 					}
-					int c32 = PlayerPrefs.GetInt ("challenge27");
-					if (c32 <= 49) {
-						c32 += 1;
-						PlayerPrefs.SetInt ("challenge27", c32);
+					int ch_27 = PlayerPrefs.GetInt ("challenge27");
+					if (ch_27 <= 49) {
+						ch_27 += 1;
+						PlayerPrefs.SetInt ("challenge27", ch_27);
 					}
-					int c42 = PlayerPrefs.GetInt ("challenge28");
-					if (c42 <= 99) {
-						c42 += 1;
-						PlayerPrefs.SetInt ("challenge28", c42);
+					int ch_28 = PlayerPrefs.GetInt ("challenge28");
+					if (ch_28 <= 99) {
+						ch_28 += 1;
+						PlayerPrefs.SetInt ("challenge28", ch_28);
 					}
-					int c52 = PlayerPrefs.GetInt ("challenge29");
-					if (c52 <= 99) {
-						c52 += 1;
-						PlayerPrefs.SetInt ("challenge29", c52);
+					int ch_29 = PlayerPrefs.GetInt ("challenge29");
+					if (ch_29 <= 99) {
+						ch_29 += 1;
+						PlayerPrefs.SetInt ("challenge29", ch_29);
 					}
-					int c62 = PlayerPrefs.GetInt ("challenge30");
-					if (c62 <= 499) {
-						c62 += 1;
-						PlayerPrefs.SetInt ("challenge30", c62);
+					int ch_30 = PlayerPrefs.GetInt ("challenge30");
+					if (ch_30 <= 499) {
+						ch_30 += 1;
+						PlayerPrefs.SetInt ("challenge30", ch_30);
 					}
-					int c102 = PlayerPrefs.GetInt ("challenge31");
-					if (c102 <= 999) {
-						c102 += 1;
-						PlayerPrefs.SetInt ("challenge31", c102);
+					int ch_31 = PlayerPrefs.GetInt ("challenge31");
+					if (ch_31 <= 999) {
+						ch_31 += 1;
+						PlayerPrefs.SetInt ("challenge31", ch_31);
 					}
 
 					// As with the af planes, enemy_firehp is removed so it stops running during
@@ -1253,50 +1253,50 @@ public partial class missile1 : MonoBehaviour
 					healthbar.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (255, 0, 0, 255);
 				}
 				if (curValue <= 0) {
-					int c72 = PlayerPrefs.GetInt ("challenge16");
-					if (c72 <= 499) {
-						c72 += 1;
-						PlayerPrefs.SetInt ("challenge16", c72);
+					int ch_16 = PlayerPrefs.GetInt ("challenge16");
+					if (ch_16 <= 499) {
+						ch_16 += 1;
+						PlayerPrefs.SetInt ("challenge16", ch_16);
 					}
-					int c82 = PlayerPrefs.GetInt ("challenge17");
-					if (c82 <= 999) {
-						c82 += 1;
-						PlayerPrefs.SetInt ("challenge17", c82);
+					int ch_17 = PlayerPrefs.GetInt ("challenge17");
+					if (ch_17 <= 999) {
+						ch_17 += 1;
+						PlayerPrefs.SetInt ("challenge17", ch_17);
 					}
-					int c92 = PlayerPrefs.GetInt ("challenge18");
-					if (c92 <= 1999) {
-						c92 += 1;
-						PlayerPrefs.SetInt ("challenge18", c92);
+					int ch_18 = PlayerPrefs.GetInt ("challenge18");
+					if (ch_18 <= 1999) {
+						ch_18 += 1;
+						PlayerPrefs.SetInt ("challenge18", ch_18);
 					}
-					int c22 = PlayerPrefs.GetInt ("challenge26");
-					if (c22 <= 29) {
-						c22 += 1;
-						PlayerPrefs.SetInt ("challenge26", c22);
+					int ch_26 = PlayerPrefs.GetInt ("challenge26");
+					if (ch_26 <= 29) {
+						ch_26 += 1;
+						PlayerPrefs.SetInt ("challenge26", ch_26);
 					}
-					int c32 = PlayerPrefs.GetInt ("challenge27");
-					if (c32 <= 49) {
-						c32 += 1;
-						PlayerPrefs.SetInt ("challenge27", c32);
+					int ch_27 = PlayerPrefs.GetInt ("challenge27");
+					if (ch_27 <= 49) {
+						ch_27 += 1;
+						PlayerPrefs.SetInt ("challenge27", ch_27);
 					}
-					int c42 = PlayerPrefs.GetInt ("challenge28");
-					if (c42 <= 99) {
-						c42 += 1;
-						PlayerPrefs.SetInt ("challenge28", c42);
+					int ch_28 = PlayerPrefs.GetInt ("challenge28");
+					if (ch_28 <= 99) {
+						ch_28 += 1;
+						PlayerPrefs.SetInt ("challenge28", ch_28);
 					}
-					int c52 = PlayerPrefs.GetInt ("challenge29");
-					if (c52 <= 99) {
-						c52 += 1;
-						PlayerPrefs.SetInt ("challenge29", c52);
+					int ch_29 = PlayerPrefs.GetInt ("challenge29");
+					if (ch_29 <= 99) {
+						ch_29 += 1;
+						PlayerPrefs.SetInt ("challenge29", ch_29);
 					}
-					int c62 = PlayerPrefs.GetInt ("challenge30");
-					if (c62 <= 499) {
-						c62 += 1;
-						PlayerPrefs.SetInt ("challenge30", c62);
+					int ch_30 = PlayerPrefs.GetInt ("challenge30");
+					if (ch_30 <= 499) {
+						ch_30 += 1;
+						PlayerPrefs.SetInt ("challenge30", ch_30);
 					}
-					int c102 = PlayerPrefs.GetInt ("challenge31");
-					if (c102 <= 999) {
-						c102 += 1;
-						PlayerPrefs.SetInt ("challenge31", c102);
+					int ch_31 = PlayerPrefs.GetInt ("challenge31");
+					if (ch_31 <= 999) {
+						ch_31 += 1;
+						PlayerPrefs.SetInt ("challenge31", ch_31);
 					}
 
 					Destroy (other.gameObject.GetComponent<enemy_firehp> ());				
@@ -1366,50 +1366,50 @@ public partial class missile1 : MonoBehaviour
 					healthbar.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (255, 0, 0, 255);
 				}
 				if (curValue <= 0) {
-					int c72 = PlayerPrefs.GetInt ("challenge16");
-					if (c72 <= 499) {
-						c72 += 1;
-						PlayerPrefs.SetInt ("challenge16", c72);
+					int ch_16 = PlayerPrefs.GetInt ("challenge16");
+					if (ch_16 <= 499) {
+						ch_16 += 1;
+						PlayerPrefs.SetInt ("challenge16", ch_16);
 					}
-					int c82 = PlayerPrefs.GetInt ("challenge17");
-					if (c82 <= 999) {
-						c82 += 1;
-						PlayerPrefs.SetInt ("challenge17", c82);
+					int ch_17 = PlayerPrefs.GetInt ("challenge17");
+					if (ch_17 <= 999) {
+						ch_17 += 1;
+						PlayerPrefs.SetInt ("challenge17", ch_17);
 					}
-					int c92 = PlayerPrefs.GetInt ("challenge18");
-					if (c92 <= 1999) {
-						c92 += 1;
-						PlayerPrefs.SetInt ("challenge18", c92);
+					int ch_18 = PlayerPrefs.GetInt ("challenge18");
+					if (ch_18 <= 1999) {
+						ch_18 += 1;
+						PlayerPrefs.SetInt ("challenge18", ch_18);
 					}
-					int c22 = PlayerPrefs.GetInt ("challenge26");
-					if (c22 <= 29) {
-						c22 += 1;
-						PlayerPrefs.SetInt ("challenge26", c22);
+					int ch_26 = PlayerPrefs.GetInt ("challenge26");
+					if (ch_26 <= 29) {
+						ch_26 += 1;
+						PlayerPrefs.SetInt ("challenge26", ch_26);
 					}
-					int c32 = PlayerPrefs.GetInt ("challenge27");
-					if (c32 <= 49) {
-						c32 += 1;
-						PlayerPrefs.SetInt ("challenge27", c32);
+					int ch_27 = PlayerPrefs.GetInt ("challenge27");
+					if (ch_27 <= 49) {
+						ch_27 += 1;
+						PlayerPrefs.SetInt ("challenge27", ch_27);
 					}
-					int c42 = PlayerPrefs.GetInt ("challenge28");
-					if (c42 <= 99) {
-						c42 += 1;
-						PlayerPrefs.SetInt ("challenge28", c42);
+					int ch_28 = PlayerPrefs.GetInt ("challenge28");
+					if (ch_28 <= 99) {
+						ch_28 += 1;
+						PlayerPrefs.SetInt ("challenge28", ch_28);
 					}
-					int c52 = PlayerPrefs.GetInt ("challenge29");
-					if (c52 <= 99) {
-						c52 += 1;
-						PlayerPrefs.SetInt ("challenge29", c52);
+					int ch_29 = PlayerPrefs.GetInt ("challenge29");
+					if (ch_29 <= 99) {
+						ch_29 += 1;
+						PlayerPrefs.SetInt ("challenge29", ch_29);
 					}
-					int c62 = PlayerPrefs.GetInt ("challenge30");
-					if (c62 <= 499) {
-						c62 += 1;
-						PlayerPrefs.SetInt ("challenge30", c62);
+					int ch_30 = PlayerPrefs.GetInt ("challenge30");
+					if (ch_30 <= 499) {
+						ch_30 += 1;
+						PlayerPrefs.SetInt ("challenge30", ch_30);
 					}
-					int c102 = PlayerPrefs.GetInt ("challenge31");
-					if (c102 <= 999) {
-						c102 += 1;
-						PlayerPrefs.SetInt ("challenge31", c102);
+					int ch_31 = PlayerPrefs.GetInt ("challenge31");
+					if (ch_31 <= 999) {
+						ch_31 += 1;
+						PlayerPrefs.SetInt ("challenge31", ch_31);
 					}
 
 					Destroy (other.gameObject.GetComponent<enemy_firehp> ());				
@@ -1493,20 +1493,20 @@ public partial class missile1 : MonoBehaviour
 					// Boss kills only feed challenges 69 to 71, with small caps: 69 stops at 5,
 					// 70 at 10 and 71 at 20. They do not advance the general kill challenges 16
 					// to 18.
-					int c72 = PlayerPrefs.GetInt ("challenge69");
-					if (c72 <= 4) {
-						c72 += 1;
-						PlayerPrefs.SetInt ("challenge69", c72);
+					int ch_69 = PlayerPrefs.GetInt ("challenge69");
+					if (ch_69 <= 4) {
+						ch_69 += 1;
+						PlayerPrefs.SetInt ("challenge69", ch_69);
 					}
-					int c82 = PlayerPrefs.GetInt ("challenge70");
-					if (c82 <= 9) {
-						c82 += 1;
-						PlayerPrefs.SetInt ("challenge70", c82);
+					int ch_70 = PlayerPrefs.GetInt ("challenge70");
+					if (ch_70 <= 9) {
+						ch_70 += 1;
+						PlayerPrefs.SetInt ("challenge70", ch_70);
 					}
-					int c92 = PlayerPrefs.GetInt ("challenge71");
-					if (c92 <= 19) {
-						c92 += 1;
-						PlayerPrefs.SetInt ("challenge71", c92);
+					int ch_71 = PlayerPrefs.GetInt ("challenge71");
+					if (ch_71 <= 19) {
+						ch_71 += 1;
+						PlayerPrefs.SetInt ("challenge71", ch_71);
 					}
 
 
@@ -1585,20 +1585,20 @@ public partial class missile1 : MonoBehaviour
 				if (curValue <= 0) {
 					Destroy (healthbar);
 
-					int c72 = PlayerPrefs.GetInt ("challenge69");
-					if (c72 <= 4) {
-						c72 += 1;
-						PlayerPrefs.SetInt ("challenge69", c72);
+					int ch_69 = PlayerPrefs.GetInt ("challenge69");
+					if (ch_69 <= 4) {
+						ch_69 += 1;
+						PlayerPrefs.SetInt ("challenge69", ch_69);
 					}
-					int c82 = PlayerPrefs.GetInt ("challenge70");
-					if (c82 <= 9) {
-						c82 += 1;
-						PlayerPrefs.SetInt ("challenge70", c82);
+					int ch_70 = PlayerPrefs.GetInt ("challenge70");
+					if (ch_70 <= 9) {
+						ch_70 += 1;
+						PlayerPrefs.SetInt ("challenge70", ch_70);
 					}
-					int c92 = PlayerPrefs.GetInt ("challenge71");
-					if (c92 <= 19) {
-						c92 += 1;
-						PlayerPrefs.SetInt ("challenge71", c92);
+					int ch_71 = PlayerPrefs.GetInt ("challenge71");
+					if (ch_71 <= 19) {
+						ch_71 += 1;
+						PlayerPrefs.SetInt ("challenge71", ch_71);
 					}
 					
 					GameObject final_effect = Instantiate (Resources.Load ("master_d_final"), Vector3.zero, Quaternion.Euler (-90, 0, 0)) as GameObject;
@@ -1667,20 +1667,20 @@ public partial class missile1 : MonoBehaviour
 				if (curValue <= 0) {
 					Destroy (healthbar);
 
-					int c72 = PlayerPrefs.GetInt ("challenge69");
-					if (c72 <= 4) {
-						c72 += 1;
-						PlayerPrefs.SetInt ("challenge69", c72);
+					int ch_69 = PlayerPrefs.GetInt ("challenge69");
+					if (ch_69 <= 4) {
+						ch_69 += 1;
+						PlayerPrefs.SetInt ("challenge69", ch_69);
 					}
-					int c82 = PlayerPrefs.GetInt ("challenge70");
-					if (c82 <= 9) {
-						c82 += 1;
-						PlayerPrefs.SetInt ("challenge70", c82);
+					int ch_70 = PlayerPrefs.GetInt ("challenge70");
+					if (ch_70 <= 9) {
+						ch_70 += 1;
+						PlayerPrefs.SetInt ("challenge70", ch_70);
 					}
-					int c92 = PlayerPrefs.GetInt ("challenge71");
-					if (c92 <= 19) {
-						c92 += 1;
-						PlayerPrefs.SetInt ("challenge71", c92);
+					int ch_71 = PlayerPrefs.GetInt ("challenge71");
+					if (ch_71 <= 19) {
+						ch_71 += 1;
+						PlayerPrefs.SetInt ("challenge71", ch_71);
 					}
 
 					GameObject final_effect = Instantiate (Resources.Load ("master_d_final"), Vector3.zero, Quaternion.Euler (-90, 0, 0)) as GameObject;
@@ -1750,20 +1750,20 @@ public partial class missile1 : MonoBehaviour
 				if (curValue <= 0) {
 					Destroy (healthbar);
 
-					int c72 = PlayerPrefs.GetInt ("challenge69");
-					if (c72 <= 4) {
-						c72 += 1;
-						PlayerPrefs.SetInt ("challenge69", c72);
+					int ch_69 = PlayerPrefs.GetInt ("challenge69");
+					if (ch_69 <= 4) {
+						ch_69 += 1;
+						PlayerPrefs.SetInt ("challenge69", ch_69);
 					}
-					int c82 = PlayerPrefs.GetInt ("challenge70");
-					if (c82 <= 9) {
-						c82 += 1;
-						PlayerPrefs.SetInt ("challenge70", c82);
+					int ch_70 = PlayerPrefs.GetInt ("challenge70");
+					if (ch_70 <= 9) {
+						ch_70 += 1;
+						PlayerPrefs.SetInt ("challenge70", ch_70);
 					}
-					int c92 = PlayerPrefs.GetInt ("challenge71");
-					if (c92 <= 19) {
-						c92 += 1;
-						PlayerPrefs.SetInt ("challenge71", c92);
+					int ch_71 = PlayerPrefs.GetInt ("challenge71");
+					if (ch_71 <= 19) {
+						ch_71 += 1;
+						PlayerPrefs.SetInt ("challenge71", ch_71);
 					}
 
 					GameObject final_effect = Instantiate (Resources.Load ("master_d_final"), Vector3.zero, Quaternion.Euler (-90, 0, 0)) as GameObject;
@@ -1833,20 +1833,20 @@ public partial class missile1 : MonoBehaviour
 				if (curValue <= 0) {
 					Destroy (healthbar);
 
-					int c72 = PlayerPrefs.GetInt ("challenge69");
-					if (c72 <= 4) {
-						c72 += 1;
-						PlayerPrefs.SetInt ("challenge69", c72);
+					int ch_69 = PlayerPrefs.GetInt ("challenge69");
+					if (ch_69 <= 4) {
+						ch_69 += 1;
+						PlayerPrefs.SetInt ("challenge69", ch_69);
 					}
-					int c82 = PlayerPrefs.GetInt ("challenge70");
-					if (c82 <= 9) {
-						c82 += 1;
-						PlayerPrefs.SetInt ("challenge70", c82);
+					int ch_70 = PlayerPrefs.GetInt ("challenge70");
+					if (ch_70 <= 9) {
+						ch_70 += 1;
+						PlayerPrefs.SetInt ("challenge70", ch_70);
 					}
-					int c92 = PlayerPrefs.GetInt ("challenge71");
-					if (c92 <= 19) {
-						c92 += 1;
-						PlayerPrefs.SetInt ("challenge71", c92);
+					int ch_71 = PlayerPrefs.GetInt ("challenge71");
+					if (ch_71 <= 19) {
+						ch_71 += 1;
+						PlayerPrefs.SetInt ("challenge71", ch_71);
 					}
 
 					GameObject final_effect = Instantiate (Resources.Load ("master_d_final"), Vector3.zero, Quaternion.Euler (-90, 0, 0)) as GameObject;
@@ -1916,20 +1916,20 @@ public partial class missile1 : MonoBehaviour
 				if (curValue <= 0) {
 					Destroy (healthbar);
 
-					int c72 = PlayerPrefs.GetInt ("challenge69");
-					if (c72 <= 4) {
-						c72 += 1;
-						PlayerPrefs.SetInt ("challenge69", c72);
+					int ch_69 = PlayerPrefs.GetInt ("challenge69");
+					if (ch_69 <= 4) {
+						ch_69 += 1;
+						PlayerPrefs.SetInt ("challenge69", ch_69);
 					}
-					int c82 = PlayerPrefs.GetInt ("challenge70");
-					if (c82 <= 9) {
-						c82 += 1;
-						PlayerPrefs.SetInt ("challenge70", c82);
+					int ch_70 = PlayerPrefs.GetInt ("challenge70");
+					if (ch_70 <= 9) {
+						ch_70 += 1;
+						PlayerPrefs.SetInt ("challenge70", ch_70);
 					}
-					int c92 = PlayerPrefs.GetInt ("challenge71");
-					if (c92 <= 19) {
-						c92 += 1;
-						PlayerPrefs.SetInt ("challenge71", c92);
+					int ch_71 = PlayerPrefs.GetInt ("challenge71");
+					if (ch_71 <= 19) {
+						ch_71 += 1;
+						PlayerPrefs.SetInt ("challenge71", ch_71);
 					}
 
 					GameObject final_effect = Instantiate (Resources.Load ("master_d_final"), Vector3.zero, Quaternion.Euler (-90, 0, 0)) as GameObject;
@@ -1962,12 +1962,12 @@ public partial class missile1 : MonoBehaviour
 		} else if (other.gameObject.tag == "Infantory") {
 
 			SoundHandler.isexplosion3 = true;
-			GameObject zz = Instantiate (Resources.Load ("air_stike_effect_island"), other.transform.position, Quaternion.Euler (-90, 0, 0)) as GameObject;
+			GameObject air_strike_effect = Instantiate (Resources.Load ("air_stike_effect_island"), other.transform.position, Quaternion.Euler (-90, 0, 0)) as GameObject;
 			// Ground effects are parented under the object named oil_tank_store. If no active
 			// object has that name, Find returns null and .transform throws.
-			zz.transform.parent = GameObject.Find ("oil_tank_store").transform;
-			zz.transform.localScale = new Vector3 (1, 1, 1);
-			Destroy (zz, 3.0f);
+			air_strike_effect.transform.parent = GameObject.Find ("oil_tank_store").transform;
+			air_strike_effect.transform.localScale = new Vector3 (1, 1, 1);
+			Destroy (air_strike_effect, 3.0f);
 
 			GameObject est_effect = Instantiate (Resources.Load ("island_destroy_effect"), other.transform.position, Quaternion.Euler (-90, 90, 0)) as GameObject;
 			est_effect.transform.parent = GameObject.Find ("oil_tank_store").transform;
@@ -1976,65 +1976,65 @@ public partial class missile1 : MonoBehaviour
 
 			// Infantry kills feed challenges 1 to 9 and the shared 16 to 18. Caps range from 5 for
 			// challenge6 up to 2000 for challenge18.
-			int c10 = PlayerPrefs.GetInt ("challenge1");
-			if (c10 <= 9) {
-				c10 += 1;
-				PlayerPrefs.SetInt ("challenge1", c10);
+			int ch_1 = PlayerPrefs.GetInt ("challenge1");
+			if (ch_1 <= 9) {
+				ch_1 += 1;
+				PlayerPrefs.SetInt ("challenge1", ch_1);
 			}
-			int c11 = PlayerPrefs.GetInt ("challenge2");
-			if (c11 <= 49) {
-				c11 += 1;
-				PlayerPrefs.SetInt ("challenge2", c11);
+			int ch_2 = PlayerPrefs.GetInt ("challenge2");
+			if (ch_2 <= 49) {
+				ch_2 += 1;
+				PlayerPrefs.SetInt ("challenge2", ch_2);
 			}
-			int c12 = PlayerPrefs.GetInt ("challenge3");
-			if (c12 <= 99) {
-				c12 += 1;
-				PlayerPrefs.SetInt ("challenge3", c12);
+			int ch_3 = PlayerPrefs.GetInt ("challenge3");
+			if (ch_3 <= 99) {
+				ch_3 += 1;
+				PlayerPrefs.SetInt ("challenge3", ch_3);
 			}
-			int c20 = PlayerPrefs.GetInt ("challenge4");
-			if (c20 <= 199) {
-				c20 += 1;
-				PlayerPrefs.SetInt ("challenge4", c20);
+			int ch_4 = PlayerPrefs.GetInt ("challenge4");
+			if (ch_4 <= 199) {
+				ch_4 += 1;
+				PlayerPrefs.SetInt ("challenge4", ch_4);
 			}
-			int c21 = PlayerPrefs.GetInt ("challenge5");
-			if (c21 <= 499) {
-				c21 += 1;
-				PlayerPrefs.SetInt ("challenge5", c21);
+			int ch_5 = PlayerPrefs.GetInt ("challenge5");
+			if (ch_5 <= 499) {
+				ch_5 += 1;
+				PlayerPrefs.SetInt ("challenge5", ch_5);
 			}
-			int c30 = PlayerPrefs.GetInt ("challenge6");
-			if (c30 <= 4) {
-				c30 += 1;
-				PlayerPrefs.SetInt ("challenge6", c30);
+			int ch_6 = PlayerPrefs.GetInt ("challenge6");
+			if (ch_6 <= 4) {
+				ch_6 += 1;
+				PlayerPrefs.SetInt ("challenge6", ch_6);
 			}
-			int c31 = PlayerPrefs.GetInt ("challenge7");
-			if (c31 <= 19) {
-				c31 += 1;
-				PlayerPrefs.SetInt ("challenge7", c31);
+			int ch_7 = PlayerPrefs.GetInt ("challenge7");
+			if (ch_7 <= 19) {
+				ch_7 += 1;
+				PlayerPrefs.SetInt ("challenge7", ch_7);
 			}
-			int c32 = PlayerPrefs.GetInt ("challenge8");
-			if (c32 <= 49) {
-				c32 += 1;
-				PlayerPrefs.SetInt ("challenge8", c32);
+			int ch_8 = PlayerPrefs.GetInt ("challenge8");
+			if (ch_8 <= 49) {
+				ch_8 += 1;
+				PlayerPrefs.SetInt ("challenge8", ch_8);
 			}
-			int c33 = PlayerPrefs.GetInt ("challenge9");
-			if (c33 <= 99) {
-				c33 += 1;
-				PlayerPrefs.SetInt ("challenge9", c33);
+			int ch_9 = PlayerPrefs.GetInt ("challenge9");
+			if (ch_9 <= 99) {
+				ch_9 += 1;
+				PlayerPrefs.SetInt ("challenge9", ch_9);
 			}
-			int c72 = PlayerPrefs.GetInt ("challenge16");
-			if (c72 <= 499) {
-				c72 += 1;
-				PlayerPrefs.SetInt ("challenge16", c72);
+			int ch_16 = PlayerPrefs.GetInt ("challenge16");
+			if (ch_16 <= 499) {
+				ch_16 += 1;
+				PlayerPrefs.SetInt ("challenge16", ch_16);
 			}
-			int c82 = PlayerPrefs.GetInt ("challenge17");
-			if (c82 <= 999) {
-				c82 += 1;
-				PlayerPrefs.SetInt ("challenge17", c82);
+			int ch_17 = PlayerPrefs.GetInt ("challenge17");
+			if (ch_17 <= 999) {
+				ch_17 += 1;
+				PlayerPrefs.SetInt ("challenge17", ch_17);
 			}
-			int c92 = PlayerPrefs.GetInt ("challenge18");
-			if (c92 <= 1999) {
-				c92 += 1;
-				PlayerPrefs.SetInt ("challenge18", c92);
+			int ch_18 = PlayerPrefs.GetInt ("challenge18");
+			if (ch_18 <= 1999) {
+				ch_18 += 1;
+				PlayerPrefs.SetInt ("challenge18", ch_18);
 			}
 			// The markers are cleared after the counters here rather than first, as in other
 			// branches. Nothing in between depends on them.
@@ -2074,10 +2074,10 @@ public partial class missile1 : MonoBehaviour
 			Destroy (gameObject);
 		} else if (other.gameObject.tag == "oil_tanks") {
 			SoundHandler.isexplosion3 = true;
-			GameObject zz = Instantiate (Resources.Load ("air_stike_effect_island"), other.transform.position, Quaternion.Euler (-90, 0, 0)) as GameObject;
-			zz.transform.parent = GameObject.Find ("oil_tank_store").transform;
-			zz.transform.localScale = new Vector3 (1, 1, 1);
-			Destroy (zz, 3.0f);
+			GameObject air_strike_effect = Instantiate (Resources.Load ("air_stike_effect_island"), other.transform.position, Quaternion.Euler (-90, 0, 0)) as GameObject;
+			air_strike_effect.transform.parent = GameObject.Find ("oil_tank_store").transform;
+			air_strike_effect.transform.localScale = new Vector3 (1, 1, 1);
+			Destroy (air_strike_effect, 3.0f);
 
 			GameObject est_effect = Instantiate (Resources.Load ("island_destroy_effect"), other.transform.position, Quaternion.Euler (-90, 90, 0)) as GameObject;
 			est_effect.transform.parent = GameObject.Find ("oil_tank_store").transform;
