@@ -23,7 +23,7 @@ public class Mission10_control : MonoBehaviour
 		GameObject as1_3;
 		GameObject as1_4;
 		bool move_3;
-		GameObject abc;
+		GameObject cube;
 		GameObject ship;
 		GameObject save_ship;
 
@@ -36,10 +36,10 @@ public class Mission10_control : MonoBehaviour
 	{
 						master2_destroy = false;
 						master2_bool = false;
-						abc = GameObject.Find ("Cube");
+						cube = GameObject.Find ("Cube");
 						// The player's ship is found as the parent of the object named "Cube", so
 						// that hierarchy must exist when the scene starts.
-						ship = GameObject.Find (abc.transform.parent.name);
+						ship = GameObject.Find (cube.transform.parent.name);
 			save_ship=GameObject.Find("ship_save1");
 						island_bg = GameObject.Find ("oil_tank_store");
 						f1 = GameObject.Find ("f1");
@@ -101,8 +101,8 @@ public class Mission10_control : MonoBehaviour
 						ship_script.check_bool4=false;
 						master2_bool = true;
 						// Spawns the boss entry effect at a fixed spot at half scale.
-						GameObject ga = Instantiate (Resources.Load ("master_entry_effect"), new Vector3(15.18872f, 0f, 0f), Quaternion.Euler (-90f, 0f, 0f)) as GameObject;
-						ga.transform.localScale=new Vector3(0.5f,0.5f,0.5f);
+						GameObject entry_effect = Instantiate (Resources.Load ("master_entry_effect"), new Vector3(15.18872f, 0f, 0f), Quaternion.Euler (-90f, 0f, 0f)) as GameObject;
+						entry_effect.transform.localScale=new Vector3(0.5f,0.5f,0.5f);
 				}
 
 		if (master2_destroy) {
@@ -123,11 +123,11 @@ public class Mission10_control : MonoBehaviour
 		if (move_3) {
 			// Target is always one unit ahead of the current position, so for the 3 s window both
 			// ships keep moving right at 2 units per second.
-			Vector3 fil = new Vector3 (ship.transform.position.x + 1f, ship.transform.position.y, ship.transform.position.z);
-			Vector3 fil11 = new Vector3 (save_ship.transform.position.x + 1f, save_ship.transform.position.y, save_ship.transform.position.z);
-						if (ship.transform.position != fil) {
-								ship.transform.position = Vector3.MoveTowards (ship.transform.position, fil, 2f * Time.deltaTime);
-				save_ship.transform.position=Vector3.MoveTowards (save_ship.transform.position, fil11, 2f * Time.deltaTime);
+			Vector3 target = new Vector3 (ship.transform.position.x + 1f, ship.transform.position.y, ship.transform.position.z);
+			Vector3 target_save = new Vector3 (save_ship.transform.position.x + 1f, save_ship.transform.position.y, save_ship.transform.position.z);
+						if (ship.transform.position != target) {
+								ship.transform.position = Vector3.MoveTowards (ship.transform.position, target, 2f * Time.deltaTime);
+				save_ship.transform.position=Vector3.MoveTowards (save_ship.transform.position, target_save, 2f * Time.deltaTime);
 						}
 				}
 

@@ -19,15 +19,15 @@ public class Mission12_control : MonoBehaviour
 		GameObject af1_1;
 		GameObject as1;
 		bool move_3;
-		GameObject abc;
+		GameObject cube;
 		GameObject ship;
 	// Use this for initialization
 	void Start ()
 	{						
-						abc = GameObject.Find ("Cube");
+						cube = GameObject.Find ("Cube");
 						// The player's ship is found as the parent of the object named "Cube", so
 						// that hierarchy must exist when the scene starts.
-						ship = GameObject.Find (abc.transform.parent.name);
+						ship = GameObject.Find (cube.transform.parent.name);
 						island_bg = GameObject.Find ("oil_tank_store");
 						f1 = GameObject.Find ("f1");
 						f1_1 = GameObject.Find ("f1_1");
@@ -81,9 +81,9 @@ public class Mission12_control : MonoBehaviour
 		if (move_3) {
 			// Target is always one unit ahead of the current position, so the ship keeps moving
 			// right at 2 units per second until move_3 is cleared.
-			Vector3 fil = new Vector3 (ship.transform.position.x + 1f, ship.transform.position.y, ship.transform.position.z);
-						if (ship.transform.position != fil) {
-								ship.transform.position = Vector3.MoveTowards (ship.transform.position, fil, 2f * Time.deltaTime);
+			Vector3 target = new Vector3 (ship.transform.position.x + 1f, ship.transform.position.y, ship.transform.position.z);
+						if (ship.transform.position != target) {
+								ship.transform.position = Vector3.MoveTowards (ship.transform.position, target, 2f * Time.deltaTime);
 						}
 				}
 		}

@@ -15,12 +15,12 @@ public class Mission13_control : MonoBehaviour {
     GameObject as1,as1_1,as1_2;
     GameObject Infantory1,Infantory2,Infantory3,Infantory4;
     bool move_3;
-    GameObject abc,ship;
+    GameObject cube,ship;
     void Start () {
-	    abc     = GameObject.Find("Cube");
+	    cube     = GameObject.Find("Cube");
         // The ship is located by the name of the "Cube" object's parent. GameObject.Find returns
         // the first match, so the parent's name must be unique in the scene.
-        ship    = GameObject.Find(abc.transform.parent.name);
+        ship    = GameObject.Find(cube.transform.parent.name);
 
         island_bg = GameObject.Find("oil_tank_store");
         // Every lookup must run before any SetActive(false) below, because GameObject.Find only

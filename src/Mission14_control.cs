@@ -15,12 +15,12 @@ public class Mission14_control : MonoBehaviour {
     GameObject af2, af2_1, af2_2, af2_3, af2_4;
     GameObject Infantory1, Infantory2, Infantory3,Infantory4,Infantory5,Infantory6,Infantory7,Infantory8;
     bool move_3;
-    GameObject abc, ship;
+    GameObject cube, ship;
 	void Start () {
-	    abc     = GameObject.Find("Cube");
+	    cube     = GameObject.Find("Cube");
         // The ship is found through the "Cube" object's parent name, so that name must be unique.
         // A missing "Cube" throws in Start, and Update then never has a ship.
-        ship    = GameObject.Find(abc.transform.parent.name);
+        ship    = GameObject.Find(cube.transform.parent.name);
 
         island_bg = GameObject.Find("oil_tank_store");
         // All GameObject.Find calls come before the deactivation block, because inactive objects

@@ -15,12 +15,12 @@ public class Mission15_control : MonoBehaviour {
     GameObject af2, af2_1, af2_2, af2_3, af2_4, af2_5;
     GameObject Infantory1, Infantory2, Infantory3,Infantory4,Infantory5,Infantory6,Infantory7,Infantory8,Infantory9,Infantory10;
     bool move_3;
-    GameObject abc, ship;
+    GameObject cube, ship;
 	// Use this for initialization
 	void Start () {
-	    abc     = GameObject.Find("Cube");
+	    cube     = GameObject.Find("Cube");
         // Resolves the ship by the name of Cube's parent. The first object with that name is used.
-        ship    = GameObject.Find(abc.transform.parent.name);
+        ship    = GameObject.Find(cube.transform.parent.name);
 
         island_bg = GameObject.Find("oil_tank_store");
         // Lookups precede every SetActive(false), since GameObject.Find skips inactive objects.

@@ -14,13 +14,13 @@ public class Mission16_control : MonoBehaviour {
     GameObject af2, af2_1, af2_2, af2_3, af2_4, af2_5, af2_6, af2_7;
     GameObject Infantory1, Infantory2, Infantory3, Infantory4, Infantory5, Infantory6, Infantory7, Infantory8, Infantory9, Infantory10, Infantory11, Infantory12;
     bool move_3;
-    GameObject abc, ship;
+    GameObject cube, ship;
 	// Use this for initialization
 	void Start () {
-	    abc     = GameObject.Find("Cube");
+	    cube     = GameObject.Find("Cube");
         // The ship is whatever object carries the name of Cube's parent. The name must be unique,
         // and Cube must exist, or Start throws.
-        ship    = GameObject.Find(abc.transform.parent.name);
+        ship    = GameObject.Find(cube.transform.parent.name);
 
         island_bg = GameObject.Find("oil_tank_store");
         // Every lookup is placed before the deactivation block, because GameObject.Find returns

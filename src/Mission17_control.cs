@@ -15,7 +15,7 @@ public class Mission17_control : MonoBehaviour {
 	private GameObject Infantory1, Infantory2, Infantory3, Infantory4;
 	private GameObject Infantory5, Infantory6, Infantory7, Infantory8;
 	private bool move_3;
-	private GameObject abc, ship;
+	private GameObject cube, ship;
 	private int check_i;
 	private bool ch_t;
 	void Start () {
@@ -23,10 +23,10 @@ public class Mission17_control : MonoBehaviour {
 		// play would end this level at once.
 		master3_destroy=false;
 		master3_bool=false;
-		abc = GameObject.Find("Cube");
+		cube = GameObject.Find("Cube");
 		// The player ship is found as the parent of the object named "Cube", so that child must
 		// stay directly under the ship in the scene or this throws before anything else is set up.
-		ship =  GameObject.Find(abc.transform.parent.name);
+		ship =  GameObject.Find(cube.transform.parent.name);
 
 		island_bg = GameObject.Find("oil_tank_store");
 		f1 = GameObject.Find("f1");
@@ -156,10 +156,10 @@ public class Mission17_control : MonoBehaviour {
 			// Marks the boss as entered; the boss fight itself is driven elsewhere through this
 			// static.
 			master3_bool = true;
-			GameObject gm = Instantiate(Resources.Load("master_entry_effect"),
+			GameObject entry_effect = Instantiate(Resources.Load("master_entry_effect"),
 										new Vector3(15.18872f,0,000),
 										Quaternion.Euler(-90,0,00))as GameObject;
-			gm.transform.localScale = new Vector3(0.5f,0.5f,0.5f);
+			entry_effect.transform.localScale = new Vector3(0.5f,0.5f,0.5f);
 		}
 		// Set from outside when the boss dies; the level does not end at once but waits for every
 		// "master_fire" object to be gone.

@@ -14,14 +14,14 @@ public class Mission18_control : MonoBehaviour {
 	private GameObject as1, as1_1, as1_2, as1_3,
 						as2, as2_1, as2_2, as2_3;
 	private bool move_3;
-	private GameObject abc, ship, save_ship2;
+	private GameObject cube, ship, save_ship2;
 	/// <summary>
 	/// Same "Cube" parent lookup as the other levels; "ship_save2" is the escorted ship that sails
 	/// out together with the player at the end.
 	/// </summary>
 	void Start () {
-		abc = GameObject.Find("Cube");
-		ship =  GameObject.Find(abc.transform.parent.name);
+		cube = GameObject.Find("Cube");
+		ship =  GameObject.Find(cube.transform.parent.name);
 		save_ship2 = GameObject.Find("ship_save2");
 
 		island_bg = GameObject.Find("oil_tank_store");

@@ -12,7 +12,7 @@ public class Mission19_control : MonoBehaviour {
 	private GameObject af1_6, af1_7, af1_8, af1_9;
 	private GameObject as1, as2, as2_1;
 	private bool move_3;
-	private GameObject abc, ship, save_ship2;
+	private GameObject cube, ship, save_ship2;
 	private GameObject Infantory1, Infantory2, Infantory3, Infantory4,
 					Infantory5, Infantory6, Infantory7, Infantory8,
 					Infantory9, Infantory10, Infantory11, Infantory12;
@@ -22,8 +22,8 @@ public class Mission19_control : MonoBehaviour {
 	/// once move_3 is set.
 	/// </summary>
 	void Start () {
-		abc = GameObject.Find("Cube");
-		ship =  GameObject.Find(abc.transform.parent.name);
+		cube = GameObject.Find("Cube");
+		ship =  GameObject.Find(cube.transform.parent.name);
 		save_ship2 = GameObject.Find("ship_save2");
 
 		island_bg = GameObject.Find("oil_tank_store");

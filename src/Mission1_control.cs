@@ -14,7 +14,7 @@ public class Mission1_control : MonoBehaviour {
 		private Vector3 second_cam_mov = new Vector3(0, 12.48015f, 0);
 	
 	
-		private GameObject abc;
+		private GameObject cube;
 		private GameObject ship;
 		private GameObject f1;
 		private GameObject f1_1;
@@ -25,10 +25,10 @@ public class Mission1_control : MonoBehaviour {
 		
 			obj_move = true;
 
-			abc = GameObject.Find ("Cube");
+			cube = GameObject.Find ("Cube");
 			// The player's ship is whatever object is the parent of "Cube". Start throws if "Cube"
 			// is missing or has no parent.
-			ship = GameObject.Find (abc.transform.parent.name);
+			ship = GameObject.Find (cube.transform.parent.name);
 		
 			move_1 = false;
 			move_2 = false;

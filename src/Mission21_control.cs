@@ -20,7 +20,7 @@ public class Mission21_control : MonoBehaviour {
 	
 	
 	private bool move_3;	
-	private GameObject abc;
+	private GameObject cube;
 	private GameObject ship;
 	
 	
@@ -28,10 +28,10 @@ public class Mission21_control : MonoBehaviour {
 	void Start () {
 		
 		
-		abc = GameObject.Find ("Cube");
+		cube = GameObject.Find ("Cube");
 		// The player's ship is the parent of "Cube". Start throws if "Cube" is missing or has no
 		// parent.
-		ship = GameObject.Find (abc.transform.parent.name);
+		ship = GameObject.Find (cube.transform.parent.name);
 		
 		
 		island_bg = GameObject.Find ("oil_tank_store");

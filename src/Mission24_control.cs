@@ -12,7 +12,7 @@ public class Mission24_control : MonoBehaviour
 	private GameObject f1,f1_1,f2,f2_1,f3,f3_1,f3_2,f3_3,f3_4,f3_5;
 	private GameObject af1,af1_1,af1_2,af1_3,af1_4,af2,af2_1,af2_2,af2_3,af2_4,af3,af3_1,af3_2,af3_3,af3_4,af3_5,af3_6,af3_7,af3_8,af3_9;
 	private GameObject Infantory1,Infantory2,Infantory3,Infantory4,Infantory5,Infantory6,Infantory7,Infantory8;
-	private GameObject abc;
+	private GameObject cube;
 	private GameObject ship;
 
 
@@ -23,8 +23,8 @@ public class Mission24_control : MonoBehaviour
 
 		// The ship is taken to be the parent of the object named "Cube". A Cube without a parent
 		// makes this line throw, and the rest of Start never runs.
-		abc = GameObject.Find ("Cube");
-		ship = GameObject.Find (abc.transform.parent.name);
+		cube = GameObject.Find ("Cube");
+		ship = GameObject.Find (cube.transform.parent.name);
 		island_bg = GameObject.Find("oil_tank_store");
 		// GameObject.Find only returns active objects, so every lookup must come before the
 		// SetActive(false) calls below. A hidden object cannot be found again later.

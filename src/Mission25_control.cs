@@ -12,16 +12,16 @@ public class Mission25_control : MonoBehaviour
 	private GameObject f1,f1_1,f1_2,f2,f2_1,f2_2,f3,f3_1,f3_2,f3_3,f3_4,f3_5;
 	private GameObject af1,af1_1,af1_2,af1_3,af1_4,af1_5,af1_6,af2,af2_1,af2_2,af2_3,af2_4,af2_5,af2_6,af2_7,af3,af3_1,af3_2,af3_3,af3_4,af3_5,af3_6,af3_7,af3_8,af3_9;
 	private GameObject Infantory1,Infantory2,Infantory3,Infantory4,Infantory5,Infantory6,Infantory7,Infantory8,Infantory9,Infantory10,Infantory11,Infantory12;
-	private GameObject abc;
+	private GameObject cube;
 	private GameObject ship;
 
 	// Use this for initialization
 	void Start ()
 	{
-		abc = GameObject.Find ("Cube");
+		cube = GameObject.Find ("Cube");
 		// The ship is found through the parent of "Cube". If Cube is missing or has no parent,
 		// Start throws here and no enemy is hidden.
-		ship = GameObject.Find (abc.transform.parent.name);
+		ship = GameObject.Find (cube.transform.parent.name);
 		island_bg = GameObject.Find("oil_tank_store");
 		// Every lookup has to happen while the objects are still active, because Find skips
 		// inactive objects. Moving a SetActive(false) above its Find leaves that field null.

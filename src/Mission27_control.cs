@@ -18,7 +18,7 @@ public class Mission27_control : MonoBehaviour {
 	public static bool master5_destroy;
 	public static bool master5_bool;
 	private bool move_3;
-	private GameObject abc;
+	private GameObject cube;
 	private GameObject ship;
 	private int check_i;
 	private bool ch_t;
@@ -29,10 +29,10 @@ public class Mission27_control : MonoBehaviour {
 		// start with the boss already flagged destroyed.
 		master5_destroy=false;
 		master5_bool=false;
-		abc = GameObject.Find ("Cube");
+		cube = GameObject.Find ("Cube");
 		// The player's ship is found as the parent of the object named "Cube", so that object must
 		// exist and have a parent when the scene starts.
-		ship = GameObject.Find ("" + abc.transform.parent.name);
+		ship = GameObject.Find ("" + cube.transform.parent.name);
 		island_bg = GameObject.Find ("oil_tank_store");
 		
 		
@@ -212,8 +212,8 @@ public class Mission27_control : MonoBehaviour {
 			master5_bool=true;
 			// The boss entry effect is loaded from Resources by name; if that asset is missing,
 			// the cast yields null and the scale line throws.
-			GameObject jazz = Instantiate (Resources.Load("master_entry_effect"), new Vector3 (15.18872f, 0f, 0f), Quaternion.Euler (-90f, 0f, 0f)) as GameObject;
-			jazz.transform.localScale = new Vector3(0.5F, 0.5F, 0.5F);
+			GameObject entry_effect = Instantiate (Resources.Load("master_entry_effect"), new Vector3 (15.18872f, 0f, 0f), Quaternion.Euler (-90f, 0f, 0f)) as GameObject;
+			entry_effect.transform.localScale = new Vector3(0.5F, 0.5F, 0.5F);
 		}
 		// Clearing the flag keeps check_fn from being started again on later frames.
 		if (master5_destroy) {
@@ -231,11 +231,11 @@ public class Mission27_control : MonoBehaviour {
 			// The target is always 1 unit ahead of the ship's current position, so the inequality
 			// always holds. The ship moves at a steady 2 units per second, about 6 units over
 			// level_end's 3 seconds.
-			Vector3 cord = new Vector3(ship.transform.position.x+1f,ship.transform.position.y,ship.transform.position.z);
+			Vector3 target = new Vector3(ship.transform.position.x+1f,ship.transform.position.y,ship.transform.position.z);
 			
-			if(ship.transform.position!=cord)
+			if(ship.transform.position!=target)
 			{
-				ship.transform.position=Vector3.MoveTowards(ship.transform.position, cord, 2f * Time.deltaTime);
+				ship.transform.position=Vector3.MoveTowards(ship.transform.position, target, 2f * Time.deltaTime);
 			}
 		}
 	}

@@ -16,15 +16,15 @@ public class Mission28_control : MonoBehaviour {
 	private GameObject Infantory9, Infantory10, Infantory11, Infantory12;
 	private GameObject save_ship3;
 	private bool move_3;
-	private GameObject abc;
+	private GameObject cube;
 	private GameObject ship;
 	
 	// Use this for initialization
 	void Start () {
-		abc = GameObject.Find ("Cube");
+		cube = GameObject.Find ("Cube");
 		// The player's ship is the parent of "Cube"; it throws at start if "Cube" is missing or
 		// has no parent.
-		ship = GameObject.Find ("" + abc.transform.parent.name);
+		ship = GameObject.Find ("" + cube.transform.parent.name);
 		// This lookup, like every Find in Start, must run before any of these objects is disabled,
 		// since GameObject.Find does not return inactive objects.
 		save_ship3 = GameObject.Find ("ship_save3");
@@ -246,15 +246,15 @@ public class Mission28_control : MonoBehaviour {
 			// Both targets are always 1 unit ahead of each ship, so each step moves both by 2 ×
 			// deltaTime, about 6 units over the 3-second exit. Both move by the same amount, so
 			// their spacing is kept.
-			Vector3 cord = new Vector3(ship.transform.position.x+1f,ship.transform.position.y,ship.transform.position.z);
-			Vector3 cord3 = new Vector3(save_ship3.transform.position.x+1f,save_ship3.transform.position.y,save_ship3.transform.position.z);
+			Vector3 target = new Vector3(ship.transform.position.x+1f,ship.transform.position.y,ship.transform.position.z);
+			Vector3 target_save = new Vector3(save_ship3.transform.position.x+1f,save_ship3.transform.position.y,save_ship3.transform.position.z);
 			
 			// Only the player's position is tested, and it never equals its target, so the escort
 			// moves every frame as well.
-			if(ship.transform.position!=cord)
+			if(ship.transform.position!=target)
 			{
-				ship.transform.position=Vector3.MoveTowards(ship.transform.position, cord, 2f * Time.deltaTime);
-				save_ship3.transform.position=Vector3.MoveTowards(save_ship3.transform.position, cord3, 2f * Time.deltaTime);
+				ship.transform.position=Vector3.MoveTowards(ship.transform.position, target, 2f * Time.deltaTime);
+				save_ship3.transform.position=Vector3.MoveTowards(save_ship3.transform.position, target_save, 2f * Time.deltaTime);
 			}
 		}
 	}

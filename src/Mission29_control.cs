@@ -73,7 +73,7 @@ public class Mission29_control:MonoBehaviour{
 	private GameObject Infantory15;
 	
 	private bool move_3=false;
-	private GameObject abc;
+	private GameObject cube;
 	private GameObject ship;
 	private GameObject save_ship3;
 
@@ -84,8 +84,8 @@ public class Mission29_control:MonoBehaviour{
 
 		// The player ship is found through the parent of "Cube", so "Cube" must be a direct child
 		// of the ship and the ship's name must be unique in the scene.
-		abc=GameObject.Find("Cube");
-		ship=GameObject.Find(abc.transform.parent.name);
+		cube=GameObject.Find("Cube");
+		ship=GameObject.Find(cube.transform.parent.name);
 		// ship_save3 is moved in step with the ship during the exit so the two stay the same
 		// distance apart.
 		save_ship3=GameObject.Find("ship_save3");

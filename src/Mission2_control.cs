@@ -10,7 +10,7 @@ public class Mission2_control:MonoBehaviour{
 	private GameObject oil_store;
 	private bool obj_move;
 	private bool move_3;
-	private GameObject abc;
+	private GameObject cube;
 	private GameObject ship;
 	private GameObject f1;
 	private GameObject f1_1;
@@ -25,10 +25,10 @@ public class Mission2_control:MonoBehaviour{
 	void Start (){
 		obj_move=true;
 		oil_store=GameObject.Find("oil_tank_store");
-		abc=GameObject.Find("Cube");
+		cube=GameObject.Find("Cube");
 		// The ship is found by the name of Cube's parent, so Cube must sit directly under the
 		// ship.
-		ship=GameObject.Find(abc.transform.parent.name);
+		ship=GameObject.Find(cube.transform.parent.name);
 		 f1=GameObject.Find("f1");
 		f1_1=GameObject.Find("f1_1");
 		f1_2=GameObject.Find("f1_2");

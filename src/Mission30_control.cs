@@ -60,7 +60,7 @@ public class Mission30_control:MonoBehaviour{
 
 
 	private bool move_3=false;
-	private GameObject abc;
+	private GameObject cube;
 	private GameObject ship;
 	private GameObject save_ship3;
 	private int check_i;
@@ -78,8 +78,8 @@ public class Mission30_control:MonoBehaviour{
 
 
 		save_ship3=GameObject.Find("ship_save3");
-		abc=GameObject.Find("Cube");
-		ship=GameObject.Find(abc.transform.parent.name);
+		cube=GameObject.Find("Cube");
+		ship=GameObject.Find(cube.transform.parent.name);
 
 		island_bg=GameObject.Find("oil_tank_store");
 		f1=GameObject.Find("f1");

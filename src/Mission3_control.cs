@@ -16,7 +16,7 @@ public class Mission3_control:MonoBehaviour{
 	private GameObject infantory3;
 
 	//airship
-	private GameObject abc;
+	private GameObject cube;
 	private GameObject ship;
 
 	//flag
@@ -39,9 +39,9 @@ public class Mission3_control:MonoBehaviour{
 		f1_3=GameObject.Find("f1_3");
 		f1_4=GameObject.Find("f1_4");
 
-		abc=GameObject.Find("Cube");
+		cube=GameObject.Find("Cube");
 		// Relies on Cube being a direct child of the ship and on the ship's name being unique.
-		ship=GameObject.Find(abc.transform.parent.name);
+		ship=GameObject.Find(cube.transform.parent.name);
 
 		island_bg=GameObject.Find("oil_tank_store");
 		infantory1=GameObject.Find("Infantory1");
@@ -96,9 +96,9 @@ public class Mission3_control:MonoBehaviour{
 
 			// The target is always one unit ahead, so the ship moves at 2 units per second for the
 			// whole 3-second wait.
-			Vector3 temp1 = new Vector3 (ship.transform.position.x + 1, ship.transform.position.y, ship.transform.position.z);
-			if (ship.transform.position != temp1) {
-				ship.transform.position = Vector3.MoveTowards (ship.transform.position, temp1, 2f * Time.deltaTime);
+			Vector3 target = new Vector3 (ship.transform.position.x + 1, ship.transform.position.y, ship.transform.position.z);
+			if (ship.transform.position != target) {
+				ship.transform.position = Vector3.MoveTowards (ship.transform.position, target, 2f * Time.deltaTime);
 			} 
 		}
 	}	

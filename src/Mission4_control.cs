@@ -17,15 +17,15 @@ public class Mission4_control : MonoBehaviour {
 	GameObject Infantory1,Infantory2,Infantory3,Infantory4,Infantory5;
 	//ship
 	bool move_3;
-	GameObject abc,ship;
+	GameObject cube,ship;
 	GameObject as1,as1_1,as1_2,as1_3;
 	// Use this for initialization
 	void Start () {
 
-		abc =GameObject.Find("Cube");
+		cube =GameObject.Find("Cube");
 		// The player ship is found by the name of the parent of the "Cube" object, so "Cube" must
 		// exist and have a parent when Start runs.
-		ship =GameObject.Find(abc.transform.parent.name);
+		ship =GameObject.Find(cube.transform.parent.name);
 		island_bg =GameObject.Find("oil_tank_store");
 		//level 1 ship's
 		f1=GameObject.Find("f1");

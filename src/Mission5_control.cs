@@ -20,13 +20,13 @@ public class Mission5_control : MonoBehaviour {
 	GameObject Infantory1,Infantory2,Infantory3,Infantory4,Infantory5,Infantory6;
 	//ship
 	bool move_3;
-	GameObject abc,ship;
+	GameObject cube,ship;
 	// Use this for initialization
 	void Start () {
 
-		abc =GameObject.Find("Cube");
+		cube =GameObject.Find("Cube");
 		// The player ship must be the parent of the "Cube" object.
-		ship =GameObject.Find(abc.transform.parent.name);
+		ship =GameObject.Find(cube.transform.parent.name);
 		//level 1 ship's
 		f1=GameObject.Find("f1");
 		f1_1=GameObject.Find("f1_1");

@@ -20,12 +20,12 @@ public class Mission6_control : MonoBehaviour {
 	GameObject Infantory1,Infantory2,Infantory3,Infantory4,Infantory5,Infantory6,Infantory7;
 	//ship
 	bool move_3;
-	GameObject abc,ship;
+	GameObject cube,ship;
 	// Use this for initialization
 	void Start () {
 
-		abc =GameObject.Find("Cube");
-		ship =GameObject.Find(abc.transform.parent.name);
+		cube =GameObject.Find("Cube");
+		ship =GameObject.Find(cube.transform.parent.name);
 		// The scrolling background here is the object named "oil_tank_store".
 		island_bg =GameObject.Find("oil_tank_store");
 		//level 1 ship's

@@ -18,7 +18,7 @@ public class Mission7_control : MonoBehaviour {
 	GameObject as1,as1_1,as1_2,as1_3,as1_4;
 	//ship
 	bool move_3;
-	GameObject abc,ship;
+	GameObject cube,ship;
 	/// <summary>
 	/// Static flags shared with other scripts; reset in Start so a previous run of the mission
 	/// leaves no value behind.
@@ -31,9 +31,9 @@ public class Mission7_control : MonoBehaviour {
 	void Start () {
 		master1_destroy=false;
 		master1_bool=false;
-		abc =GameObject.Find("Cube");
+		cube =GameObject.Find("Cube");
 		// The player ship must be the parent of the "Cube" object.
-		ship =GameObject.Find(abc.transform.parent.name);
+		ship =GameObject.Find(cube.transform.parent.name);
 		island_bg =GameObject.Find("oil_tank_store");
 		//level 1 ship's
 		f1=GameObject.Find("f1");
@@ -108,8 +108,8 @@ public class Mission7_control : MonoBehaviour {
 			master1_bool=true;
 			// The resource "master_entry_effect" must exist, or the cast gives null and the next
 			// line throws.
-			GameObject ship_exp =Instantiate (Resources.Load ("master_entry_effect"), new Vector3(15.18872f,0,0), Quaternion.Euler(-90,0,0)) as GameObject;
-			ship_exp.transform.localScale=new Vector3(0.5F,0.5F,0.5F);
+			GameObject entry_effect =Instantiate (Resources.Load ("master_entry_effect"), new Vector3(15.18872f,0,0), Quaternion.Euler(-90,0,0)) as GameObject;
+			entry_effect.transform.localScale=new Vector3(0.5F,0.5F,0.5F);
 			
 		}
 		// master1_destroy is set elsewhere; clearing it here starts the end check once.

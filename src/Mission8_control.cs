@@ -18,13 +18,13 @@ public class Mission8_control : MonoBehaviour {
 	GameObject Infantory1,Infantory2,Infantory3,Infantory4,Infantory5,Infantory6;
 	//ship
 	bool move_3;
-	GameObject abc,ship;
+	GameObject cube,ship;
 	GameObject save_ship;
 	// Use this for initialization
 	void Start () {
 
-		abc =GameObject.Find("Cube");
-		ship =GameObject.Find(abc.transform.parent.name);
+		cube =GameObject.Find("Cube");
+		ship =GameObject.Find(cube.transform.parent.name);
 		// "ship_save1" must be active at Start, as it is moved during the sail-off.
 		save_ship =GameObject.Find("ship_save1");
 		island_bg =GameObject.Find("oil_tank_store");

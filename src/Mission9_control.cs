@@ -15,13 +15,13 @@ public class Mission9_control : MonoBehaviour {
     private GameObject as1, as1_1,as1_2,as1_3,as1_4;
     private GameObject Infantory1, Infantory2, Infantory3, Infantory4, Infantory5, Infantory6, Infantory7;
     private bool move_3;
-    private GameObject abc,ship,save_ship;
+    private GameObject cube,ship,save_ship;
 
     void Start() {
-        abc = GameObject.Find("Cube");
+        cube = GameObject.Find("Cube");
         // The player ship is found by the name of the "Cube" parent, so "Cube" must exist and have
         // a parent when the scene starts.
-        ship = GameObject.Find(abc.transform.parent.name);
+        ship = GameObject.Find(cube.transform.parent.name);
         save_ship = GameObject.Find("ship_save1");
 
         island_bg = GameObject.Find("oil_tank_store");
