@@ -32,26 +32,26 @@ public class master_fireship : MonoBehaviour {
 		if(other.gameObject.tag=="ship_hit_point")//If one of the enemy ship's firepoints hit the host ship's hitpoint
 		{
 			float get_ship_hp_o = game_controller.ship_hp;
-			HealthScript aship  = other.gameObject.GetComponentInParent(typeof(HealthScript))as HealthScript;
+			HealthScript healthScript  = other.gameObject.GetComponentInParent(typeof(HealthScript))as HealthScript;
 			
 			if(other.transform.parent.gameObject.name=="Player1(Clone)")
 			{
 				// PlayerPrefs stores this ship's health as a fraction of full health (0 to 1),
 				// while HealthScript.health is a percentage, so the stored value is scaled by 100
 				// before the alive check below.
-				aship.health = PlayerPrefs.GetFloat("ship1_health")*100;
+				healthScript.health = PlayerPrefs.GetFloat("ship1_health")*100;
 			}
 			else if(other.transform.parent.gameObject.name=="Player2(Clone)")
 			{
-				aship.health = PlayerPrefs.GetFloat("ship2_health")*100;
+				healthScript.health = PlayerPrefs.GetFloat("ship2_health")*100;
 			}
 			else if(other.transform.parent.gameObject.name=="Player3(Clone)")
 			{
-				aship.health = PlayerPrefs.GetFloat("ship3_health")*100;
+				healthScript.health = PlayerPrefs.GetFloat("ship3_health")*100;
 			}
 			// Only a ship that is still afloat takes damage. If the parent's name matches none of
 			// the three clones, health keeps whatever value the HealthScript already held.
-			if(aship.health>0)
+			if(healthScript.health>0)
 			{
 				// The damage is taken from the shared game_controller.ship_hp, not from the struck
 				// ship's own value. That total is written back before the per-ship fraction is
@@ -64,21 +64,21 @@ public class master_fireship : MonoBehaviour {
 					// Remaining shared hit points divided by this ship's full hit points gives the
 					// saved fraction. For example, 600 left of s1_hp 1000 saves 0.6 and sets
 					// health to 60, which falls in the yellow band below.
-					float doszto = get_ship_hp_o/game_controller.s1_hp;
-					PlayerPrefs.SetFloat("ship1_health",doszto);
-					aship.health = doszto*100;
+					float health_fraction = get_ship_hp_o/game_controller.s1_hp;
+					PlayerPrefs.SetFloat("ship1_health",health_fraction);
+					healthScript.health = health_fraction*100;
 				}
 				else if(other.transform.parent.gameObject.name=="Player2(Clone)")
 				{
-					float doszto = get_ship_hp_o/game_controller.s2_hp;
-					PlayerPrefs.SetFloat("ship2_health",doszto);
-					aship.health = doszto*100;
+					float health_fraction = get_ship_hp_o/game_controller.s2_hp;
+					PlayerPrefs.SetFloat("ship2_health",health_fraction);
+					healthScript.health = health_fraction*100;
 				}
 				else if(other.transform.parent.gameObject.name=="Player3(Clone)")
 				{
-					float doszto = get_ship_hp_o/game_controller.s3_hp;
-					PlayerPrefs.SetFloat("ship3_health",doszto);
-					aship.health = doszto*100;
+					float health_fraction = get_ship_hp_o/game_controller.s3_hp;
+					PlayerPrefs.SetFloat("ship3_health",health_fraction);
+					healthScript.health = health_fraction*100;
 				}
 				// The health HUD is found by name, as the ship's parent name followed by "_0". The
 				// yellow and red branches below dereference it without a null check.
@@ -86,41 +86,41 @@ public class master_fireship : MonoBehaviour {
 				// These bands pick a damage effect by remaining health: 70 and above, 30 up to 70,
 				// and below 30. A child of the same name is spawned only when none exists yet, so
 				// repeated hits in one band don't stack effects.
-				if(aship.health>=70)
+				if(healthScript.health>=70)
 				{
 				if(GameObject.Find("" +other.gameObject.transform.parent.name +"/player_hit_effect1(Clone)")==null){
-					GameObject extr =  Instantiate(Resources.Load("player_hit_effect1"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
-			        extr.transform.parent = other.gameObject.transform.parent; 
-					extr.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
-					extr.transform.localPosition = new Vector3(0.04588705f,2f,0.3551875f);
+					GameObject hit_effect =  Instantiate(Resources.Load("player_hit_effect1"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
+			        hit_effect.transform.parent = other.gameObject.transform.parent; 
+					hit_effect.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
+					hit_effect.transform.localPosition = new Vector3(0.04588705f,2f,0.3551875f);
 					}
 				}
-				else if(aship.health<70 && aship.health>=30)
+				else if(healthScript.health<70 && healthScript.health>=30)
 				{
 				if(GameObject.Find("" +other.gameObject.transform.parent.name +"/player_hit_effect2(Clone)")==null){
-					GameObject extr =  Instantiate(Resources.Load("player_hit_effect2"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
-			        extr.transform.parent = other.gameObject.transform.parent; 
-					extr.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
-					extr.transform.localPosition = new Vector3(-0.09069642f,2f,0.2661122f);
+					GameObject hit_effect =  Instantiate(Resources.Load("player_hit_effect2"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
+			        hit_effect.transform.parent = other.gameObject.transform.parent; 
+					hit_effect.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
+					hit_effect.transform.localPosition = new Vector3(-0.09069642f,2f,0.2661122f);
 					}
 						// Color takes components from 0 to 1, so these values above 1 are clamped,
 						// which leaves yellow (1,1,0) here and red (1,0,0) in the next band.
 						healthhud2.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (251, 255, 0, 255);
 				}
-				else if(aship.health<30)
+				else if(healthScript.health<30)
 				{
 				if(GameObject.Find("" +other.gameObject.transform.parent.name +"/player_hit_effect3(Clone)")==null){
-					GameObject extr =  Instantiate(Resources.Load("player_hit_effect3"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
-			        extr.transform.parent = other.gameObject.transform.parent; 
-					extr.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
-					extr.transform.localPosition = new Vector3(0.06804699f,2f,0.2021062f);
+					GameObject hit_effect =  Instantiate(Resources.Load("player_hit_effect3"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
+			        hit_effect.transform.parent = other.gameObject.transform.parent; 
+					hit_effect.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
+					hit_effect.transform.localPosition = new Vector3(0.06804699f,2f,0.2021062f);
 					}
 						healthhud2.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (255, 0, 0, 255);
 				}
 				// A sinking ship clears the saved health of the selected ship, not necessarily the
 				// ship that was hit. The level-failed prompt and explosion sound are raised by
 				// setting flags that other scripts read.
-				if(aship.health<=0)
+				if(healthScript.health<=0)
 				{
 					// SetInt writes an int under a key that is read elsewhere with GetFloat.
 					// PlayerPrefs keeps the two types apart, so a later GetFloat on this key may
@@ -186,29 +186,29 @@ public class master_fireship : MonoBehaviour {
 				if(sship.health>=sship.maxHealth*0.7f)
 				{
 				if(GameObject.Find("" +other.gameObject.transform.parent.name +"/player_hit_effect1(Clone)")==null){
-					GameObject extr =  Instantiate(Resources.Load("player_hit_effect1"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
-			        extr.transform.parent = other.gameObject.transform.parent; 
-					extr.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
-					extr.transform.localPosition = new Vector3(-0.07338476f,2f,0.1565279f);
+					GameObject hit_effect =  Instantiate(Resources.Load("player_hit_effect1"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
+			        hit_effect.transform.parent = other.gameObject.transform.parent; 
+					hit_effect.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
+					hit_effect.transform.localPosition = new Vector3(-0.07338476f,2f,0.1565279f);
 					}
 				}
 				else if(sship.health<sship.maxHealth*0.7f && sship.health>=sship.maxHealth*0.3f)
 				{
 				if(GameObject.Find("" +other.gameObject.transform.parent.name +"/player_hit_effect2(Clone)")==null){
-					GameObject extr =  Instantiate(Resources.Load("player_hit_effect2"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
-			        extr.transform.parent = other.gameObject.transform.parent; 
-					extr.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
-					extr.transform.localPosition = new Vector3(-0.1882835f,2f,0.2738901f);
+					GameObject hit_effect =  Instantiate(Resources.Load("player_hit_effect2"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
+			        hit_effect.transform.parent = other.gameObject.transform.parent; 
+					hit_effect.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
+					hit_effect.transform.localPosition = new Vector3(-0.1882835f,2f,0.2738901f);
 					}
 						healthhud2.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (251, 255, 0, 255);
 				}
 				else if(sship.health<sship.maxHealth*0.3f)
 				{
 				if(GameObject.Find("" +other.gameObject.transform.parent.name +"/player_hit_effect3(Clone)")==null){
-					GameObject extr =  Instantiate(Resources.Load("player_hit_effect3"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
-			        extr.transform.parent = other.gameObject.transform.parent; 
-					extr.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
-					extr.transform.localPosition = new Vector3(0.0239305f,2f,0.3506764f);
+					GameObject hit_effect =  Instantiate(Resources.Load("player_hit_effect3"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
+			        hit_effect.transform.parent = other.gameObject.transform.parent; 
+					hit_effect.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
+					hit_effect.transform.localPosition = new Vector3(0.0239305f,2f,0.3506764f);
 					}
 						healthhud2.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (255, 0, 0, 255);
 				}			
@@ -256,29 +256,29 @@ public class master_fireship : MonoBehaviour {
 				if(sship.health>=sship.maxHealth*0.7f)
 				{
 				if(GameObject.Find("" +other.gameObject.transform.parent.name +"/player_hit_effect1(Clone)")==null){
-					GameObject extr =  Instantiate(Resources.Load("player_hit_effect1"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
-			        extr.transform.parent = other.gameObject.transform.parent; 
-					extr.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
-					extr.transform.localPosition = new Vector3(-0.07338476f,2f,0.1565279f);
+					GameObject hit_effect =  Instantiate(Resources.Load("player_hit_effect1"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
+			        hit_effect.transform.parent = other.gameObject.transform.parent; 
+					hit_effect.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
+					hit_effect.transform.localPosition = new Vector3(-0.07338476f,2f,0.1565279f);
 					}
 				}
 				else if(sship.health<sship.maxHealth*0.7f && sship.health>=sship.maxHealth*0.3f)
 				{
 				if(GameObject.Find("" +other.gameObject.transform.parent.name +"/player_hit_effect2(Clone)")==null){
-					GameObject extr =  Instantiate(Resources.Load("player_hit_effect2"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
-			        extr.transform.parent = other.gameObject.transform.parent; 
-					extr.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
-					extr.transform.localPosition = new Vector3(-0.1882835f,2f,0.2738901f);
+					GameObject hit_effect =  Instantiate(Resources.Load("player_hit_effect2"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
+			        hit_effect.transform.parent = other.gameObject.transform.parent; 
+					hit_effect.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
+					hit_effect.transform.localPosition = new Vector3(-0.1882835f,2f,0.2738901f);
 					}
 						healthhud2.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (251, 255, 0, 255);
 				}
 				else if(sship.health<sship.maxHealth*0.3f)
 				{
 				if(GameObject.Find("" +other.gameObject.transform.parent.name +"/player_hit_effect3(Clone)")==null){
-					GameObject extr =  Instantiate(Resources.Load("player_hit_effect3"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
-			        extr.transform.parent = other.gameObject.transform.parent; 
-					extr.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
-					extr.transform.localPosition = new Vector3(0.0239305f,2f,0.3506764f);
+					GameObject hit_effect =  Instantiate(Resources.Load("player_hit_effect3"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
+			        hit_effect.transform.parent = other.gameObject.transform.parent; 
+					hit_effect.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
+					hit_effect.transform.localPosition = new Vector3(0.0239305f,2f,0.3506764f);
 					}
 						healthhud2.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (255, 0, 0, 255);
 				}			
@@ -324,29 +324,29 @@ public class master_fireship : MonoBehaviour {
 				if(sship.health>=sship.maxHealth*0.7f)
 				{
 				if(GameObject.Find("" +other.gameObject.transform.parent.name +"/player_hit_effect1(Clone)")==null){
-					GameObject extr =  Instantiate(Resources.Load("player_hit_effect1"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
-			        extr.transform.parent = other.gameObject.transform.parent; 
-					extr.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
-					extr.transform.localPosition = new Vector3(-0.07338476f,2f,0.1565279f);
+					GameObject hit_effect =  Instantiate(Resources.Load("player_hit_effect1"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
+			        hit_effect.transform.parent = other.gameObject.transform.parent; 
+					hit_effect.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
+					hit_effect.transform.localPosition = new Vector3(-0.07338476f,2f,0.1565279f);
 					}
 				}
 				else if(sship.health<sship.maxHealth*0.7f && sship.health>=sship.maxHealth*0.3f)
 				{
 				if(GameObject.Find("" +other.gameObject.transform.parent.name +"/player_hit_effect2(Clone)")==null){
-					GameObject extr =  Instantiate(Resources.Load("player_hit_effect2"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
-			        extr.transform.parent = other.gameObject.transform.parent; 
-					extr.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
-					extr.transform.localPosition = new Vector3(-0.1882835f,2f,0.2738901f);
+					GameObject hit_effect =  Instantiate(Resources.Load("player_hit_effect2"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
+			        hit_effect.transform.parent = other.gameObject.transform.parent; 
+					hit_effect.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
+					hit_effect.transform.localPosition = new Vector3(-0.1882835f,2f,0.2738901f);
 					}
 						healthhud2.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (251, 255, 0, 255);
 				}
 				else if(sship.health<sship.maxHealth*0.3f)
 				{
 				if(GameObject.Find("" +other.gameObject.transform.parent.name +"/player_hit_effect3(Clone)")==null){
-					GameObject extr =  Instantiate(Resources.Load("player_hit_effect3"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
-			        extr.transform.parent = other.gameObject.transform.parent; 
-					extr.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
-					extr.transform.localPosition = new Vector3(0.0239305f,2f,0.3506764f);
+					GameObject hit_effect =  Instantiate(Resources.Load("player_hit_effect3"),Vector3.zero, Quaternion.Euler(0, 180f, 0))as GameObject;
+			        hit_effect.transform.parent = other.gameObject.transform.parent; 
+					hit_effect.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
+					hit_effect.transform.localPosition = new Vector3(0.0239305f,2f,0.3506764f);
 					}
 						healthhud2.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (255, 0, 0, 255);
 				}			

@@ -134,18 +134,18 @@ public class missile : MonoBehaviour {
 							//assigning health value in float to hp_obj
 							float maximum = hp_obj.hp_value;
 							//assigning component value from camera script for the boss plane
-							HealthScript maxi = (HealthScript)other.gameObject.GetComponent (typeof(HealthScript));
+							HealthScript healthScript = (HealthScript)other.gameObject.GetComponent (typeof(HealthScript));
 							//assining health value to maximum_health in camera script
-							maxi.maxHealth = maximum;							
+							healthScript.maxHealth = maximum;							
 							//assigning health for health bar
-							float init = maxi.health;
+							float init = healthScript.health;
 
 
 							// A health of exactly 100 together with first_hit_bool marks a target
 							// not yet hit. On that hit the bar is created and the working health
 							// is reset to the table maximum before damage is applied. For example,
 							// with a maximum of 250 the first hit starts from 250, not from 100.
-							if (init ==100f && maxi.first_hit_bool == true) {
+							if (init ==100f && healthScript.first_hit_bool == true) {
 
 					// Stage-one smoke is parented to the plane so that it moves with it. The local
 					// position is given in the plane's scaled space.
@@ -156,10 +156,10 @@ public class missile : MonoBehaviour {
 					// Removes the plane's own dust child on the first hit. The "/" form of
 					// GameObject.Find looks up a child by its hierarchy path.
 					Destroy(GameObject.Find(other.gameObject.name+"/f1_dust"));
-					maxi.load_healthbar();
+					healthScript.load_healthbar();
 					// Cleared so that later hits whose health equals 100 again are not treated as
 					// a first hit.
-					maxi.first_hit_bool=false;
+					healthScript.first_hit_bool=false;
 					init=maximum;
 							}
 
@@ -172,17 +172,17 @@ public class missile : MonoBehaviour {
 								init = init - mg_destroy_hp;
 								// Written back right away so that the next missile reads the
 								// reduced value.
-								maxi.health = init;
+								healthScript.health = init;
 
 								// The health bar is found by the naming rule "<target name>_0". A
 								// target renamed without its bar breaks this lookup.
 								GameObject health_da = GameObject.Find (other.gameObject.name + "_" + 0);
 						// Above 70% of maximum no damage effect is shown. With a maximum of 200
 						// that means health above 140.
-						if(init > maxi.maxHealth*0.7)
+						if(init > healthScript.maxHealth*0.7)
 						{
 						}
-						else if(init > maxi.maxHealth*0.3 && init <= maxi.maxHealth*0.7)
+						else if(init > healthScript.maxHealth*0.3 && init <= healthScript.maxHealth*0.7)
 						{
 					// The "(Clone)" suffix that Instantiate adds is part of the path. The check
 					// keeps stage two from stacking on repeated hits.
@@ -359,15 +359,15 @@ public class missile : MonoBehaviour {
 			//assigning health value in float to hp_obj
 			float maximum = hp_obj.hp_value;
 			//assigning component value from camera script for the boss plane
-			HealthScript maxi = (HealthScript)other.gameObject.GetComponent (typeof(HealthScript));
+			HealthScript healthScript = (HealthScript)other.gameObject.GetComponent (typeof(HealthScript));
 			//assining health value to maximum_health in camera script
-			maxi.maxHealth = maximum;							
+			healthScript.maxHealth = maximum;							
 			//assigning health for health bar
-			float init = maxi.health;
+			float init = healthScript.health;
 			
 
 			// Same first-hit rule as f1, with offsets matched to this model.
-			if (init ==100f && maxi.first_hit_bool == true) {
+			if (init ==100f && healthScript.first_hit_bool == true) {
 
 				GameObject first_effect = Instantiate(Resources.Load("f1_plane_hit_effect1"), Vector3.zero, Quaternion.Euler(-90, 90, 0)) as GameObject;
 				first_effect.transform.parent=other.gameObject.transform;
@@ -375,21 +375,21 @@ public class missile : MonoBehaviour {
 				first_effect.transform.localPosition=new Vector3(-0.01835847f,0.41f,0.3298664f);
 				// Removes this plane's dust child on the first hit.
 				Destroy(GameObject.Find(other.gameObject.name+"/f2_dust"));
-				maxi.load_healthbar();
-				maxi.first_hit_bool=false;
+				healthScript.load_healthbar();
+				healthScript.first_hit_bool=false;
 				init=maximum;
 			}
 			
 			if (init > 0) {
 				
 				init = init - mg_destroy_hp;
-				maxi.health = init;
+				healthScript.health = init;
 				
 				GameObject health_da = GameObject.Find (other.gameObject.name + "_" + 0);
-				if(init > maxi.maxHealth*0.7)
+				if(init > healthScript.maxHealth*0.7)
 				{
 				}
-				else if(init > maxi.maxHealth*0.3 && init <= maxi.maxHealth*0.7)
+				else if(init > healthScript.maxHealth*0.3 && init <= healthScript.maxHealth*0.7)
 				{
 					// The f2 to af3 planes reuse the f1 effect prefabs, so the "(Clone)" lookups
 					// use the f1 names as well.
@@ -548,15 +548,15 @@ public class missile : MonoBehaviour {
 			//assigning health value in float to hp_obj
 			float maximum = hp_obj.hp_value;
 			//assigning component value from camera script for the boss plane
-			HealthScript maxi = (HealthScript)other.gameObject.GetComponent (typeof(HealthScript));
+			HealthScript healthScript = (HealthScript)other.gameObject.GetComponent (typeof(HealthScript));
 			//assining health value to maximum_health in camera script
-			maxi.maxHealth = maximum;							
+			healthScript.maxHealth = maximum;							
 			//assigning health for health bar
-			float init = maxi.health;
+			float init = healthScript.health;
 			
 
 			// First-hit rule with f3 offsets.
-			if (init ==100f && maxi.first_hit_bool == true) {
+			if (init ==100f && healthScript.first_hit_bool == true) {
 
 				GameObject first_effect = Instantiate(Resources.Load("f1_plane_hit_effect1"), Vector3.zero, Quaternion.Euler(-90, 90, 0)) as GameObject;
 				first_effect.transform.parent=other.gameObject.transform;
@@ -564,21 +564,21 @@ public class missile : MonoBehaviour {
 				first_effect.transform.localPosition=new Vector3(0.02187276f,0.41f,0.3500522f);
 				// Removes this plane's dust child on the first hit.
 				Destroy(GameObject.Find(other.gameObject.name+"/f3_dust"));
-				maxi.load_healthbar();
-				maxi.first_hit_bool=false;
+				healthScript.load_healthbar();
+				healthScript.first_hit_bool=false;
 				init=maximum;
 			}
 			
 			if (init > 0) {
 				
 				init = init - mg_destroy_hp;
-				maxi.health = init;
+				healthScript.health = init;
 				
 				GameObject health_da = GameObject.Find (other.gameObject.name + "_" + 0);
-				if(init > maxi.maxHealth*0.7)
+				if(init > healthScript.maxHealth*0.7)
 				{
 				}
-				else if(init > maxi.maxHealth*0.3 && init <= maxi.maxHealth*0.7)
+				else if(init > healthScript.maxHealth*0.3 && init <= healthScript.maxHealth*0.7)
 				{
 					if(GameObject.Find(""+other.gameObject.name+"/f1_plane_hit_effect2(Clone)") == null)
 					{
@@ -726,15 +726,15 @@ public class missile : MonoBehaviour {
 			//assigning health value in float to hp_obj
 			float maximum = hp_obj.hp_value;
 			//assigning component value from camera script for the boss plane
-			HealthScript maxi = (HealthScript)other.gameObject.GetComponent (typeof(HealthScript));
+			HealthScript healthScript = (HealthScript)other.gameObject.GetComponent (typeof(HealthScript));
 			//assining health value to maximum_health in camera script
-			maxi.maxHealth = maximum;							
+			healthScript.maxHealth = maximum;							
 			//assigning health for health bar
-			float init = maxi.health;
+			float init = healthScript.health;
 			
 
 			// First-hit rule with af1 offsets.
-			if (init ==100f && maxi.first_hit_bool == true) {
+			if (init ==100f && healthScript.first_hit_bool == true) {
 
 				GameObject first_effect = Instantiate(Resources.Load("f1_plane_hit_effect1"), Vector3.zero, Quaternion.Euler(-90, 90, 0)) as GameObject;
 				first_effect.transform.parent=other.gameObject.transform;
@@ -744,21 +744,21 @@ public class missile : MonoBehaviour {
 				// Removes this plane's dust child on the first hit.
 				Destroy(GameObject.Find(other.gameObject.name+"/af1_dust"));
 
-				maxi.load_healthbar();
-				maxi.first_hit_bool=false;
+				healthScript.load_healthbar();
+				healthScript.first_hit_bool=false;
 				init=maximum;
 			}
 			
 			if (init > 0) {
 				
 				init = init - mg_destroy_hp;
-				maxi.health = init;
+				healthScript.health = init;
 				
 				GameObject health_da = GameObject.Find (other.gameObject.name + "_" + 0);
-				if(init > maxi.maxHealth*0.7)
+				if(init > healthScript.maxHealth*0.7)
 				{
 				}
-				else if(init > maxi.maxHealth*0.3 && init <= maxi.maxHealth*0.7)
+				else if(init > healthScript.maxHealth*0.3 && init <= healthScript.maxHealth*0.7)
 				{
 					if(GameObject.Find(""+other.gameObject.name+"/f1_plane_hit_effect2(Clone)") == null)
 					{
@@ -890,36 +890,36 @@ public class missile : MonoBehaviour {
 			//assigning health value in float to hp_obj
 			float maximum = hp_obj.hp_value;
 			//assigning component value from camera script for the boss plane
-			HealthScript maxi = (HealthScript)other.gameObject.GetComponent (typeof(HealthScript));
+			HealthScript healthScript = (HealthScript)other.gameObject.GetComponent (typeof(HealthScript));
 			//assining health value to maximum_health in camera script
-			maxi.maxHealth = maximum;							
+			healthScript.maxHealth = maximum;							
 			//assigning health for health bar
-			float init = maxi.health;
+			float init = healthScript.health;
 			
 
 			// First-hit rule with af2 offsets.
-			if (init ==100f && maxi.first_hit_bool == true) {
+			if (init ==100f && healthScript.first_hit_bool == true) {
 
 				GameObject first_effect = Instantiate(Resources.Load("f1_plane_hit_effect1"), Vector3.zero, Quaternion.Euler(-90, 90, 0)) as GameObject;
 				first_effect.transform.parent=other.gameObject.transform;
 				first_effect.transform.localScale=new Vector3(0.1f,0.1f,0.1f);
 				first_effect.transform.localPosition=new Vector3(-0.01245488f,0.41f,0.2452441f);
 				Destroy(GameObject.Find(other.gameObject.name+"/af2_dust"));
-				maxi.load_healthbar();
-				maxi.first_hit_bool=false;
+				healthScript.load_healthbar();
+				healthScript.first_hit_bool=false;
 				init=maximum;
 			}
 			
 			if (init > 0) {
 				
 				init = init - mg_destroy_hp;
-				maxi.health = init;
+				healthScript.health = init;
 				
 				GameObject health_da = GameObject.Find (other.gameObject.name + "_" + 0);
-				if(init > maxi.maxHealth*0.7)
+				if(init > healthScript.maxHealth*0.7)
 				{
 				}
-				else if(init > maxi.maxHealth*0.3 && init <= maxi.maxHealth*0.7)
+				else if(init > healthScript.maxHealth*0.3 && init <= healthScript.maxHealth*0.7)
 				{
 					if(GameObject.Find(""+other.gameObject.name+"/f1_plane_hit_effect2(Clone)") == null)
 					{
@@ -1046,36 +1046,36 @@ public class missile : MonoBehaviour {
 			//assigning health value in float to hp_obj
 			float maximum = hp_obj.hp_value;
 			//assigning component value from camera script for the boss plane
-			HealthScript maxi = (HealthScript)other.gameObject.GetComponent (typeof(HealthScript));
+			HealthScript healthScript = (HealthScript)other.gameObject.GetComponent (typeof(HealthScript));
 			//assining health value to maximum_health in camera script
-			maxi.maxHealth = maximum;							
+			healthScript.maxHealth = maximum;							
 			//assigning health for health bar
-			float init = maxi.health;
+			float init = healthScript.health;
 			
 
 			// First-hit rule with af3 offsets.
-			if (init ==100f && maxi.first_hit_bool == true) {
+			if (init ==100f && healthScript.first_hit_bool == true) {
 
 				GameObject first_effect = Instantiate(Resources.Load("f1_plane_hit_effect1"), Vector3.zero, Quaternion.Euler(-90, 90, 0)) as GameObject;
 				first_effect.transform.parent=other.gameObject.transform;
 				first_effect.transform.localScale=new Vector3(0.1f,0.1f,0.1f);
 				first_effect.transform.localPosition=new Vector3(-0.01245494f,0.41f,0.2397427f);
 				Destroy(GameObject.Find(other.gameObject.name+"/af3_dust"));
-				maxi.load_healthbar();
-				maxi.first_hit_bool=false;
+				healthScript.load_healthbar();
+				healthScript.first_hit_bool=false;
 				init=maximum;
 			}
 			
 			if (init > 0) {
 				
 				init = init - mg_destroy_hp;
-				maxi.health = init;
+				healthScript.health = init;
 				
 				GameObject health_da = GameObject.Find (other.gameObject.name + "_" + 0);
-				if(init > maxi.maxHealth*0.7)
+				if(init > healthScript.maxHealth*0.7)
 				{
 				}
-				else if(init > maxi.maxHealth*0.3 && init <= maxi.maxHealth*0.7)
+				else if(init > healthScript.maxHealth*0.3 && init <= healthScript.maxHealth*0.7)
 				{
 					if(GameObject.Find(""+other.gameObject.name+"/f1_plane_hit_effect2(Clone)") == null)
 					{
@@ -1201,37 +1201,37 @@ public class missile : MonoBehaviour {
 			//assigning health value in float to hp_obj
 			float maximum = hp_obj.hp_value;
 			//assigning component value from camera script for the ship
-			HealthScript maxi = (HealthScript)other.gameObject.GetComponent (typeof(HealthScript));
+			HealthScript healthScript = (HealthScript)other.gameObject.GetComponent (typeof(HealthScript));
 			//assining health value to maximum_health in camera script
-			maxi.maxHealth = maximum;							
+			healthScript.maxHealth = maximum;							
 			//assigning health for health bar
-			float init = maxi.health;
+			float init = healthScript.health;
 			
 
 			// Ships use their own hit prefabs. Their offsets sit higher (y 2.89) than the planes'
 			// offsets.
-			if (init ==100f && maxi.first_hit_bool == true) {
+			if (init ==100f && healthScript.first_hit_bool == true) {
 
 				// The ship first-hit branch removes no dust child, unlike the plane branches.
 				GameObject first_effect = Instantiate(Resources.Load("s1_ship_hit_effect1"), Vector3.zero, Quaternion.Euler(-90, 90, 0)) as GameObject;
 				first_effect.transform.parent=other.gameObject.transform;
 				first_effect.transform.localScale=new Vector3(0.1f,0.1f,0.1f);
 				first_effect.transform.localPosition=new Vector3(0f,2.89f,0.005423784f);
-				maxi.load_healthbar();
-				maxi.first_hit_bool=false;
+				healthScript.load_healthbar();
+				healthScript.first_hit_bool=false;
 				init=maximum;
 			}
 			
 			if (init > 0) {
 				
 				init = init - mg_destroy_hp;
-				maxi.health = init;
+				healthScript.health = init;
 				
 				GameObject health_da = GameObject.Find (other.gameObject.name + "_" + 0);
-				if(init > maxi.maxHealth*0.7)
+				if(init > healthScript.maxHealth*0.7)
 				{
 				}
-				else if(init > maxi.maxHealth*0.3 && init <= maxi.maxHealth*0.7)
+				else if(init > healthScript.maxHealth*0.3 && init <= healthScript.maxHealth*0.7)
 				{
 					// Stage-two lookup by ship prefab name plus "(Clone)".
 					if(GameObject.Find(""+other.gameObject.name+"/s1_ship_hit_effect2(Clone)") == null)
@@ -1395,35 +1395,35 @@ public class missile : MonoBehaviour {
 			//assigning health value in float to hp_obj
 			float maximum = hp_obj.hp_value;
 			//assigning component value from camera script for the ship
-			HealthScript maxi = (HealthScript)other.gameObject.GetComponent (typeof(HealthScript));
+			HealthScript healthScript = (HealthScript)other.gameObject.GetComponent (typeof(HealthScript));
 			//assining health value to maximum_health in camera script
-			maxi.maxHealth = maximum;							
+			healthScript.maxHealth = maximum;							
 			//assigning health for health bar
-			float init = maxi.health;
+			float init = healthScript.health;
 			
 
 			// First-hit rule with s2 offsets.
-			if (init ==100f && maxi.first_hit_bool == true) {
+			if (init ==100f && healthScript.first_hit_bool == true) {
 
 				GameObject first_effect = Instantiate(Resources.Load("s1_ship_hit_effect1"), Vector3.zero, Quaternion.Euler(-90, 90, 0)) as GameObject;
 				first_effect.transform.parent=other.gameObject.transform;
 				first_effect.transform.localScale=new Vector3(0.1f,0.1f,0.1f);
 				first_effect.transform.localPosition=new Vector3(-0.05022266f,2.89f,0.005423784f);
-				maxi.load_healthbar();
-				maxi.first_hit_bool=false;
+				healthScript.load_healthbar();
+				healthScript.first_hit_bool=false;
 				init=maximum;
 			}
 			
 			if (init > 0) {
 				
 				init = init - mg_destroy_hp;
-				maxi.health = init;
+				healthScript.health = init;
 				
 				GameObject health_da = GameObject.Find (other.gameObject.name + "_" + 0);
-				if(init > maxi.maxHealth*0.7)
+				if(init > healthScript.maxHealth*0.7)
 				{
 				}
-				else if(init > maxi.maxHealth*0.3 && init <= maxi.maxHealth*0.7)
+				else if(init > healthScript.maxHealth*0.3 && init <= healthScript.maxHealth*0.7)
 				{
 					if(GameObject.Find(""+other.gameObject.name+"/s1_ship_hit_effect2(Clone)") == null)
 					{
@@ -1581,35 +1581,35 @@ public class missile : MonoBehaviour {
 			//assigning health value in float to hp_obj
 			float maximum = hp_obj.hp_value;
 			//assigning component value from camera script for the ship
-			HealthScript maxi = (HealthScript)other.gameObject.GetComponent (typeof(HealthScript));
+			HealthScript healthScript = (HealthScript)other.gameObject.GetComponent (typeof(HealthScript));
 			//assining health value to maximum_health in camera script
-			maxi.maxHealth = maximum;							
+			healthScript.maxHealth = maximum;							
 			//assigning health for health bar
-			float init = maxi.health;
+			float init = healthScript.health;
 			
 
 			// First-hit rule with s3 offsets.
-			if (init ==100f && maxi.first_hit_bool == true) {
+			if (init ==100f && healthScript.first_hit_bool == true) {
 
 				GameObject first_effect = Instantiate(Resources.Load("s1_ship_hit_effect1"), Vector3.zero, Quaternion.Euler(-90, 90, 0)) as GameObject;
 				first_effect.transform.parent=other.gameObject.transform;
 				first_effect.transform.localScale=new Vector3(0.1f,0.1f,0.1f);
 				first_effect.transform.localPosition=new Vector3(0.1137043f,2.89f,0.005423784f);
-				maxi.load_healthbar();
-				maxi.first_hit_bool=false;
+				healthScript.load_healthbar();
+				healthScript.first_hit_bool=false;
 				init=maximum;
 			}
 			
 			if (init > 0) {
 				
 				init = init - mg_destroy_hp;
-				maxi.health = init;
+				healthScript.health = init;
 				
 				GameObject health_da = GameObject.Find (other.gameObject.name + "_" + 0);
-				if(init > maxi.maxHealth*0.7)
+				if(init > healthScript.maxHealth*0.7)
 				{
 				}
-				else if(init > maxi.maxHealth*0.3 && init <= maxi.maxHealth*0.7)
+				else if(init > healthScript.maxHealth*0.3 && init <= healthScript.maxHealth*0.7)
 				{
 					if(GameObject.Find(""+other.gameObject.name+"/s1_ship_hit_effect2(Clone)") == null)
 					{
@@ -1767,35 +1767,35 @@ public class missile : MonoBehaviour {
 			//assigning health value in float to hp_obj
 			float maximum = hp_obj.hp_value;
 			//assigning component value from camera script for the ship
-			HealthScript maxi = (HealthScript)other.gameObject.GetComponent (typeof(HealthScript));
+			HealthScript healthScript = (HealthScript)other.gameObject.GetComponent (typeof(HealthScript));
 			//assining health value to maximum_health in camera script
-			maxi.maxHealth = maximum;							
+			healthScript.maxHealth = maximum;							
 			//assigning health for health bar
-			float init = maxi.health;
+			float init = healthScript.health;
 			
 
 			// First-hit rule with as1 offsets, same as s1.
-			if (init ==100f && maxi.first_hit_bool == true) {
+			if (init ==100f && healthScript.first_hit_bool == true) {
 
 				GameObject first_effect = Instantiate(Resources.Load("s1_ship_hit_effect1"), Vector3.zero, Quaternion.Euler(-90, 90, 0)) as GameObject;
 				first_effect.transform.parent=other.gameObject.transform;
 				first_effect.transform.localScale=new Vector3(0.1f,0.1f,0.1f);
 				first_effect.transform.localPosition=new Vector3(0f,2.89f,0.005423784f);
-				maxi.load_healthbar();
-				maxi.first_hit_bool=false;
+				healthScript.load_healthbar();
+				healthScript.first_hit_bool=false;
 				init=maximum;
 			}
 			
 			if (init > 0) {
 				
 				init = init - mg_destroy_hp;
-				maxi.health = init;
+				healthScript.health = init;
 				
 				GameObject health_da = GameObject.Find (other.gameObject.name + "_" + 0);
-				if(init > maxi.maxHealth*0.7)
+				if(init > healthScript.maxHealth*0.7)
 				{
 				}
-				else if(init > maxi.maxHealth*0.3 && init <= maxi.maxHealth*0.7)
+				else if(init > healthScript.maxHealth*0.3 && init <= healthScript.maxHealth*0.7)
 				{
 					if(GameObject.Find(""+other.gameObject.name+"/s1_ship_hit_effect2(Clone)") == null)
 					{
@@ -1946,35 +1946,35 @@ public class missile : MonoBehaviour {
 			//assigning health value in float to hp_obj
 			float maximum = hp_obj.hp_value;
 			//assigning component value from camera script for the ship
-			HealthScript maxi = (HealthScript)other.gameObject.GetComponent (typeof(HealthScript));
+			HealthScript healthScript = (HealthScript)other.gameObject.GetComponent (typeof(HealthScript));
 			//assining health value to maximum_health in camera script
-			maxi.maxHealth = maximum;							
+			healthScript.maxHealth = maximum;							
 			//assigning health for health bar
-			float init = maxi.health;
+			float init = healthScript.health;
 			
 
 			// First-hit rule with as2 offsets.
-			if (init ==100f && maxi.first_hit_bool == true) {
+			if (init ==100f && healthScript.first_hit_bool == true) {
 
 				GameObject first_effect = Instantiate(Resources.Load("s1_ship_hit_effect1"), Vector3.zero, Quaternion.Euler(-90, 90, 0)) as GameObject;
 				first_effect.transform.parent=other.gameObject.transform;
 				first_effect.transform.localScale=new Vector3(0.1f,0.1f,0.1f);
 				first_effect.transform.localPosition=new Vector3(-0.05022266f,2.89f,0.005423784f);
-				maxi.load_healthbar();
-				maxi.first_hit_bool=false;
+				healthScript.load_healthbar();
+				healthScript.first_hit_bool=false;
 				init=maximum;
 			}
 			
 			if (init > 0) {
 				
 				init = init - mg_destroy_hp;
-				maxi.health = init;
+				healthScript.health = init;
 				
 				GameObject health_da = GameObject.Find (other.gameObject.name + "_" + 0);
-				if(init > maxi.maxHealth*0.7)
+				if(init > healthScript.maxHealth*0.7)
 				{
 				}
-				else if(init > maxi.maxHealth*0.3 && init <= maxi.maxHealth*0.7)
+				else if(init > healthScript.maxHealth*0.3 && init <= healthScript.maxHealth*0.7)
 				{
 					if(GameObject.Find(""+other.gameObject.name+"/s1_ship_hit_effect2(Clone)") == null)
 					{
@@ -2125,35 +2125,35 @@ public class missile : MonoBehaviour {
 			//assigning health value in float to hp_obj
 			float maximum = hp_obj.hp_value;
 			//assigning component value from camera script for the ship
-			HealthScript maxi = (HealthScript)other.gameObject.GetComponent (typeof(HealthScript));
+			HealthScript healthScript = (HealthScript)other.gameObject.GetComponent (typeof(HealthScript));
 			//assining health value to maximum_health in camera script
-			maxi.maxHealth = maximum;							
+			healthScript.maxHealth = maximum;							
 			//assigning health for health bar
-			float init = maxi.health;
+			float init = healthScript.health;
 			
 
 			// First-hit rule with as3 offsets.
-			if (init ==100f && maxi.first_hit_bool == true) {
+			if (init ==100f && healthScript.first_hit_bool == true) {
 
 				GameObject first_effect = Instantiate(Resources.Load("s1_ship_hit_effect1"), Vector3.zero, Quaternion.Euler(-90, 90, 0)) as GameObject;
 				first_effect.transform.parent=other.gameObject.transform;
 				first_effect.transform.localScale=new Vector3(0.1f,0.1f,0.1f);
 				first_effect.transform.localPosition=new Vector3(0.1137043f,2.89f,0.005423784f);
-				maxi.load_healthbar();
-				maxi.first_hit_bool=false;
+				healthScript.load_healthbar();
+				healthScript.first_hit_bool=false;
 				init=maximum;
 			}
 			
 			if (init > 0) {
 				
 				init = init - mg_destroy_hp;
-				maxi.health = init;
+				healthScript.health = init;
 				
 				GameObject health_da = GameObject.Find (other.gameObject.name + "_" + 0);
-				if(init > maxi.maxHealth*0.7)
+				if(init > healthScript.maxHealth*0.7)
 				{
 				}
-				else if(init > maxi.maxHealth*0.3 && init <= maxi.maxHealth*0.7)
+				else if(init > healthScript.maxHealth*0.3 && init <= healthScript.maxHealth*0.7)
 				{
 					if(GameObject.Find(""+other.gameObject.name+"/s1_ship_hit_effect2(Clone)") == null)
 					{
@@ -2303,15 +2303,15 @@ public class missile : MonoBehaviour {
 			//assigning health value in float to hp_obj
 			float maximum = hp_obj.hp_value;
 			//assigning component value from camera script for the master
-			HealthScript maxi = (HealthScript)other.gameObject.GetComponentInParent (typeof(HealthScript));
+			HealthScript healthScript = (HealthScript)other.gameObject.GetComponentInParent (typeof(HealthScript));
 			//assining health value to maximum_health in camera script
-			maxi.maxHealth = maximum;							
+			healthScript.maxHealth = maximum;							
 			//assigning health for health bar
-			float init = maxi.health;
+			float init = healthScript.health;
 		
 
 			// Same first-hit rule. Effects are parented to the master, not to the hitpoint.
-			if (init ==100f && maxi.first_hit_bool == true) {
+			if (init ==100f && healthScript.first_hit_bool == true) {
 
 				//can see a effects spreading around the master center by shooting them
 				GameObject first_effect = Instantiate(Resources.Load("master_hit_effect1"), Vector3.zero, Quaternion.Euler(-90, 0, 0)) as GameObject;
@@ -2320,8 +2320,8 @@ public class missile : MonoBehaviour {
 				first_effect.transform.localScale=new Vector3(0.02f,0.08f,0.07f);
 				first_effect.transform.localPosition=new Vector3(-0.2071745f,0f,0f);
 				//calling load_healthbar method in camera script for health bar
-				maxi.load_healthbar();
-				maxi.first_hit_bool=false;
+				healthScript.load_healthbar();
+				healthScript.first_hit_bool=false;
 				init=maximum;
 			}
 		
@@ -2330,14 +2330,14 @@ public class missile : MonoBehaviour {
 
 			
 								init = init - mg_destroy_hp;
-								maxi.health = init;
+								healthScript.health = init;
 
 				// The bar is named after the parent: "<parent name>_0".
 				GameObject health_da = GameObject.Find (other.gameObject.transform.parent.name + "_" + 0);
-				if(init > maxi.maxHealth*0.7)
+				if(init > healthScript.maxHealth*0.7)
 				{
 				}
-				else if(init > maxi.maxHealth*0.3 && init <= maxi.maxHealth*0.7)
+				else if(init > healthScript.maxHealth*0.3 && init <= healthScript.maxHealth*0.7)
 				{
 					//one effect create automatic
 					if(GameObject.Find(""+other.gameObject.transform.parent.name+"/master_hit_effect2(Clone)") == null)
@@ -2436,15 +2436,15 @@ public class missile : MonoBehaviour {
 			//assigning health value in float to hp_obj
 			float maximum = hp_obj.hp_value;
 			//assigning component value from camera script for the master
-			HealthScript maxi = (HealthScript)other.gameObject.GetComponentInParent (typeof(HealthScript));
+			HealthScript healthScript = (HealthScript)other.gameObject.GetComponentInParent (typeof(HealthScript));
 			//assining health value to maximum_health in camera script
-			maxi.maxHealth = maximum;							
+			healthScript.maxHealth = maximum;							
 			//assigning health for health bar
-			float init = maxi.health;
+			float init = healthScript.health;
 		
 
 			// First-hit rule for master2.
-			if (init ==100f && maxi.first_hit_bool == true) {
+			if (init ==100f && healthScript.first_hit_bool == true) {
 
 				//can see a effects spreading around the master center by shooting them
 				GameObject first_effect = Instantiate(Resources.Load("master_hit_effect1"), Vector3.zero, Quaternion.Euler(-90, 0, 0)) as GameObject;
@@ -2452,9 +2452,9 @@ public class missile : MonoBehaviour {
 				first_effect.transform.localScale=new Vector3(0.02f,0.08f,0.07f);
 				first_effect.transform.localPosition=new Vector3(-0.2071745f,0f,0f);
 				//calling load_healthbar method in camera script for health bar
-				maxi.load_healthbar();
+				healthScript.load_healthbar();
 
-				maxi.first_hit_bool=false;
+				healthScript.first_hit_bool=false;
 				init=maximum;
 			}
 		
@@ -2463,14 +2463,14 @@ public class missile : MonoBehaviour {
 			
 			
 				init = init - mg_destroy_hp;
-				maxi.health = init;
+				healthScript.health = init;
 			
 			GameObject health_da = GameObject.Find (other.gameObject.transform.parent.name + "_" + 0);
-				if(init > maxi.maxHealth*0.7)
+				if(init > healthScript.maxHealth*0.7)
 				{
 					//nothing shows
 				}
-				else if(init > maxi.maxHealth*0.3 && init <= maxi.maxHealth*0.7)
+				else if(init > healthScript.maxHealth*0.3 && init <= healthScript.maxHealth*0.7)
 				{
 					//one effect create automatic
 					if(GameObject.Find(""+other.gameObject.transform.parent.name+"/master_hit_effect2(Clone)") == null)
@@ -2561,15 +2561,15 @@ public class missile : MonoBehaviour {
 			//assigning health value in float to hp_obj
 			float maximum = hp_obj.hp_value;
 			//assigning component value from camera script for the master
-			HealthScript maxi = (HealthScript)other.gameObject.GetComponentInParent (typeof(HealthScript));
+			HealthScript healthScript = (HealthScript)other.gameObject.GetComponentInParent (typeof(HealthScript));
 			//assining health value to maximum_health in camera script
-			maxi.maxHealth = maximum;							
+			healthScript.maxHealth = maximum;							
 			//assigning health for health bar
-			float init = maxi.health;
+			float init = healthScript.health;
 		
 
 			// master3 and master4 share these offsets.
-			if (init ==100f && maxi.first_hit_bool == true) {
+			if (init ==100f && healthScript.first_hit_bool == true) {
 
 				//can see a effects spreading around the master center by shooting them
 				GameObject first_effect = Instantiate(Resources.Load("master_hit_effect1"), Vector3.zero, Quaternion.Euler(-90, 0, 0)) as GameObject;
@@ -2577,9 +2577,9 @@ public class missile : MonoBehaviour {
 				first_effect.transform.localScale=new Vector3(0.02f,0.08f,0.07f);
 				first_effect.transform.localPosition=new Vector3(-0.3217031f,0f,0f);
 				//calling load_healthbar method in camera script for health bar
-				maxi.load_healthbar();
+				healthScript.load_healthbar();
 				
-				maxi.first_hit_bool=false;
+				healthScript.first_hit_bool=false;
 				init=maximum;
 			}
 		
@@ -2588,14 +2588,14 @@ public class missile : MonoBehaviour {
 			
 			
 				init = init - mg_destroy_hp;
-				maxi.health = init;
+				healthScript.health = init;
 			
 			GameObject health_da = GameObject.Find (other.gameObject.transform.parent.name + "_" + 0);
-				if(init > maxi.maxHealth*0.7)
+				if(init > healthScript.maxHealth*0.7)
 				{
 					//nothing shows
 				}
-				else if(init > maxi.maxHealth*0.3 && init <= maxi.maxHealth*0.7)
+				else if(init > healthScript.maxHealth*0.3 && init <= healthScript.maxHealth*0.7)
 				{
 					//one effect create automatic
 					if(GameObject.Find(""+other.gameObject.transform.parent.name+"/master_hit_effect2(Clone)") == null)
@@ -2687,15 +2687,15 @@ public class missile : MonoBehaviour {
 			//assigning health value in float to hp_obj
 			float maximum = hp_obj.hp_value;
 			//assigning component value from camera script for the master
-			HealthScript maxi = (HealthScript)other.gameObject.GetComponentInParent (typeof(HealthScript));
+			HealthScript healthScript = (HealthScript)other.gameObject.GetComponentInParent (typeof(HealthScript));
 			//assining health value to maximum_health in camera script
-			maxi.maxHealth = maximum;							
+			healthScript.maxHealth = maximum;							
 			//assigning health for health bar
-			float init = maxi.health;
+			float init = healthScript.health;
 		
 
 			// First-hit rule for master4.
-			if (init ==100f && maxi.first_hit_bool == true) {
+			if (init ==100f && healthScript.first_hit_bool == true) {
 
 				//can see a effects spreading around the master center by shooting them
 				GameObject first_effect = Instantiate(Resources.Load("master_hit_effect1"), Vector3.zero, Quaternion.Euler(-90, 0, 0)) as GameObject;
@@ -2703,9 +2703,9 @@ public class missile : MonoBehaviour {
 				first_effect.transform.localScale=new Vector3(0.02f,0.08f,0.07f);
 				first_effect.transform.localPosition=new Vector3(-0.3217031f,0f,0f);
 				//calling load_healthbar method in camera script for health bar
-				maxi.load_healthbar();
+				healthScript.load_healthbar();
 				
-				maxi.first_hit_bool=false;
+				healthScript.first_hit_bool=false;
 				init=maximum;
 			}
 		
@@ -2714,14 +2714,14 @@ public class missile : MonoBehaviour {
 			
 			
 				init = init - mg_destroy_hp;
-				maxi.health = init;
+				healthScript.health = init;
 			
 			GameObject health_da = GameObject.Find (other.gameObject.transform.parent.name + "_" + 0);
-				if(init > maxi.maxHealth*0.7)
+				if(init > healthScript.maxHealth*0.7)
 				{
 					//nothing shows
 				}
-				else if(init > maxi.maxHealth*0.3 && init <= maxi.maxHealth*0.7)
+				else if(init > healthScript.maxHealth*0.3 && init <= healthScript.maxHealth*0.7)
 				{
 					//one effect create automatic
 					if(GameObject.Find(""+other.gameObject.transform.parent.name+"/master_hit_effect2(Clone)") == null)
@@ -2813,15 +2813,15 @@ public class missile : MonoBehaviour {
 			//assigning health value in float to hp_obj
 			float maximum = hp_obj.hp_value;
 			//assigning component value from camera script for the master
-			HealthScript maxi = (HealthScript)other.gameObject.GetComponentInParent (typeof(HealthScript));
+			HealthScript healthScript = (HealthScript)other.gameObject.GetComponentInParent (typeof(HealthScript));
 			//assining health value to maximum_health in camera script
-			maxi.maxHealth = maximum;							
+			healthScript.maxHealth = maximum;							
 			//assigning health for health bar
-			float init = maxi.health;
+			float init = healthScript.health;
 		
 
 			// master5 and master6 share these offsets.
-			if (init ==100f && maxi.first_hit_bool == true) {
+			if (init ==100f && healthScript.first_hit_bool == true) {
 
 				//can see a effects spreading around the master center by shooting them
 				GameObject first_effect = Instantiate(Resources.Load("master_hit_effect1"), Vector3.zero, Quaternion.Euler(-90, 0, 0)) as GameObject;
@@ -2829,9 +2829,9 @@ public class missile : MonoBehaviour {
 				first_effect.transform.localScale=new Vector3(0.02f,0.08f,0.07f);
 				first_effect.transform.localPosition=new Vector3(-0.276417f,0f,0f);
 				//calling load_healthbar method in camera script for health bar
-				maxi.load_healthbar();
+				healthScript.load_healthbar();
 				
-				maxi.first_hit_bool=false;
+				healthScript.first_hit_bool=false;
 				init=maximum;
 			}
 		
@@ -2840,14 +2840,14 @@ public class missile : MonoBehaviour {
 			
 			
 				init = init - mg_destroy_hp;
-				maxi.health = init;
+				healthScript.health = init;
 			
 			GameObject health_da = GameObject.Find (other.gameObject.transform.parent.name + "_" + 0);
-				if(init > maxi.maxHealth*0.7)
+				if(init > healthScript.maxHealth*0.7)
 				{
 					//nothing shows
 				}
-				else if(init > maxi.maxHealth*0.3 && init <= maxi.maxHealth*0.7)
+				else if(init > healthScript.maxHealth*0.3 && init <= healthScript.maxHealth*0.7)
 				{
 					//one effect create automatic
 					if(GameObject.Find(""+other.gameObject.transform.parent.name+"/master_hit_effect2(Clone)") == null)
@@ -2939,15 +2939,15 @@ public class missile : MonoBehaviour {
 			//assigning health value in float to hp_obj
 			float maximum = hp_obj.hp_value;
 			//assigning component value from camera script for the master
-			HealthScript maxi = (HealthScript)other.gameObject.GetComponentInParent (typeof(HealthScript));
+			HealthScript healthScript = (HealthScript)other.gameObject.GetComponentInParent (typeof(HealthScript));
 			//assining health value to maximum_health in camera script
-			maxi.maxHealth = maximum;							
+			healthScript.maxHealth = maximum;							
 			//assigning health for health bar
-			float init = maxi.health;
+			float init = healthScript.health;
 		
 
 			// First-hit rule for master6.
-			if (init ==100f && maxi.first_hit_bool == true) {
+			if (init ==100f && healthScript.first_hit_bool == true) {
 
 				//can see a effects spreading around the master center by shooting them
 				GameObject first_effect = Instantiate(Resources.Load("master_hit_effect1"), Vector3.zero, Quaternion.Euler(-90, 0, 0)) as GameObject;
@@ -2955,9 +2955,9 @@ public class missile : MonoBehaviour {
 				first_effect.transform.localScale=new Vector3(0.02f,0.08f,0.07f);
 				first_effect.transform.localPosition=new Vector3(-0.276417f,0f,0f);
 				//calling load_healthbar method in camera script for health bar
-				maxi.load_healthbar();
+				healthScript.load_healthbar();
 				
-				maxi.first_hit_bool=false;
+				healthScript.first_hit_bool=false;
 				init=maximum;
 			}
 		
@@ -2966,14 +2966,14 @@ public class missile : MonoBehaviour {
 			
 			
 				init = init - mg_destroy_hp;
-				maxi.health = init;
+				healthScript.health = init;
 			
 			GameObject health_da = GameObject.Find (other.gameObject.transform.parent.name + "_" + 0);
-				if(init > maxi.maxHealth*0.7)
+				if(init > healthScript.maxHealth*0.7)
 				{
 					//nothing shows
 				}
-				else if(init > maxi.maxHealth*0.3 && init <= maxi.maxHealth*0.7)
+				else if(init > healthScript.maxHealth*0.3 && init <= healthScript.maxHealth*0.7)
 				{
 					//one effect create automatic
 					if(GameObject.Find(""+other.gameObject.transform.parent.name+"/master_hit_effect2(Clone)") == null)
