@@ -7,7 +7,7 @@ using UnityEngine;
 /// </summary>
 public class enemy_firehp : MonoBehaviour
 {
-	private GameObject inf_;
+	private GameObject fired_missile;
 
 	public int enemy_hit_collider;
 
@@ -17,7 +17,7 @@ public class enemy_firehp : MonoBehaviour
 
 	private float set_enemy_fire_hp;
 
-	private WaypointMover js;
+	private WaypointMover waypoint_mover;
 
 	private bool flag_active = true;
 
@@ -33,23 +33,23 @@ public class enemy_firehp : MonoBehaviour
 
 	private void Start()
 	{
-		this.js = base.GetComponent<WaypointMover>();
+		this.waypoint_mover = base.GetComponent<WaypointMover>();
 		// Tags not listed here keep whatever movementSpeed the WaypointMover already has.
 		if (base.gameObject.tag == "f1")
 		{
-			this.js.movementSpeed = 1f;
+			this.waypoint_mover.movementSpeed = 1f;
 		}
 		else if (base.gameObject.tag == "f2" || base.gameObject.tag == "af1")
 		{
-			this.js.movementSpeed = 1.3f;
+			this.waypoint_mover.movementSpeed = 1.3f;
 		}
 		else if (base.gameObject.tag == "f3" || base.gameObject.tag == "af2")
 		{
-			this.js.movementSpeed = 1.3f;
+			this.waypoint_mover.movementSpeed = 1.3f;
 		}
 		else if (base.gameObject.tag == "af3")
 		{
-			this.js.movementSpeed = 1f;
+			this.waypoint_mover.movementSpeed = 1f;
 		}
 		// hp_obj must exist before get_enemy_fire_mis_hp reads hp_value from it.
 		this.hp_obj = new health_power();
@@ -79,29 +79,29 @@ public class enemy_firehp : MonoBehaviour
 		}
 		if (base.gameObject.tag == "af1" || base.gameObject.tag == "af2" || base.gameObject.tag == "af3")
 		{
-			this.inf_ = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("e_plane_missile"));
+			this.fired_missile = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("e_plane_missile"));
 		}
 		else if (base.gameObject.tag == "as1" || base.gameObject.tag == "as2" || base.gameObject.tag == "as3")
 		{
-			this.inf_ = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("e_ship_missile"));
+			this.fired_missile = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("e_ship_missile"));
 		}
 		else
 		{
-			this.inf_ = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("e_infantory_missile"));
+			this.fired_missile = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("e_infantory_missile"));
 		}
 		SoundHandler.ismissile_fire = true;
 		// Damage is copied onto the missile at spawn, so changes to set_enemy_fire_hp affect only
 		// later missiles.
-		enemy_fireship component = this.inf_.GetComponent(typeof(enemy_fireship)) as enemy_fireship;
+		enemy_fireship component = this.fired_missile.GetComponent(typeof(enemy_fireship)) as enemy_fireship;
 		component.enemy_fire_hp = this.set_enemy_fire_hp;
 		// Ship missiles spawn 3 units above the ship; all others spawn at the unit's position.
 		if (base.gameObject.tag == "as1" || base.gameObject.tag == "as2" || base.gameObject.tag == "as3")
 		{
-			this.inf_.transform.position = new Vector3(base.gameObject.transform.position.x, base.gameObject.transform.position.y + 3f, base.gameObject.transform.position.z);
+			this.fired_missile.transform.position = new Vector3(base.gameObject.transform.position.x, base.gameObject.transform.position.y + 3f, base.gameObject.transform.position.z);
 		}
 		else
 		{
-			this.inf_.transform.position = base.gameObject.transform.position;
+			this.fired_missile.transform.position = base.gameObject.transform.position;
 		}
 	}
 
@@ -162,15 +162,15 @@ public class enemy_firehp : MonoBehaviour
 	{
 		if (base.gameObject.tag == "Infantory")
 		{
-			yield return new WaitForSeconds((float)UnityEngine.Random.Range(8, 0x14));
+			yield return new WaitForSeconds(UnityEngine.Random.Range(8, 20));
 		}
 		else if (base.gameObject.tag == "as1" || base.gameObject.tag == "as2" || base.gameObject.tag == "as3")
 		{
-			yield return new WaitForSeconds((float)UnityEngine.Random.Range(5, 8));
+			yield return new WaitForSeconds(UnityEngine.Random.Range(5, 8));
 		}
 		else if (base.gameObject.tag == "af1" || base.gameObject.tag == "af2" || base.gameObject.tag == "af3")
 		{
-			yield return new WaitForSeconds((float)UnityEngine.Random.Range(4, 7));
+			yield return new WaitForSeconds(UnityEngine.Random.Range(4, 7));
 		}
 		else
 		{

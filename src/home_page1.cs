@@ -9,7 +9,7 @@ using System.Collections;
 /// </summary>
 public class home_page1 : MonoBehaviour {
 	public GameObject map_move_gm;
-	private in_game_timer abc_obj;
+	private in_game_timer game_timer;
 	private int ship1_up_value, ship2_up_value, ship3_up_value;
 	private int selected_ship_value;
 	private GameObject cash_panel, gold_panel;
@@ -123,7 +123,7 @@ public class home_page1 : MonoBehaviour {
 	void Start () {
 		// Needs a scene object named "Engine" that carries in_game_timer. If it is missing, Find
 		// returns null and GetComponent throws.
-		abc_obj = GameObject.Find ("Engine").GetComponent<in_game_timer> ();
+		game_timer = GameObject.Find ("Engine").GetComponent<in_game_timer> ();
 		// WaitForSeconds uses scaled time. The countdown and XP bar coroutines below would stall
 		// at a time scale of 0.
 		Time.timeScale = 1;
@@ -321,7 +321,7 @@ public class home_page1 : MonoBehaviour {
 		// Attaches the pulsing controller to the current mission marker. A child of "level_no"
 		// named with the level number must exist.
 		int counter = PlayerPrefs.GetInt ("current_level");
-		GameObject.Find ("level_no/" + counter).AddComponent<Animator> ().runtimeAnimatorController = contr as RuntimeAnimatorController;
+		GameObject.Find ("level_no/" + counter).AddComponent<Animator> ().runtimeAnimatorController = contr;
 		
 		Challenge_panel = GameObject.Find("Challenge_panel");
 		sound_btn1=GameObject.Find("sound_btn1");
@@ -875,7 +875,7 @@ public class home_page1 : MonoBehaviour {
 			// The marker Animator is added only when missing, so repeated returns to the home
 			// panel do not try to attach a second one.
 			if(GameObject.Find("level_no/" + PlayerPrefs.GetInt ("current_level")).GetComponent<Animator>() == null){
-				GameObject.Find("level_no/" + PlayerPrefs.GetInt ("current_level")).AddComponent<Animator> ().runtimeAnimatorController = contr as RuntimeAnimatorController;
+				GameObject.Find("level_no/" + PlayerPrefs.GetInt ("current_level")).AddComponent<Animator> ().runtimeAnimatorController = contr;
 			}
 			// Resets the map scroll view to its top. Position and clipOffset are reset together so
 			// NGUI's clipping window stays aligned with the moved panel.
@@ -969,7 +969,7 @@ public class home_page1 : MonoBehaviour {
 			challenges.slide_chall=true;
 			
 			if(GameObject.Find("level_no/" + PlayerPrefs.GetInt ("current_level")).GetComponent<Animator>() == null){
-				GameObject.Find("level_no/" + PlayerPrefs.GetInt ("current_level")).AddComponent<Animator> ().runtimeAnimatorController = contr as RuntimeAnimatorController;
+				GameObject.Find("level_no/" + PlayerPrefs.GetInt ("current_level")).AddComponent<Animator> ().runtimeAnimatorController = contr;
 			}
 			GameObject.Find("Scroll View1").transform.localPosition = new Vector3(0,86.9f,0);
 			GameObject.Find("Scroll View1").GetComponent<UIPanel>().clipOffset = new Vector2(0f,0f);
@@ -1056,7 +1056,7 @@ public class home_page1 : MonoBehaviour {
 			challenges.slide_chall=true;
 			
 			if(GameObject.Find("level_no/" + PlayerPrefs.GetInt ("current_level")).GetComponent<Animator>() == null){
-				GameObject.Find("level_no/" + PlayerPrefs.GetInt ("current_level")).AddComponent<Animator> ().runtimeAnimatorController = contr as RuntimeAnimatorController;
+				GameObject.Find("level_no/" + PlayerPrefs.GetInt ("current_level")).AddComponent<Animator> ().runtimeAnimatorController = contr;
 			}
 			GameObject.Find("Scroll View1").transform.localPosition = new Vector3(0,86.9f,0);
 			GameObject.Find("Scroll View1").GetComponent<UIPanel>().clipOffset = new Vector2(0f,0f);
@@ -1535,7 +1535,7 @@ public class home_page1 : MonoBehaviour {
 				// The background timer is paused before the saved string is read. This way the
 				// countdown resumed here starts from the last saved value and is not advanced
 				// twice.
-				abc_obj.stop_ship1_fn();
+				game_timer.stop_ship1_fn();
 				
 				remain_time.SetActive(false);
 									Time_panel.SetActive(true);
@@ -1606,7 +1606,7 @@ public class home_page1 : MonoBehaviour {
 			
 		}else if(ship2.activeSelf){
 			if(PlayerPrefs.GetInt("ship2_service_req") == 1){
-				abc_obj.stop_ship2_fn();
+				game_timer.stop_ship2_fn();
 				
 				remain_time.SetActive(false);
 					Time_panel.SetActive(true);
@@ -1670,7 +1670,7 @@ public class home_page1 : MonoBehaviour {
 			}
 		}else if(ship3.activeSelf){
 			if(PlayerPrefs.GetInt("ship3_service_req") == 1){
-				abc_obj.stop_ship3_fn();
+				game_timer.stop_ship3_fn();
 
 				remain_time.SetActive(false);
 								Time_panel.SetActive(true);
@@ -2376,7 +2376,7 @@ public class home_page1 : MonoBehaviour {
 		challenges.slide_chall=true;
 		
 		if(GameObject.Find("level_no/" + PlayerPrefs.GetInt ("current_level")).GetComponent<Animator>() == null){
-			GameObject.Find("level_no/" + PlayerPrefs.GetInt ("current_level")).AddComponent<Animator> ().runtimeAnimatorController = contr as RuntimeAnimatorController;
+			GameObject.Find("level_no/" + PlayerPrefs.GetInt ("current_level")).AddComponent<Animator> ().runtimeAnimatorController = contr;
 		}
 		GameObject.Find("Scroll View1").transform.localPosition = new Vector3(0,86.9f,0);
 		GameObject.Find("Scroll View1").GetComponent<UIPanel>().clipOffset = new Vector2(0f,0f);
@@ -2419,7 +2419,7 @@ public class home_page1 : MonoBehaviour {
 		map_movement();
 		
 		if(GameObject.Find("level_no/" + PlayerPrefs.GetInt ("current_level")).GetComponent<Animator>() == null){
-			GameObject.Find("level_no/" + PlayerPrefs.GetInt ("current_level")).AddComponent<Animator> ().runtimeAnimatorController = contr as RuntimeAnimatorController;
+			GameObject.Find("level_no/" + PlayerPrefs.GetInt ("current_level")).AddComponent<Animator> ().runtimeAnimatorController = contr;
 		}
 		GameObject.Find("Scroll View1").transform.localPosition = new Vector3(0,86.9f,0);
 		GameObject.Find("Scroll View1").GetComponent<UIPanel>().clipOffset = new Vector2(0f,0f);
@@ -3204,7 +3204,7 @@ public class home_page1 : MonoBehaviour {
 											in_game_timer.s1_min = ship_min_sf;
 											in_game_timer.s1_sec = ship_sec_sf;
 											in_game_timer.s1_mini_sec = ship_miss_sf;
-											abc_obj.start_ship1_fn();
+											game_timer.start_ship1_fn();
 										}	
 
 										
@@ -3221,7 +3221,7 @@ public class home_page1 : MonoBehaviour {
 											in_game_timer.s2_min = ship_min_sf;
 											in_game_timer.s2_sec = ship_sec_sf;
 											in_game_timer.s2_mini_sec = ship_miss_sf;
-											abc_obj.start_ship2_fn();
+											game_timer.start_ship2_fn();
 									}
 									
 									if(PlayerPrefs.GetInt("ship3_service_req") == 1){
@@ -3236,7 +3236,7 @@ public class home_page1 : MonoBehaviour {
 											in_game_timer.s3_min = ship_min_sf;
 											in_game_timer.s3_sec = ship_sec_sf;
 											in_game_timer.s3_mini_sec = ship_miss_sf;
-											abc_obj.start_ship3_fn();
+											game_timer.start_ship3_fn();
 									}
 	}
 

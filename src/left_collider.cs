@@ -25,10 +25,8 @@ public class left_collider : MonoBehaviour {
 				
 			} else {
 
-				string a=other.gameObject.name;
-				a=a+"_0";
-				GameObject b= GameObject.Find (a);
-				if (b != null) {
+				GameObject healthbar= GameObject.Find (other.gameObject.name+"_0");
+				if (healthbar != null) {
 
 				}
 			}

@@ -36,7 +36,7 @@ public class master6_enemy : MonoBehaviour {
 	/// A missile's strength is this share of total health. For example, with 1000 HP each missile
 	/// gets 1000 * 0.05 = 50.
 	/// </summary>
-	private float per_fire = (float)0.05;
+	private float per_fire = 0.05f;
 	
 	private bool stop_fire = true; 
 	
@@ -478,7 +478,7 @@ public class master6_enemy : MonoBehaviour {
 	/// and closing steps it back up to 0.4. Two hatches animating at once would change the same
 	/// value, so the next pattern waits for the close to finish.
 	/// </summary>
-	private float x_scale = (float) 0.4;
+	private float x_scale = 0.4f;
 	
 	private GameObject b1;
 	private GameObject b2;

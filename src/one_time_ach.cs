@@ -135,21 +135,21 @@ public class one_time_ach : MonoBehaviour
 			}
 			if (PlayerPrefs.GetInt("challenge42") < 10)
 			{
-				int num = PlayerPrefs.GetInt("challenge42");
-				num++;
-				PlayerPrefs.SetInt("challenge42", num);
+				int ch_42 = PlayerPrefs.GetInt("challenge42");
+				ch_42++;
+				PlayerPrefs.SetInt("challenge42", ch_42);
 			}
 			if (PlayerPrefs.GetInt("challenge43") < 20)
 			{
-				int num2 = PlayerPrefs.GetInt("challenge43");
-				num2++;
-				PlayerPrefs.SetInt("challenge43", num2);
+				int ch_43 = PlayerPrefs.GetInt("challenge43");
+				ch_43++;
+				PlayerPrefs.SetInt("challenge43", ch_43);
 			}
 			if (PlayerPrefs.GetInt("challenge44") < 30)
 			{
-				int num3 = PlayerPrefs.GetInt("challenge44");
-				num3++;
-				PlayerPrefs.SetInt("challenge44", num3);
+				int ch_44 = PlayerPrefs.GetInt("challenge44");
+				ch_44++;
+				PlayerPrefs.SetInt("challenge44", ch_44);
 			}
 		}
 		// The bar is reset and the refill started before the stock drops. one_time_reload2 waits
@@ -260,9 +260,9 @@ public class one_time_ach : MonoBehaviour
 			}
 			if (PlayerPrefs.GetInt("challenge37") < 10)
 			{
-				int num = PlayerPrefs.GetInt("challenge37");
-				num++;
-				PlayerPrefs.SetInt("challenge37", num);
+				int ch_37 = PlayerPrefs.GetInt("challenge37");
+				ch_37++;
+				PlayerPrefs.SetInt("challenge37", ch_37);
 			}
 			if (PlayerPrefs.GetInt("challenge38") < 5)
 			{
@@ -270,9 +270,9 @@ public class one_time_ach : MonoBehaviour
 			}
 			if (PlayerPrefs.GetInt("challenge39") < 20)
 			{
-				int num2 = PlayerPrefs.GetInt("challenge39");
-				num2++;
-				PlayerPrefs.SetInt("challenge39", num2);
+				int ch_39 = PlayerPrefs.GetInt("challenge39");
+				ch_39++;
+				PlayerPrefs.SetInt("challenge39", ch_39);
 			}
 		}
 		// The muzzle flash is scaled down to 0.01 and removed after 3 seconds, whatever the stock
@@ -356,10 +356,10 @@ public class one_time_ach : MonoBehaviour
 	/// Fires shotNum bullets per volley, starting at 50° and turning 45° each time (50, 95, 140).
 	/// This is capped by count_bullet_shooter at 18 bullets in total.
 	/// </summary>
-	private IEnumerator Burst(GameObject shooter, Transform bulletTans, int shotNum, int v, float vollyTime)
+	private IEnumerator Burst(GameObject shooter, Transform bulletTans, int shotNum, int volleys, float vollyTime)
 	{
 		float bulletRot = 50f;
-		while (v > 0)
+		while (volleys > 0)
 		{
 			if (this.count_bullet_shooter < 18)
 			{
@@ -373,9 +373,9 @@ public class one_time_ach : MonoBehaviour
 				}
 			}
 			bulletRot = 0f;
-			v--;
-			// v has already been decremented, so with v=1 this waits 0 seconds.
-			yield return new WaitForSeconds((float)v);
+			volleys--;
+			// volleys has already been decremented, so with volleys=1 this waits 0 seconds.
+			yield return new WaitForSeconds(volleys);
 			base.StartCoroutine("start_burst");
 			// The counter only resets on an exact match with 18, which the shotNum=3 steps (3, 6,
 			// ..., 18) reach.
@@ -410,15 +410,15 @@ public class one_time_ach : MonoBehaviour
 			}
 			if (PlayerPrefs.GetInt("challenge46") < 7)
 			{
-				int num = PlayerPrefs.GetInt("challenge46");
-				num++;
-				PlayerPrefs.SetInt("challenge46", num);
+				int ch_46 = PlayerPrefs.GetInt("challenge46");
+				ch_46++;
+				PlayerPrefs.SetInt("challenge46", ch_46);
 			}
 			if (PlayerPrefs.GetInt("challenge47") < 12)
 			{
-				int num2 = PlayerPrefs.GetInt("challenge47");
-				num2++;
-				PlayerPrefs.SetInt("challenge47", num2);
+				int ch_47 = PlayerPrefs.GetInt("challenge47");
+				ch_47++;
+				PlayerPrefs.SetInt("challenge47", ch_47);
 			}
 			if (PlayerPrefs.GetInt("challenge48") < 2)
 			{
@@ -426,9 +426,9 @@ public class one_time_ach : MonoBehaviour
 			}
 			if (PlayerPrefs.GetInt("challenge49") < 25)
 			{
-				int num3 = PlayerPrefs.GetInt("challenge49");
-				num3++;
-				PlayerPrefs.SetInt("challenge49", num3);
+				int ch_49 = PlayerPrefs.GetInt("challenge49");
+				ch_49++;
+				PlayerPrefs.SetInt("challenge49", ch_49);
 			}
 		}
 		int num4 = PlayerPrefs.GetInt("ship_m_all");
@@ -483,8 +483,7 @@ public class one_time_ach : MonoBehaviour
 			missile_p3.transform.localRotation = Quaternion.Euler(0f, 90f, 0f);
 			SoundHandler.ismissile_fire = true;
 			yield return new WaitForSeconds(0.4f);
-			int num = temp;
-			temp = num + 1;
+			temp++;
 		}
 		yield break;
 	}

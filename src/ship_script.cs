@@ -125,10 +125,7 @@ public class ship_script : MonoBehaviour {
 				// MoveTowards clamps x at dist, so the last step never overshoots the destination.
 				float x = Mathf.MoveTowards(0, dist, counter);
 				
-				Vector3 og = origin;
-				Vector3 ds = destination;
-				
-				Vector3 p = x * Vector3.Normalize(ds - og) + og;
+				Vector3 p = x * Vector3.Normalize(destination - origin) + origin;
 				
 				lineRenderer.SetPosition( 1, p);
 			}
