@@ -53,12 +53,12 @@ public class master1_enemy : MonoBehaviour
         if(start_move)
         {
             // Only x changes; y and z stay put, so the boss moves straight sideways.
-            Vector3 z = new Vector3(7.5f, this.gameObject.transform.position.y, this.gameObject.transform.position.z);
-            if(this.gameObject.transform.position != z)
+            Vector3 pos = new Vector3(7.5f, this.gameObject.transform.position.y, this.gameObject.transform.position.z);
+            if(this.gameObject.transform.position != pos)
             {
-                // Step 0.5 units per second; MoveTowards lands exactly on z, so the != test ends
+                // Step 0.5 units per second; MoveTowards lands exactly on pos, so the != test ends
                 // the approach.
-                this.gameObject.transform.position = Vector3.MoveTowards(this.gameObject.transform.position, z, .5f * Time.deltaTime);
+                this.gameObject.transform.position = Vector3.MoveTowards(this.gameObject.transform.position, pos, .5f * Time.deltaTime);
             }
             else
             {

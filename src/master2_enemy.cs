@@ -49,10 +49,10 @@ public class master2_enemy : MonoBehaviour
         }
         if (start_move)
         {
-            Vector3 z = new Vector3(7.5f, this.gameObject.transform.position.y, this.gameObject.transform.position.z);
-            if (this.gameObject.transform.position != z)
+            Vector3 pos = new Vector3(7.5f, this.gameObject.transform.position.y, this.gameObject.transform.position.z);
+            if (this.gameObject.transform.position != pos)
             {
-                this.gameObject.transform.position = Vector3.MoveTowards(this.gameObject.transform.position, z, .5f * Time.deltaTime);
+                this.gameObject.transform.position = Vector3.MoveTowards(this.gameObject.transform.position, pos, .5f * Time.deltaTime);
             }
             else
             {

@@ -26,7 +26,7 @@ public class master4_enemy : MonoBehaviour {
 	/// Random roll from set_random_value that picks the wave pattern; it stays fixed until the next
 	/// roll after a wave ends.
 	/// </summary>
-	private int a;
+	private int random_value;
 	private int fire_group;
 	private GameObject f1_anim, f2_anim, f3_anim, f4_anim;
 	private GameObject b1;
@@ -85,9 +85,9 @@ public class master4_enemy : MonoBehaviour {
 	IEnumerator set_random_value(){
 
 		yield return new WaitForSeconds(0f);
-		// The int overload excludes the maximum, so a is 5 to 24. Patterns fall into 5-7, 8-12,
-		// 13-17 and 18-24.
-		a = Random.Range(5,25);
+		// The int overload excludes the maximum, so random_value is 5 to 24. Patterns fall into 5-7,
+		// 8-12, 13-17 and 18-24.
+		random_value = Random.Range(5,25);
 
 		StartCoroutine ("set_fire_ienum");
 	}
@@ -99,23 +99,23 @@ public class master4_enemy : MonoBehaviour {
 		yield return new WaitForSeconds(0f);
 		// Each branch must open the same flap pair that the matching close coroutine shuts in the
 		// set_fire method chosen below.
-		if (a <= 7) {
+		if (random_value <= 7) {
 			StartCoroutine("f2_ienum");
-		} else if(a > 7 && a <= 12){
+		} else if(random_value > 7 && random_value <= 12){
 					StartCoroutine("f1_ienum");
 		}
-		else if(a > 12 && a <= 17){
+		else if(random_value > 12 && random_value <= 17){
 					StartCoroutine("f2_ienum");
 		}
 		else{
 			StartCoroutine("f1_ienum");
 		}
 		yield return new WaitForSeconds(1f);
-				if (a <= 7) {
+				if (random_value <= 7) {
 						set_fire_4 ();
-				} else if (a > 7 && a <= 12) {
+				} else if (random_value > 7 && random_value <= 12) {
 								set_fire_3 ();
-				} else if (a > 12 && a <= 17) {
+				} else if (random_value > 12 && random_value <= 17) {
 								set_fire_2 ();
 				} else {
 								set_fire ();
