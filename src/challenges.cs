@@ -192,640 +192,640 @@ public class challenges : MonoBehaviour {
 						// The using blocks dispose each Java reference after the call, so repeated
 						// refreshes do not pile up JNI handles.
 						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject1 = javaClass.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject1.Call("CallUnlockAchievements","achievement_tutorial_complete");
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_tutorial_complete");
 							}
 						}
 						break;
 						
 					case 2:
-						using(AndroidJavaClass javaClass1 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject2 = javaClass1.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject2.Call("CallUnlockAchievements","achievement_destroy_10_infantry");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_10_infantry");
 							}
 						}
 						break;
 						
 					case 3:
-						using(AndroidJavaClass javaClass2 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject3 = javaClass2.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject3.Call("CallUnlockAchievements","achievement_destroy_50_infantry");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_50_infantry");
 							}
 						}
 						break;
 						
 					case 4:
-						using(AndroidJavaClass javaClass3 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject4 = javaClass3.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject4.Call("CallUnlockAchievements","achievement_destroy_100_infantry");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_100_infantry");
 							}
 						}
 						break;
 						
 					case 5:
-						using(AndroidJavaClass javaClass4 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject5 = javaClass4.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject5.Call("CallUnlockAchievements","achievement_destroy_200_infantry");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_200_infantry");
 							}
 						}
 						break;
 
 					case 6:
-						using(AndroidJavaClass javaClass5 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject6 = javaClass5.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject6.Call("CallUnlockAchievements","achievement_destroy_500_infantry");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_500_infantry");
 							}
 						}
 						break;
 
 					case 7:
-						using(AndroidJavaClass javaClass6 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject7 = javaClass6.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject7.Call("CallUnlockAchievements","achievement_destroy_5_infantry_in_one_chance");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_5_infantry_in_one_chance");
 							}
 						}
 						break;
 
 					case 8:
-						using(AndroidJavaClass javaClass7 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject8 = javaClass7.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject8.Call("CallUnlockAchievements","achievement_destroy_20_infantry_in_one_chance");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_20_infantry_in_one_chance");
 							}
 						}
 						break;
 
 					case 9:
-						using(AndroidJavaClass javaClass8 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject9 = javaClass8.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject9.Call("CallUnlockAchievements","achievement_destroy_50_infantry_in_one_chance");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_50_infantry_in_one_chance");
 							}
 						}
 						break;
 
 					case 10:
-						using(AndroidJavaClass javaClass9 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject10 = javaClass9.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject10.Call("CallUnlockAchievements","achievement_destroy_100_infantry_in_one_chance");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_100_infantry_in_one_chance");
 							}
 						}
 						break;
 
 					case 11:
-						using(AndroidJavaClass javaClass10 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject11 = javaClass10.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject11.Call("CallUnlockAchievements","achievement_destroy_20_cargo_planes_one_chance");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_20_cargo_planes_one_chance");
 							}
 						}
 						break;
 
 					case 12:
-						using(AndroidJavaClass javaClass11 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject12 = javaClass11.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject12.Call("CallUnlockAchievements","achievement_destroy_50_cargo_planes_one_chance");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_50_cargo_planes_one_chance");
 							}
 						}
 						break;
 
 					case 13:
-						using(AndroidJavaClass javaClass12 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject13 = javaClass12.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject13.Call("CallUnlockAchievements","achievement_destroy_100_cargo_planes_one_chance");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_100_cargo_planes_one_chance");
 							}
 						}
 						break;
 
 					case 14:
-						using(AndroidJavaClass javaClass13 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject14 = javaClass13.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject14.Call("CallUnlockAchievements","achievement_destroy_200_cargo_planes_one_chance");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_200_cargo_planes_one_chance");
 							}
 						}
 						break;
 
 					case 15:
-						using(AndroidJavaClass javaClass14 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject15 = javaClass14.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject15.Call("CallUnlockAchievements","achievement_destroy_200_cargo_planes");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_200_cargo_planes");
 							}
 						}
 						break;
 
 					case 16:
-						using(AndroidJavaClass javaClass15 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject16 = javaClass15.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject16.Call("CallUnlockAchievements","achievement_destroy_1000_cargo_planes");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_1000_cargo_planes");
 							}
 						}
 						break;
 
 					case 17:
-						using(AndroidJavaClass javaClass16 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject17 = javaClass16.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject17.Call("CallUnlockAchievements","achievement_continous_destroy_500_enemies");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_continous_destroy_500_enemies");
 							}
 						}
 						break;
 
 					case 18:
-						using(AndroidJavaClass javaClass17 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject18 = javaClass17.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject18.Call("CallUnlockAchievements","achievement_continous_destroy_1000_enemies");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_continous_destroy_1000_enemies");
 							}
 						}
 						break;
 
 					case 19:
-						using(AndroidJavaClass javaClass18 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject19 = javaClass18.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject19.Call("CallUnlockAchievements","achievement_continous_destroy_2000_enemies");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_continous_destroy_2000_enemies");
 							}
 						}
 						break;
 
 					case 20:
-						using(AndroidJavaClass javaClass19 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject20 = javaClass19.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject20.Call("CallUnlockAchievements","achievement_destroy_20_cargo_ships_in_one_chance");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_20_cargo_ships_in_one_chance");
 							}
 						}
 						break;
 
 					case 21:
-						using(AndroidJavaClass javaClass20 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject21 = javaClass20.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject21.Call("CallUnlockAchievements","achievement_destroy_50_cargo_ships_in_one_chance");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_50_cargo_ships_in_one_chance");
 							}
 						}
 						break;
 
 					case 22:
-						using(AndroidJavaClass javaClass21 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject22 = javaClass21.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject22.Call("CallUnlockAchievements","achievement_destroy_100_cargo_ships_in_one_chance");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_100_cargo_ships_in_one_chance");
 							}
 						}
 						break;
 
 					case 23:
-						using(AndroidJavaClass javaClass22 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject23 = javaClass22.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject23.Call("CallUnlockAchievements","achievement_destroy_200_cargo_ships_in_one_chance");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_200_cargo_ships_in_one_chance");
 							}
 						}
 						break;
 
 					case 24:
-						using(AndroidJavaClass javaClass23 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject24 = javaClass23.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject24.Call("CallUnlockAchievements","achievement_destroy_100_cargo_ships");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_100_cargo_ships");
 							}
 						}
 						break;
 
 					case 25:
-						using(AndroidJavaClass javaClass24 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject25 = javaClass24.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject25.Call("CallUnlockAchievements","achievement_destroy_500_cargo_ships");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_500_cargo_ships");
 							}
 						}
 						break;
 
 					case 26:
-						using(AndroidJavaClass javaClass25 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject26 = javaClass25.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject26.Call("CallUnlockAchievements","achievement_destroy_1000_cargo_ships");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_1000_cargo_ships");
 							}
 						}
 						break;
 
 					case 27:
-						using(AndroidJavaClass javaClass26 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject27 = javaClass26.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject27.Call("CallUnlockAchievements","achievement_destroy_30_battleships_in_one_chance");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_30_battleships_in_one_chance");
 							}
 						}
 						break;
 
 					case 28:
-						using(AndroidJavaClass javaClass27 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject28 = javaClass27.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject28.Call("CallUnlockAchievements","achievement_destroy_50_battleships_in_one_chance");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_50_battleships_in_one_chance");
 							}
 						}
 						break;
 
 					case 29:
-						using(AndroidJavaClass javaClass28 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject29 = javaClass28.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject29.Call("CallUnlockAchievements","achievement_destroy_100_battleships_in_one_chance");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_100_battleships_in_one_chance");
 							}
 						}
 						break;
 
 					case 30:
-						using(AndroidJavaClass javaClass29 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject30 = javaClass29.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject30.Call("CallUnlockAchievements","achievement_destroy_100_battleship");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_100_battleship");
 							}
 						}
 						break;
 
 					case 31:
-						using(AndroidJavaClass javaClass30 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject31 = javaClass30.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject31.Call("CallUnlockAchievements","achievement_destroy_500_battleship");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_500_battleship");
 							}
 						}
 						break;
 
 					case 32:
-						using(AndroidJavaClass javaClass31 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject32 = javaClass31.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject32.Call("CallUnlockAchievements","achievement_destroy_1000_battleship");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_1000_battleship");
 							}
 						}
 						break;
 
 					case 33:
-						using(AndroidJavaClass javaClass32 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject33 = javaClass32.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject33.Call("CallUnlockAchievements","achievement_destroy_100_fighter_planes");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_100_fighter_planes");
 							}
 						}
 						break;
 
 					case 34:
-						using(AndroidJavaClass javaClass33 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject34 = javaClass33.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject34.Call("CallUnlockAchievements","achievement_destroy_500_fighter_planes");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_500_fighter_planes");
 							}
 						}
 						break;
 
 					case 35:
-						using(AndroidJavaClass javaClass34 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject35 = javaClass34.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject35.Call("CallUnlockAchievements","achievement_destroy_1000_fighter_planes");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_1000_fighter_planes");
 							}
 						}
 						break;
 
 					case 36:
-						using(AndroidJavaClass javaClass35 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject36 = javaClass35.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject36.Call("CallUnlockAchievements","achievement_use_1_deathstrike");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_use_1_deathstrike");
 							}
 						}
 						break;
 
 					case 37:
-						using(AndroidJavaClass javaClass36 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject37 = javaClass36.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject37.Call("CallUnlockAchievements","achievement_use_3_deathstrike_in_one_mission");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_use_3_deathstrike_in_one_mission");
 							}
 						}
 						break;
 
 					case 38:
-						using(AndroidJavaClass javaClass37 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject38 = javaClass37.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject38.Call("CallUnlockAchievements","achievement_use_10_deathstrike");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_use_10_deathstrike");
 							}
 						}
 						break;
 
 					case 39:
-						using(AndroidJavaClass javaClass38 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject39 = javaClass38.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject39.Call("CallUnlockAchievements","achievement_use_5_deathstrike_in_one_mission");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_use_5_deathstrike_in_one_mission");
 							}
 						}
 						break;
 
 					case 40:
-						using(AndroidJavaClass javaClass39 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject40 = javaClass39.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject40.Call("CallUnlockAchievements","achievement_use_20_deathstrike");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_use_20_deathstrike");
 							}
 						}
 						break;
 
 					case 41:
-						using(AndroidJavaClass javaClass40 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject41 = javaClass40.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject41.Call("CallUnlockAchievements","achievement_use_1_skyattack");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_use_1_skyattack");
 							}
 						}
 						break;
 
 					case 42:
-						using(AndroidJavaClass javaClass41 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject42 = javaClass41.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject42.Call("CallUnlockAchievements","achievement_use_4_skyattack_in_one_mission");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_use_4_skyattack_in_one_mission");
 							}
 						}
 						break;
 
 					case 43:
-						using(AndroidJavaClass javaClass42 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject43 = javaClass42.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject43.Call("CallUnlockAchievements","achievement_total_10_skyattack");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_total_10_skyattack");
 							}
 						}
 						break;
 
 					case 44:
-						using(AndroidJavaClass javaClass43 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject44 = javaClass43.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject44.Call("CallUnlockAchievements","achievement_total_20_skyattack");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_total_20_skyattack");
 							}
 						}
 						break;
 
 					case 45:
-						using(AndroidJavaClass javaClass44= new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject45 = javaClass44.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject45.Call("CallUnlockAchievements","achievement_total_30_skyattack");
+						using(AndroidJavaClass javaClass= new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_total_30_skyattack");
 							}
 						}
 						break;
 
 					case 46:
-						using(AndroidJavaClass javaClass45 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject46 = javaClass45.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject46.Call("CallUnlockAchievements","achievement_use_1_homing_missiles");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_use_1_homing_missiles");
 							}
 						}
 						break;
 
 					case 47:
-						using(AndroidJavaClass javaClass46 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject47 = javaClass46.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject47.Call("CallUnlockAchievements","achievement_use_7_homing_missiles");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_use_7_homing_missiles");
 							}
 						}
 						break;
 
 					case 48:
-						using(AndroidJavaClass javaClass47 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject48 = javaClass47.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject48.Call("CallUnlockAchievements","achievement_use_12_homing_missiles");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_use_12_homing_missiles");
 							}
 						}
 						break;
 
 					case 49:
-						using(AndroidJavaClass javaClass48 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject49 = javaClass48.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject49.Call("CallUnlockAchievements","achievement_use_2_homing_missiles_in_one_mission");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_use_2_homing_missiles_in_one_mission");
 							}
 						}
 						break;
 
 					case 50:
-						using(AndroidJavaClass javaClass49 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject50 = javaClass49.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject50.Call("CallUnlockAchievements","achievement_use_25_homing_missiles");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_use_25_homing_missiles");
 							}
 						}
 						break;
 
 					case 51:
-						using(AndroidJavaClass javaClass50 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject51 = javaClass50.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject51.Call("CallUnlockAchievements","achievement_usr_alaska_cr1120_second_upgrade_completed");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_usr_alaska_cr1120_second_upgrade_completed");
 							}
 						}
 						break;
 
 					case 52:
-						using(AndroidJavaClass javaClass51 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject52 = javaClass51.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject52.Call("CallUnlockAchievements","achievement_navarin_ra20_unlocked");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_navarin_ra20_unlocked");
 							}
 						}
 						break;
 
 					case 53:
-						using(AndroidJavaClass javaClass52 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject53 = javaClass52.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject53.Call("CallUnlockAchievements","achievement_kirishima_15z_unlocked");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_kirishima_15z_unlocked");
 							}
 						}
 						break;
 
 					case 54:
-						using(AndroidJavaClass javaClass53 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject54 = javaClass53.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject54.Call("CallUnlockAchievements","achievement_navarin_ra20_third_upgrade_completed");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_navarin_ra20_third_upgrade_completed");
 							}
 						}
 						break;
 
 					case 55:
-						using(AndroidJavaClass javaClass54 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject55 = javaClass54.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject55.Call("CallUnlockAchievements","achievement_kirishima_ra20_second_upgrade_completed");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_kirishima_ra20_second_upgrade_completed");
 							}
 						}
 						break;
 
 					case 56:
-						using(AndroidJavaClass javaClass55 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject56 = javaClass55.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject56.Call("CallUnlockAchievements","achievement_kirishima_ra20_third_upgrade_completed");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_kirishima_ra20_third_upgrade_completed");
 							}
 						}
 						break;
 
 					case 57:
-						using(AndroidJavaClass javaClass56 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject57 = javaClass56.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject57.Call("CallUnlockAchievements","achievement_earn_500_cash_in_one_mission");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_earn_500_cash_in_one_mission");
 							}
 						}
 						break;
 
 					case 58:
-						using(AndroidJavaClass javaClass57 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject58 = javaClass57.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject58.Call("CallUnlockAchievements","achievement_earn_2000_cash_in_one_mission");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_earn_2000_cash_in_one_mission");
 							}
 						}
 						break;
 
 					case 59:
-						using(AndroidJavaClass javaClass58 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject59 = javaClass58.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject59.Call("CallUnlockAchievements","achievement_earn_3000_cash_in_one_mission");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_earn_3000_cash_in_one_mission");
 							}
 						}
 						break;
 
 					case 60:
-						using(AndroidJavaClass javaClass59 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject60 = javaClass59.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject60.Call("CallUnlockAchievements","achievement_earn_5000_cash_in_one_mission");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_earn_5000_cash_in_one_mission");
 							}
 						}
 						break;
 
 					case 61:
-						using(AndroidJavaClass javaClass60 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject61 = javaClass60.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject61.Call("CallUnlockAchievements","achievement_earn_6000_cash_in_one_mission");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_earn_6000_cash_in_one_mission");
 							}
 						}
 						break;
 
 					case 62:
-						using(AndroidJavaClass javaClass61 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject62 = javaClass61.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject62.Call("CallUnlockAchievements","achievement_earn_5000_cash");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_earn_5000_cash");
 							}
 						}
 						break;
 
 					case 63:
-						using(AndroidJavaClass javaClass62 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject63 = javaClass62.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject63.Call("CallUnlockAchievements","achievement_earn_20000_cash");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_earn_20000_cash");
 							}
 						}
 						break;
 
 					case 64:
-						using(AndroidJavaClass javaClass63 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject64 = javaClass63.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject64.Call("CallUnlockAchievements","achievement_earn_50000_cash");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_earn_50000_cash");
 							}
 						}
 						break;
 
 					case 65:
-						using(AndroidJavaClass javaClass64 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject65 = javaClass64.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject65.Call("CallUnlockAchievements","achievement_earn_100000_cash");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_earn_100000_cash");
 							}
 						}
 						break;
 
 					case 66:
-						using(AndroidJavaClass javaClass65= new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject66 = javaClass65.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject66.Call("CallUnlockAchievements","achievement_earn_500000_cash");
+						using(AndroidJavaClass javaClass= new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_earn_500000_cash");
 							}
 						}
 						break;
 
 					case 67:
-						using(AndroidJavaClass javaClass66 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject67 = javaClass66.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject67.Call("CallUnlockAchievements","achievement_earn_100_gold");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_earn_100_gold");
 							}
 						}
 						break;
 
 					case 68:
-						using(AndroidJavaClass javaClass67 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject68 = javaClass67.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject68.Call("CallUnlockAchievements","achievement_earn_200_gold");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_earn_200_gold");
 							}
 						}
 						break;
 
 					case 69:
-						using(AndroidJavaClass javaClass68 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject69 = javaClass68.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject69.Call("CallUnlockAchievements","achievement_earn_500_gold");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_earn_500_gold");
 							}
 						}
 						break;
 
 					case 70:
-						using(AndroidJavaClass javaClass69 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject70 = javaClass69.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject70.Call("CallUnlockAchievements","achievement_destroy_5__sovereign");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_5__sovereign");
 							}
 						}
 						break;
 
 					case 71:
-						using(AndroidJavaClass javaClass70 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject71 = javaClass70.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject71.Call("CallUnlockAchievements","achievement_destroy_10__sovereign");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_10__sovereign");
 							}
 						}
 						break;
 
 					case 72:
-						using(AndroidJavaClass javaClass71 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject72 = javaClass71.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject72.Call("CallUnlockAchievements","achievement_destroy_20_sovereign");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_destroy_20_sovereign");
 							}
 						}
 						break;
 
 					case 73:
-						using(AndroidJavaClass javaClass72 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject73 = javaClass72.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject73.Call("CallUnlockAchievements","achievement_rescue_10_cargo_ships");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_rescue_10_cargo_ships");
 							}
 						}
 						break;
 
 					case 74:
-						using(AndroidJavaClass javaClass73 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject74 = javaClass73.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject74.Call("CallUnlockAchievements","achievement_rescue_20_cargo_ships");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_rescue_20_cargo_ships");
 							}
 						}
 						break;
 
 					case 75:
-						using(AndroidJavaClass javaClass74 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject75 = javaClass74.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject75.Call("CallUnlockAchievements","achievement_rescue_50_cargo_ships");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_rescue_50_cargo_ships");
 							}
 						}
 						break;
 
 					case 76:
-						using(AndroidJavaClass javaClass75 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject76 = javaClass75.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject76.Call("CallUnlockAchievements","achievement_service_ship_10_times");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_service_ship_10_times");
 							}
 						}
 						break;
 
 					case 77:
-						using(AndroidJavaClass javaClass76 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject77 = javaClass76.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject77.Call("CallUnlockAchievements","achievement_service_ship_20_times");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_service_ship_20_times");
 							}
 						}
 						break;
 
 					case 78:
-						using(AndroidJavaClass javaClass77 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject78 = javaClass77.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject78.Call("CallUnlockAchievements","achievement_service_ship_50_times");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_service_ship_50_times");
 							}
 						}
 						break;
 
 					case 79:
-						using(AndroidJavaClass javaClass78 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject79 = javaClass78.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject79.Call("CallUnlockAchievements","achievement_xp_5_crossed");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_xp_5_crossed");
 							}
 						}
 						break;
 
 					case 80:
-						using(AndroidJavaClass javaClass79 = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-							using(AndroidJavaObject activityObject80 = javaClass79.GetStatic<AndroidJavaObject>("ctx")){
-								activityObject80.Call("CallUnlockAchievements","achievement_xp_15_reached");
+						using(AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+							using(AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
+								activityObject.Call("CallUnlockAchievements","achievement_xp_15_reached");
 							}
 						}
 						break;
