@@ -82,7 +82,7 @@ public class master_fireship : MonoBehaviour {
 				}
 				// The health HUD is found by name, as the ship's parent name followed by "_0". The
 				// yellow and red branches below dereference it without a null check.
-				GameObject healthhud2 = GameObject.Find(other.transform.parent.name+"_0");
+				GameObject healthbar = GameObject.Find(other.transform.parent.name+"_0");
 				// These bands pick a damage effect by remaining health: 70 and above, 30 up to 70,
 				// and below 30. A child of the same name is spawned only when none exists yet, so
 				// repeated hits in one band don't stack effects.
@@ -105,7 +105,7 @@ public class master_fireship : MonoBehaviour {
 					}
 						// Color takes components from 0 to 1, so these values above 1 are clamped,
 						// which leaves yellow (1,1,0) here and red (1,0,0) in the next band.
-						healthhud2.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (251, 255, 0, 255);
+						healthbar.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (251, 255, 0, 255);
 				}
 				else if(healthScript.health<30)
 				{
@@ -115,7 +115,7 @@ public class master_fireship : MonoBehaviour {
 					hit_effect.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
 					hit_effect.transform.localPosition = new Vector3(0.06804699f,2f,0.2021062f);
 					}
-						healthhud2.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (255, 0, 0, 255);
+						healthbar.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (255, 0, 0, 255);
 				}
 				// A sinking ship clears the saved health of the selected ship, not necessarily the
 				// ship that was hit. The level-failed prompt and explosion sound are raised by
@@ -182,7 +182,7 @@ public class master_fireship : MonoBehaviour {
 			// so it doesn't carry over between levels.
 			curr_sship_health -= enemy_fire_hp;
 			sship.health = curr_sship_health;
-				GameObject healthhud2 = GameObject.Find(other.transform.parent.name+"_0");
+				GameObject healthbar = GameObject.Find(other.transform.parent.name+"_0");
 				if(sship.health>=sship.maxHealth*0.7f)
 				{
 				if(GameObject.Find("" +other.gameObject.transform.parent.name +"/player_hit_effect1(Clone)")==null){
@@ -200,7 +200,7 @@ public class master_fireship : MonoBehaviour {
 					hit_effect.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
 					hit_effect.transform.localPosition = new Vector3(-0.1882835f,2f,0.2738901f);
 					}
-						healthhud2.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (251, 255, 0, 255);
+						healthbar.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (251, 255, 0, 255);
 				}
 				else if(sship.health<sship.maxHealth*0.3f)
 				{
@@ -210,7 +210,7 @@ public class master_fireship : MonoBehaviour {
 					hit_effect.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
 					hit_effect.transform.localPosition = new Vector3(0.0239305f,2f,0.3506764f);
 					}
-						healthhud2.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (255, 0, 0, 255);
+						healthbar.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (255, 0, 0, 255);
 				}			
 			// Losing any escort ship also fails the level.
 			if(curr_sship_health<=0)
@@ -252,7 +252,7 @@ public class master_fireship : MonoBehaviour {
 			{
 			curr_sship_health -= enemy_fire_hp;
 			sship.health = curr_sship_health;
-				GameObject healthhud2 = GameObject.Find(other.transform.parent.name+"_0");
+				GameObject healthbar = GameObject.Find(other.transform.parent.name+"_0");
 				if(sship.health>=sship.maxHealth*0.7f)
 				{
 				if(GameObject.Find("" +other.gameObject.transform.parent.name +"/player_hit_effect1(Clone)")==null){
@@ -270,7 +270,7 @@ public class master_fireship : MonoBehaviour {
 					hit_effect.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
 					hit_effect.transform.localPosition = new Vector3(-0.1882835f,2f,0.2738901f);
 					}
-						healthhud2.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (251, 255, 0, 255);
+						healthbar.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (251, 255, 0, 255);
 				}
 				else if(sship.health<sship.maxHealth*0.3f)
 				{
@@ -280,7 +280,7 @@ public class master_fireship : MonoBehaviour {
 					hit_effect.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
 					hit_effect.transform.localPosition = new Vector3(0.0239305f,2f,0.3506764f);
 					}
-						healthhud2.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (255, 0, 0, 255);
+						healthbar.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (255, 0, 0, 255);
 				}			
 			if(curr_sship_health<=0)
 			{
@@ -320,7 +320,7 @@ public class master_fireship : MonoBehaviour {
 			{
 			curr_sship_health -= enemy_fire_hp;
 			sship.health = curr_sship_health;
-				GameObject healthhud2 = GameObject.Find(other.transform.parent.name+"_0");
+				GameObject healthbar = GameObject.Find(other.transform.parent.name+"_0");
 				if(sship.health>=sship.maxHealth*0.7f)
 				{
 				if(GameObject.Find("" +other.gameObject.transform.parent.name +"/player_hit_effect1(Clone)")==null){
@@ -338,7 +338,7 @@ public class master_fireship : MonoBehaviour {
 					hit_effect.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
 					hit_effect.transform.localPosition = new Vector3(-0.1882835f,2f,0.2738901f);
 					}
-						healthhud2.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (251, 255, 0, 255);
+						healthbar.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (251, 255, 0, 255);
 				}
 				else if(sship.health<sship.maxHealth*0.3f)
 				{
@@ -348,7 +348,7 @@ public class master_fireship : MonoBehaviour {
 					hit_effect.transform.localScale = new Vector3(0.1f,0.1f,0.1f);
 					hit_effect.transform.localPosition = new Vector3(0.0239305f,2f,0.3506764f);
 					}
-						healthhud2.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (255, 0, 0, 255);
+						healthbar.transform.FindChild ("FrontBar").gameObject.GetComponent<SpriteRenderer> ().color = new Color (255, 0, 0, 255);
 				}			
 			if(curr_sship_health<=0)
 			{
