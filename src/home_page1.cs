@@ -2758,8 +2758,8 @@ public class home_page1 : MonoBehaviour {
 				s11_m_sec = milli_time.ToString();
 			}
 			
-			string final5 = s11_men +s11_se+s11_m_sec;
-			PlayerPrefs.SetString("ship1_service_timer",final5);
+			string timer = s11_men +s11_se+s11_m_sec;
+			PlayerPrefs.SetString("ship1_service_timer",timer);
 			
 			// The next tick is chained by name so that a single StopCoroutine("timer_ienum") can
 			// end the whole chain.
@@ -2782,8 +2782,8 @@ public class home_page1 : MonoBehaviour {
 				s11_m_sec = milli_time.ToString();
 			}
 			
-			string final5 = s11_men +s11_se+s11_m_sec;
-			PlayerPrefs.SetString("ship2_service_timer",final5);
+			string timer = s11_men +s11_se+s11_m_sec;
+			PlayerPrefs.SetString("ship2_service_timer",timer);
 			StartCoroutine("timer_ienum");
 		} else if(ship3.activeSelf){
 			
@@ -2803,8 +2803,8 @@ public class home_page1 : MonoBehaviour {
 				s11_m_sec = milli_time.ToString();
 			}
 			
-			string final5 = s11_men +s11_se+s11_m_sec;
-			PlayerPrefs.SetString("ship3_service_timer",final5);
+			string timer = s11_men +s11_se+s11_m_sec;
+			PlayerPrefs.SetString("ship3_service_timer",timer);
 			StartCoroutine("timer_ienum");
 		}
 	}

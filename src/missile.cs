@@ -229,84 +229,84 @@ public class missile : MonoBehaviour {
 									// Each challenge counter rises by one per kill and stops at
 									// its cap. A stored value already at or above the cap is left
 									// unchanged. A key that is missing reads as 0.
-									int p = PlayerPrefs.GetInt ("challenge10");
+									int ch_10 = PlayerPrefs.GetInt ("challenge10");
 
-									if(p<20)
+									if(ch_10<20)
 									{
-										p=p+1;
-										PlayerPrefs.SetInt("challenge10",p);
+										ch_10=ch_10+1;
+										PlayerPrefs.SetInt("challenge10",ch_10);
 
 									}
 
-									int q = PlayerPrefs.GetInt ("challenge11");
+									int ch_11 = PlayerPrefs.GetInt ("challenge11");
 						
-									if(q<50)
+									if(ch_11<50)
 									{
-										q=q+1;
-										PlayerPrefs.SetInt("challenge11",q);
+										ch_11=ch_11+1;
+										PlayerPrefs.SetInt("challenge11",ch_11);
 
 									}
 						
-									int r = PlayerPrefs.GetInt ("challenge12");
+									int ch_12 = PlayerPrefs.GetInt ("challenge12");
 
-									if(r<100)
+									if(ch_12<100)
 									{
-										r=r+1;
+										ch_12=ch_12+1;
 
-										PlayerPrefs.SetInt("challenge12",r);
+										PlayerPrefs.SetInt("challenge12",ch_12);
 									}
 
-									int s = PlayerPrefs.GetInt ("challenge13");
+									int ch_13 = PlayerPrefs.GetInt ("challenge13");
 						
-									if(s<200)
+									if(ch_13<200)
 									{
-										s=s+1;
-										PlayerPrefs.SetInt("challenge13",s);
-
-									}
-
-									int t = PlayerPrefs.GetInt ("challenge14");
-						
-									if(t<200)
-									{
-										t=t+1;
-										PlayerPrefs.SetInt("challenge14",t);
+										ch_13=ch_13+1;
+										PlayerPrefs.SetInt("challenge13",ch_13);
 
 									}
 
-									int u = PlayerPrefs.GetInt ("challenge15");
+									int ch_14 = PlayerPrefs.GetInt ("challenge14");
 						
-									if(u<1000)
+									if(ch_14<200)
 									{
-										u=u+1;
-										PlayerPrefs.SetInt("challenge15",u);
+										ch_14=ch_14+1;
+										PlayerPrefs.SetInt("challenge14",ch_14);
 
 									}
 
-									int v = PlayerPrefs.GetInt ("challenge16");
+									int ch_15 = PlayerPrefs.GetInt ("challenge15");
 						
-									if(v<500)
+									if(ch_15<1000)
 									{
-										v=v+1;
-										PlayerPrefs.SetInt("challenge16",v);
+										ch_15=ch_15+1;
+										PlayerPrefs.SetInt("challenge15",ch_15);
 
 									}
 
-									int w = PlayerPrefs.GetInt ("challenge17");
+									int ch_16 = PlayerPrefs.GetInt ("challenge16");
 						
-									if(w<1000)
+									if(ch_16<500)
 									{
-										w=w+1;
-										PlayerPrefs.SetInt("challenge17",w);
+										ch_16=ch_16+1;
+										PlayerPrefs.SetInt("challenge16",ch_16);
 
 									}
 
-									int x = PlayerPrefs.GetInt ("challenge18");
+									int ch_17 = PlayerPrefs.GetInt ("challenge17");
 						
-									if(x<2000)
+									if(ch_17<1000)
 									{
-										x=x+1;
-										PlayerPrefs.SetInt("challenge18",x);
+										ch_17=ch_17+1;
+										PlayerPrefs.SetInt("challenge17",ch_17);
+
+									}
+
+									int ch_18 = PlayerPrefs.GetInt ("challenge18");
+						
+									if(ch_18<2000)
+									{
+										ch_18=ch_18+1;
+										PlayerPrefs.SetInt("challenge18",ch_18);
 
 									}
 
@@ -425,84 +425,84 @@ public class missile : MonoBehaviour {
 				// Same kill handling as f1, with the same challenge keys and caps.
 				if (init <= 0) {
 
-									int p = PlayerPrefs.GetInt ("challenge10");
+									int ch_10 = PlayerPrefs.GetInt ("challenge10");
 
-									if(p<20)
+									if(ch_10<20)
 									{
-										p=p+1;
-										PlayerPrefs.SetInt("challenge10",p);
+										ch_10=ch_10+1;
+										PlayerPrefs.SetInt("challenge10",ch_10);
 
 									}
 
-									int q = PlayerPrefs.GetInt ("challenge11");
+									int ch_11 = PlayerPrefs.GetInt ("challenge11");
 						
-									if(q<50)
+									if(ch_11<50)
 									{
-										q=q+1;
-										PlayerPrefs.SetInt("challenge11",q);
+										ch_11=ch_11+1;
+										PlayerPrefs.SetInt("challenge11",ch_11);
 
 									}
 						
-									int r = PlayerPrefs.GetInt ("challenge12");
+									int ch_12 = PlayerPrefs.GetInt ("challenge12");
 
-									if(r<100)
+									if(ch_12<100)
 									{
-										r=r+1;
+										ch_12=ch_12+1;
 
-										PlayerPrefs.SetInt("challenge12",r);
+										PlayerPrefs.SetInt("challenge12",ch_12);
 									}
 
-									int s = PlayerPrefs.GetInt ("challenge13");
+									int ch_13 = PlayerPrefs.GetInt ("challenge13");
 						
-									if(s<200)
+									if(ch_13<200)
 									{
-										s=s+1;
-										PlayerPrefs.SetInt("challenge13",s);
-
-									}
-
-									int t = PlayerPrefs.GetInt ("challenge14");
-						
-									if(t<200)
-									{
-										t=t+1;
-										PlayerPrefs.SetInt("challenge14",t);
+										ch_13=ch_13+1;
+										PlayerPrefs.SetInt("challenge13",ch_13);
 
 									}
 
-									int u = PlayerPrefs.GetInt ("challenge15");
+									int ch_14 = PlayerPrefs.GetInt ("challenge14");
 						
-									if(u<1000)
+									if(ch_14<200)
 									{
-										u=u+1;
-										PlayerPrefs.SetInt("challenge15",u);
+										ch_14=ch_14+1;
+										PlayerPrefs.SetInt("challenge14",ch_14);
 
 									}
 
-									int v = PlayerPrefs.GetInt ("challenge16");
+									int ch_15 = PlayerPrefs.GetInt ("challenge15");
 						
-									if(v<500)
+									if(ch_15<1000)
 									{
-										v=v+1;
-										PlayerPrefs.SetInt("challenge16",v);
+										ch_15=ch_15+1;
+										PlayerPrefs.SetInt("challenge15",ch_15);
 
 									}
 
-									int w = PlayerPrefs.GetInt ("challenge17");
+									int ch_16 = PlayerPrefs.GetInt ("challenge16");
 						
-									if(w<1000)
+									if(ch_16<500)
 									{
-										w=w+1;
-										PlayerPrefs.SetInt("challenge17",w);
+										ch_16=ch_16+1;
+										PlayerPrefs.SetInt("challenge16",ch_16);
 
 									}
 
-									int x = PlayerPrefs.GetInt ("challenge18");
+									int ch_17 = PlayerPrefs.GetInt ("challenge17");
 						
-									if(x<2000)
+									if(ch_17<1000)
 									{
-										x=x+1;
-										PlayerPrefs.SetInt("challenge18",x);
+										ch_17=ch_17+1;
+										PlayerPrefs.SetInt("challenge17",ch_17);
+
+									}
+
+									int ch_18 = PlayerPrefs.GetInt ("challenge18");
+						
+									if(ch_18<2000)
+									{
+										ch_18=ch_18+1;
+										PlayerPrefs.SetInt("challenge18",ch_18);
 
 									}
 
@@ -610,84 +610,84 @@ public class missile : MonoBehaviour {
 				
 				if (init <= 0) {
 
-									int p = PlayerPrefs.GetInt ("challenge10");
+									int ch_10 = PlayerPrefs.GetInt ("challenge10");
 
-									if(p<20)
+									if(ch_10<20)
 									{
-										p=p+1;
-										PlayerPrefs.SetInt("challenge10",p);
+										ch_10=ch_10+1;
+										PlayerPrefs.SetInt("challenge10",ch_10);
 
 									}
 
-									int q = PlayerPrefs.GetInt ("challenge11");
+									int ch_11 = PlayerPrefs.GetInt ("challenge11");
 						
-									if(q<50)
+									if(ch_11<50)
 									{
-										q=q+1;
-										PlayerPrefs.SetInt("challenge11",q);
+										ch_11=ch_11+1;
+										PlayerPrefs.SetInt("challenge11",ch_11);
 
 									}
 						
-									int r = PlayerPrefs.GetInt ("challenge12");
+									int ch_12 = PlayerPrefs.GetInt ("challenge12");
 
-									if(r<100)
+									if(ch_12<100)
 									{
-										r=r+1;
+										ch_12=ch_12+1;
 
-										PlayerPrefs.SetInt("challenge12",r);
+										PlayerPrefs.SetInt("challenge12",ch_12);
 									}
 
-									int s = PlayerPrefs.GetInt ("challenge13");
+									int ch_13 = PlayerPrefs.GetInt ("challenge13");
 						
-									if(s<200)
+									if(ch_13<200)
 									{
-										s=s+1;
-										PlayerPrefs.SetInt("challenge13",s);
-
-									}
-
-									int t = PlayerPrefs.GetInt ("challenge14");
-						
-									if(t<200)
-									{
-										t=t+1;
-										PlayerPrefs.SetInt("challenge14",t);
+										ch_13=ch_13+1;
+										PlayerPrefs.SetInt("challenge13",ch_13);
 
 									}
 
-									int u = PlayerPrefs.GetInt ("challenge15");
+									int ch_14 = PlayerPrefs.GetInt ("challenge14");
 						
-									if(u<1000)
+									if(ch_14<200)
 									{
-										u=u+1;
-										PlayerPrefs.SetInt("challenge15",u);
+										ch_14=ch_14+1;
+										PlayerPrefs.SetInt("challenge14",ch_14);
 
 									}
 
-									int v = PlayerPrefs.GetInt ("challenge16");
+									int ch_15 = PlayerPrefs.GetInt ("challenge15");
 						
-									if(v<500)
+									if(ch_15<1000)
 									{
-										v=v+1;
-										PlayerPrefs.SetInt("challenge16",v);
+										ch_15=ch_15+1;
+										PlayerPrefs.SetInt("challenge15",ch_15);
 
 									}
 
-									int w = PlayerPrefs.GetInt ("challenge17");
+									int ch_16 = PlayerPrefs.GetInt ("challenge16");
 						
-									if(w<1000)
+									if(ch_16<500)
 									{
-										w=w+1;
-										PlayerPrefs.SetInt("challenge17",w);
+										ch_16=ch_16+1;
+										PlayerPrefs.SetInt("challenge16",ch_16);
 
 									}
 
-									int x = PlayerPrefs.GetInt ("challenge18");
+									int ch_17 = PlayerPrefs.GetInt ("challenge17");
 						
-									if(x<2000)
+									if(ch_17<1000)
 									{
-										x=x+1;
-										PlayerPrefs.SetInt("challenge18",x);
+										ch_17=ch_17+1;
+										PlayerPrefs.SetInt("challenge17",ch_17);
+
+									}
+
+									int ch_18 = PlayerPrefs.GetInt ("challenge18");
+						
+									if(ch_18<2000)
+									{
+										ch_18=ch_18+1;
+										PlayerPrefs.SetInt("challenge18",ch_18);
 
 									}
 
@@ -791,57 +791,57 @@ public class missile : MonoBehaviour {
 				// 34, and not challenge10 to 15.
 				if (init <= 0) {
 
-									int p = PlayerPrefs.GetInt ("challenge16");
+									int ch_16 = PlayerPrefs.GetInt ("challenge16");
 						
-									if(p<500)
+									if(ch_16<500)
 									{
-										p=p+1;
-										PlayerPrefs.SetInt("challenge16",p);
+										ch_16=ch_16+1;
+										PlayerPrefs.SetInt("challenge16",ch_16);
 
 									}
 						
-									int q = PlayerPrefs.GetInt ("challenge17");
+									int ch_17 = PlayerPrefs.GetInt ("challenge17");
 						
-									if(q<1000)
+									if(ch_17<1000)
 									{
-										q=q+1;
-										PlayerPrefs.SetInt("challenge17",q);
+										ch_17=ch_17+1;
+										PlayerPrefs.SetInt("challenge17",ch_17);
 
 									}
 						
-									int r = PlayerPrefs.GetInt ("challenge18");
+									int ch_18 = PlayerPrefs.GetInt ("challenge18");
 						
-									if(r<2000)
+									if(ch_18<2000)
 									{
-										r=r+1;
-										PlayerPrefs.SetInt("challenge18",r);
+										ch_18=ch_18+1;
+										PlayerPrefs.SetInt("challenge18",ch_18);
 
 									}
 
-									int s = PlayerPrefs.GetInt ("challenge32");
+									int ch_32 = PlayerPrefs.GetInt ("challenge32");
 
-									if(s<100)
+									if(ch_32<100)
 									{
-										s=s+1;
+										ch_32=ch_32+1;
 
-										PlayerPrefs.SetInt("challenge32",s);
+										PlayerPrefs.SetInt("challenge32",ch_32);
 									}
 
-									int t = PlayerPrefs.GetInt ("challenge33");
+									int ch_33 = PlayerPrefs.GetInt ("challenge33");
 
-									if(t<500)
+									if(ch_33<500)
 									{
-										t=t+1;
-										PlayerPrefs.SetInt("challenge33",t);
+										ch_33=ch_33+1;
+										PlayerPrefs.SetInt("challenge33",ch_33);
 
 									}
 
-									int u = PlayerPrefs.GetInt ("challenge34");
+									int ch_34 = PlayerPrefs.GetInt ("challenge34");
 						
-									if(u<1000)
+									if(ch_34<1000)
 									{
-										u=u+1;
-										PlayerPrefs.SetInt("challenge34",u);
+										ch_34=ch_34+1;
+										PlayerPrefs.SetInt("challenge34",ch_34);
 
 									}
 
@@ -952,58 +952,58 @@ public class missile : MonoBehaviour {
 				// Same counters as af1.
 				if (init <= 0) {
 
-									int p = PlayerPrefs.GetInt ("challenge16");
+									int ch_16 = PlayerPrefs.GetInt ("challenge16");
 						
-									if(p<500)
+									if(ch_16<500)
 									{
-										p=p+1;
-										PlayerPrefs.SetInt("challenge16",p);
+										ch_16=ch_16+1;
+										PlayerPrefs.SetInt("challenge16",ch_16);
 
 									}
 						
-									int q = PlayerPrefs.GetInt ("challenge17");
+									int ch_17 = PlayerPrefs.GetInt ("challenge17");
 						
-									if(q<1000)
+									if(ch_17<1000)
 									{
-										q=q+1;
-										PlayerPrefs.SetInt("challenge17",q);
+										ch_17=ch_17+1;
+										PlayerPrefs.SetInt("challenge17",ch_17);
 
 									}
 						
-									int r = PlayerPrefs.GetInt ("challenge18");
+									int ch_18 = PlayerPrefs.GetInt ("challenge18");
 						
-									if(r<2000)
+									if(ch_18<2000)
 									{
-										r=r+1;
-										PlayerPrefs.SetInt("challenge18",r);
+										ch_18=ch_18+1;
+										PlayerPrefs.SetInt("challenge18",ch_18);
 
 									}
 
 				
-									int s = PlayerPrefs.GetInt ("challenge32");
+									int ch_32 = PlayerPrefs.GetInt ("challenge32");
 
-									if(s<100)
+									if(ch_32<100)
 									{
-										s=s+1;
+										ch_32=ch_32+1;
 
-										PlayerPrefs.SetInt("challenge32",s);
+										PlayerPrefs.SetInt("challenge32",ch_32);
 									}
 
-									int t = PlayerPrefs.GetInt ("challenge33");
+									int ch_33 = PlayerPrefs.GetInt ("challenge33");
 
-									if(t<500)
+									if(ch_33<500)
 									{
-										t=t+1;
-										PlayerPrefs.SetInt("challenge33",t);
+										ch_33=ch_33+1;
+										PlayerPrefs.SetInt("challenge33",ch_33);
 
 									}
 
-									int u = PlayerPrefs.GetInt ("challenge34");
+									int ch_34 = PlayerPrefs.GetInt ("challenge34");
 						
-									if(u<1000)
+									if(ch_34<1000)
 									{
-										u=u+1;
-										PlayerPrefs.SetInt("challenge34",u);
+										ch_34=ch_34+1;
+										PlayerPrefs.SetInt("challenge34",ch_34);
 
 									}
 
@@ -1108,57 +1108,57 @@ public class missile : MonoBehaviour {
 				// Same counters as af1.
 				if (init <= 0) {
 
-									int p = PlayerPrefs.GetInt ("challenge16");
+									int ch_16 = PlayerPrefs.GetInt ("challenge16");
 						
-									if(p<500)
+									if(ch_16<500)
 									{
-										p=p+1;
-										PlayerPrefs.SetInt("challenge16",p);
+										ch_16=ch_16+1;
+										PlayerPrefs.SetInt("challenge16",ch_16);
 
 									}
 						
-									int q = PlayerPrefs.GetInt ("challenge17");
+									int ch_17 = PlayerPrefs.GetInt ("challenge17");
 						
-									if(q<1000)
+									if(ch_17<1000)
 									{
-										q=q+1;
-										PlayerPrefs.SetInt("challenge17",q);
+										ch_17=ch_17+1;
+										PlayerPrefs.SetInt("challenge17",ch_17);
 
 									}
 						
-									int r = PlayerPrefs.GetInt ("challenge18");
+									int ch_18 = PlayerPrefs.GetInt ("challenge18");
 						
-									if(r<2000)
+									if(ch_18<2000)
 									{
-										r=r+1;
-										PlayerPrefs.SetInt("challenge18",r);
+										ch_18=ch_18+1;
+										PlayerPrefs.SetInt("challenge18",ch_18);
 
 									}
 
-									int s = PlayerPrefs.GetInt ("challenge32");
+									int ch_32 = PlayerPrefs.GetInt ("challenge32");
 
-									if(s<100)
+									if(ch_32<100)
 									{
-										s=s+1;
+										ch_32=ch_32+1;
 
-										PlayerPrefs.SetInt("challenge32",s);
+										PlayerPrefs.SetInt("challenge32",ch_32);
 									}
 
-									int t = PlayerPrefs.GetInt ("challenge33");
+									int ch_33 = PlayerPrefs.GetInt ("challenge33");
 
-									if(t<500)
+									if(ch_33<500)
 									{
-										t=t+1;
-										PlayerPrefs.SetInt("challenge33",t);
+										ch_33=ch_33+1;
+										PlayerPrefs.SetInt("challenge33",ch_33);
 
 									}
 
-									int u = PlayerPrefs.GetInt ("challenge34");
+									int ch_34 = PlayerPrefs.GetInt ("challenge34");
 						
-									if(u<1000)
+									if(ch_34<1000)
 									{
-										u=u+1;
-										PlayerPrefs.SetInt("challenge34",u);
+										ch_34=ch_34+1;
+										PlayerPrefs.SetInt("challenge34",ch_34);
 
 									}
 
@@ -1265,93 +1265,93 @@ public class missile : MonoBehaviour {
 				// Ships advance challenge16 to 18 and challenge19 to 25, each with its own cap.
 				if (init <= 0) {
 
-									int p = PlayerPrefs.GetInt ("challenge16");
+									int ch_16 = PlayerPrefs.GetInt ("challenge16");
 						
-									if(p<500)
+									if(ch_16<500)
 									{
-										p=p+1;
-										PlayerPrefs.SetInt("challenge16",p);
-
-									}
-						
-									int q = PlayerPrefs.GetInt ("challenge17");
-						
-									if(q<1000)
-									{
-										q=q+1;
-										PlayerPrefs.SetInt("challenge17",q);
+										ch_16=ch_16+1;
+										PlayerPrefs.SetInt("challenge16",ch_16);
 
 									}
 						
-									int r = PlayerPrefs.GetInt ("challenge18");
+									int ch_17 = PlayerPrefs.GetInt ("challenge17");
 						
-									if(r<2000)
+									if(ch_17<1000)
 									{
-										r=r+1;
-										PlayerPrefs.SetInt("challenge18",r);
+										ch_17=ch_17+1;
+										PlayerPrefs.SetInt("challenge17",ch_17);
 
 									}
-
-									int s = PlayerPrefs.GetInt ("challenge19");
-
-									if(s<20)
-									{
-										s=s+1;
-
-										PlayerPrefs.SetInt("challenge19",s);
-									}
-
-									int t = PlayerPrefs.GetInt ("challenge20");
-
-									if(t<50)
-									{
-										t=t+1;
-										PlayerPrefs.SetInt("challenge20",t);
-
-									}
-
-									int u = PlayerPrefs.GetInt ("challenge21");
 						
-									if(u<100)
-									{
-										u=u+1;
-										PlayerPrefs.SetInt("challenge21",u);
-
-									}
-
-									int v = PlayerPrefs.GetInt ("challenge22");
-
-									if(v<200)
-									{
-										v=v+1;
-
-										PlayerPrefs.SetInt("challenge22",v);
-									}
-
-									int w = PlayerPrefs.GetInt ("challenge23");
+									int ch_18 = PlayerPrefs.GetInt ("challenge18");
 						
-									if(w<100)
+									if(ch_18<2000)
 									{
-										w=w+1;
-										PlayerPrefs.SetInt("challenge23",w);
+										ch_18=ch_18+1;
+										PlayerPrefs.SetInt("challenge18",ch_18);
 
 									}
 
-									int x = PlayerPrefs.GetInt ("challenge24");
+									int ch_19 = PlayerPrefs.GetInt ("challenge19");
 
-									if(x<500)
+									if(ch_19<20)
 									{
-										x=x+1;
-										PlayerPrefs.SetInt("challenge24",x);
+										ch_19=ch_19+1;
+
+										PlayerPrefs.SetInt("challenge19",ch_19);
+									}
+
+									int ch_20 = PlayerPrefs.GetInt ("challenge20");
+
+									if(ch_20<50)
+									{
+										ch_20=ch_20+1;
+										PlayerPrefs.SetInt("challenge20",ch_20);
 
 									}
 
-									int y = PlayerPrefs.GetInt ("challenge25");
-
-									if(y<1000)
+									int ch_21 = PlayerPrefs.GetInt ("challenge21");
+						
+									if(ch_21<100)
 									{
-										y=y+1;
-										PlayerPrefs.SetInt("challenge25",y);
+										ch_21=ch_21+1;
+										PlayerPrefs.SetInt("challenge21",ch_21);
+
+									}
+
+									int ch_22 = PlayerPrefs.GetInt ("challenge22");
+
+									if(ch_22<200)
+									{
+										ch_22=ch_22+1;
+
+										PlayerPrefs.SetInt("challenge22",ch_22);
+									}
+
+									int ch_23 = PlayerPrefs.GetInt ("challenge23");
+						
+									if(ch_23<100)
+									{
+										ch_23=ch_23+1;
+										PlayerPrefs.SetInt("challenge23",ch_23);
+
+									}
+
+									int ch_24 = PlayerPrefs.GetInt ("challenge24");
+
+									if(ch_24<500)
+									{
+										ch_24=ch_24+1;
+										PlayerPrefs.SetInt("challenge24",ch_24);
+
+									}
+
+									int ch_25 = PlayerPrefs.GetInt ("challenge25");
+
+									if(ch_25<1000)
+									{
+										ch_25=ch_25+1;
+										PlayerPrefs.SetInt("challenge25",ch_25);
 
 									}
 
@@ -1456,93 +1456,93 @@ public class missile : MonoBehaviour {
 				// Same counters as s1.
 				if (init <= 0) {
 
-									int p = PlayerPrefs.GetInt ("challenge16");
+									int ch_16 = PlayerPrefs.GetInt ("challenge16");
 						
-									if(p<500)
+									if(ch_16<500)
 									{
-										p=p+1;
-										PlayerPrefs.SetInt("challenge16",p);
-
-									}
-						
-									int q = PlayerPrefs.GetInt ("challenge17");
-						
-									if(q<1000)
-									{
-										q=q+1;
-										PlayerPrefs.SetInt("challenge17",q);
+										ch_16=ch_16+1;
+										PlayerPrefs.SetInt("challenge16",ch_16);
 
 									}
 						
-									int r = PlayerPrefs.GetInt ("challenge18");
+									int ch_17 = PlayerPrefs.GetInt ("challenge17");
 						
-									if(r<2000)
+									if(ch_17<1000)
 									{
-										r=r+1;
-										PlayerPrefs.SetInt("challenge18",r);
+										ch_17=ch_17+1;
+										PlayerPrefs.SetInt("challenge17",ch_17);
 
 									}
-
-									int s = PlayerPrefs.GetInt ("challenge19");
-
-									if(s<20)
-									{
-										s=s+1;
-
-										PlayerPrefs.SetInt("challenge19",s);
-									}
-
-									int t = PlayerPrefs.GetInt ("challenge20");
-
-									if(t<50)
-									{
-										t=t+1;
-										PlayerPrefs.SetInt("challenge20",t);
-
-									}
-
-									int u = PlayerPrefs.GetInt ("challenge21");
 						
-									if(u<100)
-									{
-										u=u+1;
-										PlayerPrefs.SetInt("challenge21",u);
-
-									}
-
-									int v = PlayerPrefs.GetInt ("challenge22");
-
-									if(v<200)
-									{
-										v=v+1;
-
-										PlayerPrefs.SetInt("challenge22",v);
-									}
-
-									int w = PlayerPrefs.GetInt ("challenge23");
+									int ch_18 = PlayerPrefs.GetInt ("challenge18");
 						
-									if(w<100)
+									if(ch_18<2000)
 									{
-										w=w+1;
-										PlayerPrefs.SetInt("challenge23",w);
+										ch_18=ch_18+1;
+										PlayerPrefs.SetInt("challenge18",ch_18);
 
 									}
 
-									int x = PlayerPrefs.GetInt ("challenge24");
+									int ch_19 = PlayerPrefs.GetInt ("challenge19");
 
-									if(x<500)
+									if(ch_19<20)
 									{
-										x=x+1;
-										PlayerPrefs.SetInt("challenge24",x);
+										ch_19=ch_19+1;
+
+										PlayerPrefs.SetInt("challenge19",ch_19);
+									}
+
+									int ch_20 = PlayerPrefs.GetInt ("challenge20");
+
+									if(ch_20<50)
+									{
+										ch_20=ch_20+1;
+										PlayerPrefs.SetInt("challenge20",ch_20);
 
 									}
 
-									int y = PlayerPrefs.GetInt ("challenge25");
-
-									if(y<1000)
+									int ch_21 = PlayerPrefs.GetInt ("challenge21");
+						
+									if(ch_21<100)
 									{
-										y=y+1;
-										PlayerPrefs.SetInt("challenge25",y);
+										ch_21=ch_21+1;
+										PlayerPrefs.SetInt("challenge21",ch_21);
+
+									}
+
+									int ch_22 = PlayerPrefs.GetInt ("challenge22");
+
+									if(ch_22<200)
+									{
+										ch_22=ch_22+1;
+
+										PlayerPrefs.SetInt("challenge22",ch_22);
+									}
+
+									int ch_23 = PlayerPrefs.GetInt ("challenge23");
+						
+									if(ch_23<100)
+									{
+										ch_23=ch_23+1;
+										PlayerPrefs.SetInt("challenge23",ch_23);
+
+									}
+
+									int ch_24 = PlayerPrefs.GetInt ("challenge24");
+
+									if(ch_24<500)
+									{
+										ch_24=ch_24+1;
+										PlayerPrefs.SetInt("challenge24",ch_24);
+
+									}
+
+									int ch_25 = PlayerPrefs.GetInt ("challenge25");
+
+									if(ch_25<1000)
+									{
+										ch_25=ch_25+1;
+										PlayerPrefs.SetInt("challenge25",ch_25);
 
 									}
 
@@ -1642,93 +1642,93 @@ public class missile : MonoBehaviour {
 				// Same counters as s1.
 				if (init <= 0) {
 
-									int p = PlayerPrefs.GetInt ("challenge16");
+									int ch_16 = PlayerPrefs.GetInt ("challenge16");
 						
-									if(p<500)
+									if(ch_16<500)
 									{
-										p=p+1;
-										PlayerPrefs.SetInt("challenge16",p);
-
-									}
-						
-									int q = PlayerPrefs.GetInt ("challenge17");
-						
-									if(q<1000)
-									{
-										q=q+1;
-										PlayerPrefs.SetInt("challenge17",q);
+										ch_16=ch_16+1;
+										PlayerPrefs.SetInt("challenge16",ch_16);
 
 									}
 						
-									int r = PlayerPrefs.GetInt ("challenge18");
+									int ch_17 = PlayerPrefs.GetInt ("challenge17");
 						
-									if(r<2000)
+									if(ch_17<1000)
 									{
-										r=r+1;
-										PlayerPrefs.SetInt("challenge18",r);
+										ch_17=ch_17+1;
+										PlayerPrefs.SetInt("challenge17",ch_17);
 
 									}
-
-									int s = PlayerPrefs.GetInt ("challenge19");
-
-									if(s<20)
-									{
-										s=s+1;
-
-										PlayerPrefs.SetInt("challenge19",s);
-									}
-
-									int t = PlayerPrefs.GetInt ("challenge20");
-
-									if(t<50)
-									{
-										t=t+1;
-										PlayerPrefs.SetInt("challenge20",t);
-
-									}
-
-									int u = PlayerPrefs.GetInt ("challenge21");
 						
-									if(u<100)
-									{
-										u=u+1;
-										PlayerPrefs.SetInt("challenge21",u);
-
-									}
-
-									int v = PlayerPrefs.GetInt ("challenge22");
-
-									if(v<200)
-									{
-										v=v+1;
-
-										PlayerPrefs.SetInt("challenge22",v);
-									}
-
-									int w = PlayerPrefs.GetInt ("challenge23");
+									int ch_18 = PlayerPrefs.GetInt ("challenge18");
 						
-									if(w<100)
+									if(ch_18<2000)
 									{
-										w=w+1;
-										PlayerPrefs.SetInt("challenge23",w);
+										ch_18=ch_18+1;
+										PlayerPrefs.SetInt("challenge18",ch_18);
 
 									}
 
-									int x = PlayerPrefs.GetInt ("challenge24");
+									int ch_19 = PlayerPrefs.GetInt ("challenge19");
 
-									if(x<500)
+									if(ch_19<20)
 									{
-										x=x+1;
-										PlayerPrefs.SetInt("challenge24",x);
+										ch_19=ch_19+1;
+
+										PlayerPrefs.SetInt("challenge19",ch_19);
+									}
+
+									int ch_20 = PlayerPrefs.GetInt ("challenge20");
+
+									if(ch_20<50)
+									{
+										ch_20=ch_20+1;
+										PlayerPrefs.SetInt("challenge20",ch_20);
 
 									}
 
-									int y = PlayerPrefs.GetInt ("challenge25");
-
-									if(y<1000)
+									int ch_21 = PlayerPrefs.GetInt ("challenge21");
+						
+									if(ch_21<100)
 									{
-										y=y+1;
-										PlayerPrefs.SetInt("challenge25",y);
+										ch_21=ch_21+1;
+										PlayerPrefs.SetInt("challenge21",ch_21);
+
+									}
+
+									int ch_22 = PlayerPrefs.GetInt ("challenge22");
+
+									if(ch_22<200)
+									{
+										ch_22=ch_22+1;
+
+										PlayerPrefs.SetInt("challenge22",ch_22);
+									}
+
+									int ch_23 = PlayerPrefs.GetInt ("challenge23");
+						
+									if(ch_23<100)
+									{
+										ch_23=ch_23+1;
+										PlayerPrefs.SetInt("challenge23",ch_23);
+
+									}
+
+									int ch_24 = PlayerPrefs.GetInt ("challenge24");
+
+									if(ch_24<500)
+									{
+										ch_24=ch_24+1;
+										PlayerPrefs.SetInt("challenge24",ch_24);
+
+									}
+
+									int ch_25 = PlayerPrefs.GetInt ("challenge25");
+
+									if(ch_25<1000)
+									{
+										ch_25=ch_25+1;
+										PlayerPrefs.SetInt("challenge25",ch_25);
 
 									}
 
@@ -1829,82 +1829,82 @@ public class missile : MonoBehaviour {
 				// 25.
 				if (init <= 0) {
 
-									int p = PlayerPrefs.GetInt ("challenge16");
+									int ch_16 = PlayerPrefs.GetInt ("challenge16");
 						
-									if(p<500)
+									if(ch_16<500)
 									{
-										p=p+1;
-										PlayerPrefs.SetInt("challenge16",p);
-
-									}
-						
-									int q = PlayerPrefs.GetInt ("challenge17");
-						
-									if(q<1000)
-									{
-										q=q+1;
-										PlayerPrefs.SetInt("challenge17",q);
+										ch_16=ch_16+1;
+										PlayerPrefs.SetInt("challenge16",ch_16);
 
 									}
 						
-									int r = PlayerPrefs.GetInt ("challenge18");
+									int ch_17 = PlayerPrefs.GetInt ("challenge17");
 						
-									if(r<2000)
+									if(ch_17<1000)
 									{
-										r=r+1;
-										PlayerPrefs.SetInt("challenge18",r);
+										ch_17=ch_17+1;
+										PlayerPrefs.SetInt("challenge17",ch_17);
 
 									}
-
-									int s = PlayerPrefs.GetInt ("challenge26");
-
-									if(s<30)
-									{
-										s=s+1;
-										PlayerPrefs.SetInt("challenge26",s);
-									}
-
-									int t = PlayerPrefs.GetInt ("challenge27");
 						
-									if(t<50)
-									{
-										t=t+1;
-										PlayerPrefs.SetInt("challenge27",t);
-
-									}
-
-									int u = PlayerPrefs.GetInt ("challenge28");
-
-									if(u<100)
-									{
-										u=u+1;
-										PlayerPrefs.SetInt("challenge28",u);
-									}
-
-									int v = PlayerPrefs.GetInt ("challenge29");
+									int ch_18 = PlayerPrefs.GetInt ("challenge18");
 						
-									if(v<100)
+									if(ch_18<2000)
 									{
-										v=v+1;
-										PlayerPrefs.SetInt("challenge29",v);
+										ch_18=ch_18+1;
+										PlayerPrefs.SetInt("challenge18",ch_18);
 
 									}
 
-									int w = PlayerPrefs.GetInt ("challenge30");
+									int ch_26 = PlayerPrefs.GetInt ("challenge26");
 
-									if(w<500)
+									if(ch_26<30)
 									{
-										w=w+1;
-										PlayerPrefs.SetInt("challenge30",w);
+										ch_26=ch_26+1;
+										PlayerPrefs.SetInt("challenge26",ch_26);
+									}
+
+									int ch_27 = PlayerPrefs.GetInt ("challenge27");
+						
+									if(ch_27<50)
+									{
+										ch_27=ch_27+1;
+										PlayerPrefs.SetInt("challenge27",ch_27);
 
 									}
 
-									int x = PlayerPrefs.GetInt ("challenge31");
+									int ch_28 = PlayerPrefs.GetInt ("challenge28");
 
-									if(x<1000)
+									if(ch_28<100)
 									{
-										x=x+1;
-										PlayerPrefs.SetInt("challenge31",x);
+										ch_28=ch_28+1;
+										PlayerPrefs.SetInt("challenge28",ch_28);
+									}
+
+									int ch_29 = PlayerPrefs.GetInt ("challenge29");
+						
+									if(ch_29<100)
+									{
+										ch_29=ch_29+1;
+										PlayerPrefs.SetInt("challenge29",ch_29);
+
+									}
+
+									int ch_30 = PlayerPrefs.GetInt ("challenge30");
+
+									if(ch_30<500)
+									{
+										ch_30=ch_30+1;
+										PlayerPrefs.SetInt("challenge30",ch_30);
+
+									}
+
+									int ch_31 = PlayerPrefs.GetInt ("challenge31");
+
+									if(ch_31<1000)
+									{
+										ch_31=ch_31+1;
+										PlayerPrefs.SetInt("challenge31",ch_31);
 
 									}
 
@@ -2007,82 +2007,82 @@ public class missile : MonoBehaviour {
 				// Same counters as as1.
 				if (init <= 0) {
 
-									int p = PlayerPrefs.GetInt ("challenge16");
+									int ch_16 = PlayerPrefs.GetInt ("challenge16");
 						
-									if(p<500)
+									if(ch_16<500)
 									{
-										p=p+1;
-										PlayerPrefs.SetInt("challenge16",p);
-
-									}
-						
-									int q = PlayerPrefs.GetInt ("challenge17");
-						
-									if(q<1000)
-									{
-										q=q+1;
-										PlayerPrefs.SetInt("challenge17",q);
+										ch_16=ch_16+1;
+										PlayerPrefs.SetInt("challenge16",ch_16);
 
 									}
 						
-									int r = PlayerPrefs.GetInt ("challenge18");
+									int ch_17 = PlayerPrefs.GetInt ("challenge17");
 						
-									if(r<2000)
+									if(ch_17<1000)
 									{
-										r=r+1;
-										PlayerPrefs.SetInt("challenge18",r);
+										ch_17=ch_17+1;
+										PlayerPrefs.SetInt("challenge17",ch_17);
 
 									}
-
-									int s = PlayerPrefs.GetInt ("challenge26");
-
-									if(s<30)
-									{
-										s=s+1;
-										PlayerPrefs.SetInt("challenge26",s);
-									}
-
-									int t = PlayerPrefs.GetInt ("challenge27");
 						
-									if(t<50)
-									{
-										t=t+1;
-										PlayerPrefs.SetInt("challenge27",t);
-
-									}
-
-									int u = PlayerPrefs.GetInt ("challenge28");
-
-									if(u<100)
-									{
-										u=u+1;
-										PlayerPrefs.SetInt("challenge28",u);
-									}
-
-									int v = PlayerPrefs.GetInt ("challenge29");
+									int ch_18 = PlayerPrefs.GetInt ("challenge18");
 						
-									if(v<100)
+									if(ch_18<2000)
 									{
-										v=v+1;
-										PlayerPrefs.SetInt("challenge29",v);
+										ch_18=ch_18+1;
+										PlayerPrefs.SetInt("challenge18",ch_18);
 
 									}
 
-									int w = PlayerPrefs.GetInt ("challenge30");
+									int ch_26 = PlayerPrefs.GetInt ("challenge26");
 
-									if(w<500)
+									if(ch_26<30)
 									{
-										w=w+1;
-										PlayerPrefs.SetInt("challenge30",w);
+										ch_26=ch_26+1;
+										PlayerPrefs.SetInt("challenge26",ch_26);
+									}
+
+									int ch_27 = PlayerPrefs.GetInt ("challenge27");
+						
+									if(ch_27<50)
+									{
+										ch_27=ch_27+1;
+										PlayerPrefs.SetInt("challenge27",ch_27);
 
 									}
 
-									int x = PlayerPrefs.GetInt ("challenge31");
+									int ch_28 = PlayerPrefs.GetInt ("challenge28");
 
-									if(x<1000)
+									if(ch_28<100)
 									{
-										x=x+1;
-										PlayerPrefs.SetInt("challenge31",x);
+										ch_28=ch_28+1;
+										PlayerPrefs.SetInt("challenge28",ch_28);
+									}
+
+									int ch_29 = PlayerPrefs.GetInt ("challenge29");
+						
+									if(ch_29<100)
+									{
+										ch_29=ch_29+1;
+										PlayerPrefs.SetInt("challenge29",ch_29);
+
+									}
+
+									int ch_30 = PlayerPrefs.GetInt ("challenge30");
+
+									if(ch_30<500)
+									{
+										ch_30=ch_30+1;
+										PlayerPrefs.SetInt("challenge30",ch_30);
+
+									}
+
+									int ch_31 = PlayerPrefs.GetInt ("challenge31");
+
+									if(ch_31<1000)
+									{
+										ch_31=ch_31+1;
+										PlayerPrefs.SetInt("challenge31",ch_31);
 
 									}
 
@@ -2186,82 +2186,82 @@ public class missile : MonoBehaviour {
 				// Same counters as as1.
 				if (init <= 0) {
 
-									int p = PlayerPrefs.GetInt ("challenge16");
+									int ch_16 = PlayerPrefs.GetInt ("challenge16");
 						
-									if(p<500)
+									if(ch_16<500)
 									{
-										p=p+1;
-										PlayerPrefs.SetInt("challenge16",p);
-
-									}
-						
-									int q = PlayerPrefs.GetInt ("challenge17");
-						
-									if(q<1000)
-									{
-										q=q+1;
-										PlayerPrefs.SetInt("challenge17",q);
+										ch_16=ch_16+1;
+										PlayerPrefs.SetInt("challenge16",ch_16);
 
 									}
 						
-									int r = PlayerPrefs.GetInt ("challenge18");
+									int ch_17 = PlayerPrefs.GetInt ("challenge17");
 						
-									if(r<2000)
+									if(ch_17<1000)
 									{
-										r=r+1;
-										PlayerPrefs.SetInt("challenge18",r);
+										ch_17=ch_17+1;
+										PlayerPrefs.SetInt("challenge17",ch_17);
 
 									}
-
-									int s = PlayerPrefs.GetInt ("challenge26");
-
-									if(s<30)
-									{
-										s=s+1;
-										PlayerPrefs.SetInt("challenge26",s);
-									}
-
-									int t = PlayerPrefs.GetInt ("challenge27");
 						
-									if(t<50)
-									{
-										t=t+1;
-										PlayerPrefs.SetInt("challenge27",t);
-
-									}
-
-									int u = PlayerPrefs.GetInt ("challenge28");
-
-									if(u<100)
-									{
-										u=u+1;
-										PlayerPrefs.SetInt("challenge28",u);
-									}
-
-									int v = PlayerPrefs.GetInt ("challenge29");
+									int ch_18 = PlayerPrefs.GetInt ("challenge18");
 						
-									if(v<100)
+									if(ch_18<2000)
 									{
-										v=v+1;
-										PlayerPrefs.SetInt("challenge29",v);
+										ch_18=ch_18+1;
+										PlayerPrefs.SetInt("challenge18",ch_18);
 
 									}
 
-									int w = PlayerPrefs.GetInt ("challenge30");
+									int ch_26 = PlayerPrefs.GetInt ("challenge26");
 
-									if(w<500)
+									if(ch_26<30)
 									{
-										w=w+1;
-										PlayerPrefs.SetInt("challenge30",w);
+										ch_26=ch_26+1;
+										PlayerPrefs.SetInt("challenge26",ch_26);
+									}
+
+									int ch_27 = PlayerPrefs.GetInt ("challenge27");
+						
+									if(ch_27<50)
+									{
+										ch_27=ch_27+1;
+										PlayerPrefs.SetInt("challenge27",ch_27);
 
 									}
 
-									int x = PlayerPrefs.GetInt ("challenge31");
+									int ch_28 = PlayerPrefs.GetInt ("challenge28");
 
-									if(x<1000)
+									if(ch_28<100)
 									{
-										x=x+1;
-										PlayerPrefs.SetInt("challenge31",x);
+										ch_28=ch_28+1;
+										PlayerPrefs.SetInt("challenge28",ch_28);
+									}
+
+									int ch_29 = PlayerPrefs.GetInt ("challenge29");
+						
+									if(ch_29<100)
+									{
+										ch_29=ch_29+1;
+										PlayerPrefs.SetInt("challenge29",ch_29);
+
+									}
+
+									int ch_30 = PlayerPrefs.GetInt ("challenge30");
+
+									if(ch_30<500)
+									{
+										ch_30=ch_30+1;
+										PlayerPrefs.SetInt("challenge30",ch_30);
+
+									}
+
+									int ch_31 = PlayerPrefs.GetInt ("challenge31");
+
+									if(ch_31<1000)
+									{
+										ch_31=ch_31+1;
+										PlayerPrefs.SetInt("challenge31",ch_31);
 
 									}
 
@@ -2374,30 +2374,30 @@ public class missile : MonoBehaviour {
 
 					Destroy(health_da);
 
-									int p = PlayerPrefs.GetInt ("challenge69");
+									int ch_69 = PlayerPrefs.GetInt ("challenge69");
 						
-									if(p<5)
+									if(ch_69<5)
 									{
-										p=p+1;
-										PlayerPrefs.SetInt("challenge69",p);
+										ch_69=ch_69+1;
+										PlayerPrefs.SetInt("challenge69",ch_69);
 
 									}
 						
-									int q = PlayerPrefs.GetInt ("challenge70");
+									int ch_70 = PlayerPrefs.GetInt ("challenge70");
 						
-									if(q<10)
+									if(ch_70<10)
 									{
-										q=q+1;
-										PlayerPrefs.SetInt("challenge70",q);
+										ch_70=ch_70+1;
+										PlayerPrefs.SetInt("challenge70",ch_70);
 
 									}
 						
-									int r = PlayerPrefs.GetInt ("challenge71");
+									int ch_71 = PlayerPrefs.GetInt ("challenge71");
 						
-									if(r<20)
+									if(ch_71<20)
 									{
-										r=r+1;
-										PlayerPrefs.SetInt("challenge71",r);
+										ch_71=ch_71+1;
+										PlayerPrefs.SetInt("challenge71",ch_71);
 
 									}
 
@@ -2503,30 +2503,30 @@ public class missile : MonoBehaviour {
 
 					Destroy(health_da);
 
-									int p = PlayerPrefs.GetInt ("challenge69");
+									int ch_69 = PlayerPrefs.GetInt ("challenge69");
 						
-									if(p<5)
+									if(ch_69<5)
 									{
-										p=p+1;
-										PlayerPrefs.SetInt("challenge69",p);
+										ch_69=ch_69+1;
+										PlayerPrefs.SetInt("challenge69",ch_69);
 
 									}
 						
-									int q = PlayerPrefs.GetInt ("challenge70");
+									int ch_70 = PlayerPrefs.GetInt ("challenge70");
 						
-									if(q<10)
+									if(ch_70<10)
 									{
-										q=q+1;
-										PlayerPrefs.SetInt("challenge70",q);
+										ch_70=ch_70+1;
+										PlayerPrefs.SetInt("challenge70",ch_70);
 
 									}
 						
-									int r = PlayerPrefs.GetInt ("challenge71");
+									int ch_71 = PlayerPrefs.GetInt ("challenge71");
 						
-									if(r<20)
+									if(ch_71<20)
 									{
-										r=r+1;
-										PlayerPrefs.SetInt("challenge71",r);
+										ch_71=ch_71+1;
+										PlayerPrefs.SetInt("challenge71",ch_71);
 
 									}
 
@@ -2629,30 +2629,30 @@ public class missile : MonoBehaviour {
 
 					Destroy(health_da);
 
-									int p = PlayerPrefs.GetInt ("challenge69");
+									int ch_69 = PlayerPrefs.GetInt ("challenge69");
 						
-									if(p<5)
+									if(ch_69<5)
 									{
-										p=p+1;
-										PlayerPrefs.SetInt("challenge69",p);
+										ch_69=ch_69+1;
+										PlayerPrefs.SetInt("challenge69",ch_69);
 
 									}
 						
-									int q = PlayerPrefs.GetInt ("challenge70");
+									int ch_70 = PlayerPrefs.GetInt ("challenge70");
 						
-									if(q<10)
+									if(ch_70<10)
 									{
-										q=q+1;
-										PlayerPrefs.SetInt("challenge70",q);
+										ch_70=ch_70+1;
+										PlayerPrefs.SetInt("challenge70",ch_70);
 
 									}
 						
-									int r = PlayerPrefs.GetInt ("challenge71");
+									int ch_71 = PlayerPrefs.GetInt ("challenge71");
 						
-									if(r<20)
+									if(ch_71<20)
 									{
-										r=r+1;
-										PlayerPrefs.SetInt("challenge71",r);
+										ch_71=ch_71+1;
+										PlayerPrefs.SetInt("challenge71",ch_71);
 
 									}
 
@@ -2755,30 +2755,30 @@ public class missile : MonoBehaviour {
 
 					Destroy(health_da);
 
-									int p = PlayerPrefs.GetInt ("challenge69");
+									int ch_69 = PlayerPrefs.GetInt ("challenge69");
 						
-									if(p<5)
+									if(ch_69<5)
 									{
-										p=p+1;
-										PlayerPrefs.SetInt("challenge69",p);
+										ch_69=ch_69+1;
+										PlayerPrefs.SetInt("challenge69",ch_69);
 
 									}
 						
-									int q = PlayerPrefs.GetInt ("challenge70");
+									int ch_70 = PlayerPrefs.GetInt ("challenge70");
 						
-									if(q<10)
+									if(ch_70<10)
 									{
-										q=q+1;
-										PlayerPrefs.SetInt("challenge70",q);
+										ch_70=ch_70+1;
+										PlayerPrefs.SetInt("challenge70",ch_70);
 
 									}
 						
-									int r = PlayerPrefs.GetInt ("challenge71");
+									int ch_71 = PlayerPrefs.GetInt ("challenge71");
 						
-									if(r<20)
+									if(ch_71<20)
 									{
-										r=r+1;
-										PlayerPrefs.SetInt("challenge71",r);
+										ch_71=ch_71+1;
+										PlayerPrefs.SetInt("challenge71",ch_71);
 
 									}
 
@@ -2881,30 +2881,30 @@ public class missile : MonoBehaviour {
 
 					Destroy(health_da);
 
-									int p = PlayerPrefs.GetInt ("challenge69");
+									int ch_69 = PlayerPrefs.GetInt ("challenge69");
 						
-									if(p<5)
+									if(ch_69<5)
 									{
-										p=p+1;
-										PlayerPrefs.SetInt("challenge69",p);
+										ch_69=ch_69+1;
+										PlayerPrefs.SetInt("challenge69",ch_69);
 
 									}
 						
-									int q = PlayerPrefs.GetInt ("challenge70");
+									int ch_70 = PlayerPrefs.GetInt ("challenge70");
 						
-									if(q<10)
+									if(ch_70<10)
 									{
-										q=q+1;
-										PlayerPrefs.SetInt("challenge70",q);
+										ch_70=ch_70+1;
+										PlayerPrefs.SetInt("challenge70",ch_70);
 
 									}
 						
-									int r = PlayerPrefs.GetInt ("challenge71");
+									int ch_71 = PlayerPrefs.GetInt ("challenge71");
 						
-									if(r<20)
+									if(ch_71<20)
 									{
-										r=r+1;
-										PlayerPrefs.SetInt("challenge71",r);
+										ch_71=ch_71+1;
+										PlayerPrefs.SetInt("challenge71",ch_71);
 
 									}
 
@@ -3007,30 +3007,30 @@ public class missile : MonoBehaviour {
 
 					Destroy(health_da);
 
-									int p = PlayerPrefs.GetInt ("challenge69");
+									int ch_69 = PlayerPrefs.GetInt ("challenge69");
 						
-									if(p<5)
+									if(ch_69<5)
 									{
-										p=p+1;
-										PlayerPrefs.SetInt("challenge69",p);
+										ch_69=ch_69+1;
+										PlayerPrefs.SetInt("challenge69",ch_69);
 
 									}
 						
-									int q = PlayerPrefs.GetInt ("challenge70");
+									int ch_70 = PlayerPrefs.GetInt ("challenge70");
 						
-									if(q<10)
+									if(ch_70<10)
 									{
-										q=q+1;
-										PlayerPrefs.SetInt("challenge70",q);
+										ch_70=ch_70+1;
+										PlayerPrefs.SetInt("challenge70",ch_70);
 
 									}
 						
-									int r = PlayerPrefs.GetInt ("challenge71");
+									int ch_71 = PlayerPrefs.GetInt ("challenge71");
 						
-									if(r<20)
+									if(ch_71<20)
 									{
-										r=r+1;
-										PlayerPrefs.SetInt("challenge71",r);
+										ch_71=ch_71+1;
+										PlayerPrefs.SetInt("challenge71",ch_71);
 
 									}
 
@@ -3088,111 +3088,111 @@ public class missile : MonoBehaviour {
 
 						// Infantry kills advance challenge1 to 9 and the shared challenge16 to 18,
 						// each capped.
-						int p = PlayerPrefs.GetInt ("challenge1");
+						int ch_1 = PlayerPrefs.GetInt ("challenge1");
 						
-						if(p<10)
+						if(ch_1<10)
 						{
-							p=p+1;
-							PlayerPrefs.SetInt("challenge1",p);
+							ch_1=ch_1+1;
+							PlayerPrefs.SetInt("challenge1",ch_1);
 							
 						}
 						
-						int q = PlayerPrefs.GetInt ("challenge2");
+						int ch_2 = PlayerPrefs.GetInt ("challenge2");
 						
-						if(q<50)
+						if(ch_2<50)
 						{
-							q=q+1;
-							PlayerPrefs.SetInt("challenge2",q);
+							ch_2=ch_2+1;
+							PlayerPrefs.SetInt("challenge2",ch_2);
 							
 						}
 						
-						int r = PlayerPrefs.GetInt ("challenge3");
+						int ch_3 = PlayerPrefs.GetInt ("challenge3");
 						
-						if(r<100)
+						if(ch_3<100)
 						{
-							r=r+1;
-							PlayerPrefs.SetInt("challenge3",r);
+							ch_3=ch_3+1;
+							PlayerPrefs.SetInt("challenge3",ch_3);
 							
 						}
 						
-						int s = PlayerPrefs.GetInt ("challenge4");
+						int ch_4 = PlayerPrefs.GetInt ("challenge4");
 						
-						if(s<200)
+						if(ch_4<200)
 						{
-							s=s+1;
-							PlayerPrefs.SetInt("challenge4",s);
+							ch_4=ch_4+1;
+							PlayerPrefs.SetInt("challenge4",ch_4);
 							
 						}
 						
-						int t = PlayerPrefs.GetInt ("challenge5");
+						int ch_5 = PlayerPrefs.GetInt ("challenge5");
 						
-						if(t<500)
+						if(ch_5<500)
 						{
-							t=t+1;
-							PlayerPrefs.SetInt("challenge5",t);
+							ch_5=ch_5+1;
+							PlayerPrefs.SetInt("challenge5",ch_5);
 							
 						}
 						
-						int u = PlayerPrefs.GetInt ("challenge6");
+						int ch_6 = PlayerPrefs.GetInt ("challenge6");
 						
-						if(u<5)
+						if(ch_6<5)
 						{
-							u=u+1;
-							PlayerPrefs.SetInt("challenge6",u);
+							ch_6=ch_6+1;
+							PlayerPrefs.SetInt("challenge6",ch_6);
 							
 						}
 						
-						int v = PlayerPrefs.GetInt ("challenge7");
+						int ch_7 = PlayerPrefs.GetInt ("challenge7");
 						
-						if(v<20)
+						if(ch_7<20)
 						{
-							v=v+1;
-							PlayerPrefs.SetInt("challenge7",v);
+							ch_7=ch_7+1;
+							PlayerPrefs.SetInt("challenge7",ch_7);
 							
 						}
 						
-						int w = PlayerPrefs.GetInt ("challenge8");
+						int ch_8 = PlayerPrefs.GetInt ("challenge8");
 						
-						if(w<50)
+						if(ch_8<50)
 						{
-							w=w+1;
-							PlayerPrefs.SetInt("challenge8",w);
+							ch_8=ch_8+1;
+							PlayerPrefs.SetInt("challenge8",ch_8);
 							
 						}
 						
-						int x = PlayerPrefs.GetInt ("challenge9");
+						int ch_9 = PlayerPrefs.GetInt ("challenge9");
 						
-						if(x<100)
+						if(ch_9<100)
 						{
-							x=x+1;
-							PlayerPrefs.SetInt("challenge9",x);
+							ch_9=ch_9+1;
+							PlayerPrefs.SetInt("challenge9",ch_9);
 							
 						}
 
-			int y= PlayerPrefs.GetInt ("challenge16");
+			int ch_16= PlayerPrefs.GetInt ("challenge16");
 			
-			if(y<500)
+			if(ch_16<500)
 			{
-				y=y+1;
-				PlayerPrefs.SetInt("challenge16",y);
+				ch_16=ch_16+1;
+				PlayerPrefs.SetInt("challenge16",ch_16);
 				
 			}
 			
-			int z= PlayerPrefs.GetInt ("challenge17");
+			int ch_17= PlayerPrefs.GetInt ("challenge17");
 			
-			if(z<1000)
+			if(ch_17<1000)
 			{
-				z=z+1;
-				PlayerPrefs.SetInt("challenge17",z);
+				ch_17=ch_17+1;
+				PlayerPrefs.SetInt("challenge17",ch_17);
 				
 			}
 			
-			int aa = PlayerPrefs.GetInt ("challenge18");
+			int ch_18 = PlayerPrefs.GetInt ("challenge18");
 			
-			if(aa<2000)
+			if(ch_18<2000)
 			{
-				aa=aa+1;
-				PlayerPrefs.SetInt("challenge18",aa);
+				ch_18=ch_18+1;
+				PlayerPrefs.SetInt("challenge18",ch_18);
 				
 			}
 
