@@ -115,10 +115,10 @@ public class loadLevels : MonoBehaviour {
 
 void Start()
 {
-		using (AndroidJavaClass cls_UnityPlayer = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-			using (AndroidJavaObject obj_Activity = cls_UnityPlayer.GetStatic<AndroidJavaObject>("ctx")){
+		using (AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+			using (AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
 				
-				obj_Activity.Call("hideAds",true);
+				activityObject.Call("hideAds",true);
 				
 			}
 		}
@@ -468,10 +468,10 @@ void Update()
 		if (isLevelCompletePrompt){
 			if (!StoreManagerScript.isRemoveAds)
 			{
-				using (AndroidJavaClass cls_UnityPlayer = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-					using (AndroidJavaObject obj_Activity = cls_UnityPlayer.GetStatic<AndroidJavaObject>("ctx")){
+				using (AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+					using (AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
 						
-						obj_Activity.Call("hideAds",false);
+						activityObject.Call("hideAds",false);
 						
 					}
 				}
@@ -509,10 +509,10 @@ void Update()
 		if (isLevelFailedPrompt){
 			if (!StoreManagerScript.isRemoveAds)
 			{
-				using (AndroidJavaClass cls_UnityPlayer = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-					using (AndroidJavaObject obj_Activity = cls_UnityPlayer.GetStatic<AndroidJavaObject>("ctx")){
+				using (AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+					using (AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
 						
-						obj_Activity.Call("hideAds",false);
+						activityObject.Call("hideAds",false);
 						
 					}
 				}
@@ -577,10 +577,10 @@ void Update()
 	/// </summary>
 	void restart(){
 		
-		using (AndroidJavaClass cls_UnityPlayer = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-			using (AndroidJavaObject obj_Activity = cls_UnityPlayer.GetStatic<AndroidJavaObject>("ctx")){
+		using (AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+			using (AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
 				
-				obj_Activity.Call("hideAds",true);
+				activityObject.Call("hideAds",true);
 				
 			}
 		}
@@ -668,10 +668,10 @@ void Update()
 	/// Restores the fire category saved by pause, so the player resumes with the same weapon.
 	/// </summary>
 	void resume(){
-		using (AndroidJavaClass cls_UnityPlayer = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-			using (AndroidJavaObject obj_Activity = cls_UnityPlayer.GetStatic<AndroidJavaObject>("ctx")){
+		using (AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+			using (AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
 				
-				obj_Activity.Call("hideAds",true);
+				activityObject.Call("hideAds",true);
 				
 			}
 		}
@@ -690,10 +690,10 @@ void Update()
 	void pause(){
 		if (!StoreManagerScript.isRemoveAds)
 		{
-			using (AndroidJavaClass cls_UnityPlayer = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
-				using (AndroidJavaObject obj_Activity = cls_UnityPlayer.GetStatic<AndroidJavaObject>("ctx")){
+			using (AndroidJavaClass javaClass = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")){
+				using (AndroidJavaObject activityObject = javaClass.GetStatic<AndroidJavaObject>("ctx")){
 					
-					obj_Activity.Call("hideAds",false);
+					activityObject.Call("hideAds",false);
 					
 				}
 			}

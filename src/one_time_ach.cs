@@ -169,10 +169,10 @@ public class one_time_ach : MonoBehaviour
 			// escort planes are not kept.
 			this.missile_plane = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("auto_destroy"));
 			this.missile_plane.GetComponent<WaypointMover>().waypointsHolder = this.way;
-			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("auto_destroy1"));
-			gameObject.GetComponent<WaypointMover>().waypointsHolder = this.autoway1;
-			GameObject gameObject2 = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("auto_destroy2"));
-			gameObject2.GetComponent<WaypointMover>().waypointsHolder = this.autoway2;
+			GameObject escort_plane1 = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("auto_destroy1"));
+			escort_plane1.GetComponent<WaypointMover>().waypointsHolder = this.autoway1;
+			GameObject escort_plane2 = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("auto_destroy2"));
+			escort_plane2.GetComponent<WaypointMover>().waypointsHolder = this.autoway2;
 			// The area strike happens 4 seconds later, once the planes have had time to fly in.
 			base.StartCoroutine("auto_destroy_enum");
 			if (num4 == 0)
@@ -214,10 +214,10 @@ public class one_time_ach : MonoBehaviour
 				// A target's companion object is named "<target>_0". Both are renamed with the same
 				// counter suffix, so names stay unique and the pair stays linked. For example, "Enemy"
 				// becomes "Enemy3" and "Enemy_0" becomes "Enemy3_0".
-				GameObject gameObject = GameObject.Find(collider.gameObject.name + "_0");
-				if (gameObject != null)
+				GameObject healthbar = GameObject.Find(collider.gameObject.name + "_0");
+				if (healthbar != null)
 				{
-					gameObject.name = string.Concat(new object[]
+					healthbar.name = string.Concat(new object[]
 					{
 						collider.name,
 						this.name_j,
@@ -226,9 +226,9 @@ public class one_time_ach : MonoBehaviour
 				}
 				collider.name += this.name_j.ToString();
 				this.name_j++;
-				GameObject gameObject2 = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("missile_fire"));
-				gameObject2.transform.position = this.missile_plane.transform.position;
-				gameObject2.GetComponent<one_time_ship_fire>().enemy_name = collider.gameObject.name;
+				GameObject projectile = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("missile_fire"));
+				projectile.transform.position = this.missile_plane.transform.position;
+				projectile.GetComponent<one_time_ship_fire>().enemy_name = collider.gameObject.name;
 				SoundHandler.ismissile_fire = true;
 			}
 			i++;
@@ -277,9 +277,9 @@ public class one_time_ach : MonoBehaviour
 		}
 		// The muzzle flash is scaled down to 0.01 and removed after 3 seconds, whatever the stock
 		// count.
-		GameObject gameObject = UnityEngine.Object.Instantiate(Resources.Load("ship_flash"), this.parent_ship1.transform.position, Quaternion.Euler(-90f, 0f, 0f)) as GameObject;
-		gameObject.transform.localScale = new Vector3(0.01f, 0.01f, 0.01f);
-		UnityEngine.Object.Destroy(gameObject, 3f);
+		GameObject flash = UnityEngine.Object.Instantiate(Resources.Load("ship_flash"), this.parent_ship1.transform.position, Quaternion.Euler(-90f, 0f, 0f)) as GameObject;
+		flash.transform.localScale = new Vector3(0.01f, 0.01f, 0.01f);
+		UnityEngine.Object.Destroy(flash, 3f);
 		loadLevels.third_touch = true;
 		GameObject.Find("ship_bar").GetComponent<UISlider>().value = 0f;
 		base.StartCoroutine("one_time_reload1");
@@ -319,10 +319,10 @@ public class one_time_ach : MonoBehaviour
 			Collider collider = array[i];
 			if (collider.gameObject.name != "Plane" && collider.gameObject.name != "left_collider")
 			{
-				GameObject gameObject = GameObject.Find(collider.gameObject.name + "_0");
-				if (gameObject != null)
+				GameObject healthbar = GameObject.Find(collider.gameObject.name + "_0");
+				if (healthbar != null)
 				{
-					gameObject.name = string.Concat(new object[]
+					healthbar.name = string.Concat(new object[]
 					{
 						collider.name,
 						this.name_i,
@@ -331,9 +331,9 @@ public class one_time_ach : MonoBehaviour
 				}
 				collider.name += this.name_i.ToString();
 				this.name_i++;
-				GameObject gameObject2 = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("ship_fire"));
-				gameObject2.transform.position = this.parent_ship1.transform.position;
-				gameObject2.GetComponent<one_time_ship_fire>().enemy_name = collider.gameObject.name;
+				GameObject projectile = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("ship_fire"));
+				projectile.transform.position = this.parent_ship1.transform.position;
+				projectile.GetComponent<one_time_ship_fire>().enemy_name = collider.gameObject.name;
 				SoundHandler.ismissile_fire = true;
 			}
 			i++;
